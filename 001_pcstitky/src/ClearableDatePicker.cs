@@ -1,0 +1,59 @@
+using System;
+using System.Windows.Forms;
+
+sealed partial class ClearableDatePicker : DateTimePicker
+{
+    /// <summary>
+    /// These fields hold the display format that a cleared date puts back. They are restored on the
+    /// next key or when the calendar closes.
+    /// </summary>
+    DateTimePickerFormat _defaultFormat= DateTimePickerFormat.Long;
+    private string _sDefaultFormat;
+	bool _bResetFormat = false;
+	private System.ComponentModel.IContainer components;
+
+    public ClearableDatePicker()
+	{
+	}
+
+	public override string ToString()
+	{
+		return Value.ToString();
+	}
+
+	protected override void OnCloseUp(EventArgs eventargs)
+	{
+		// The format is only restored once no mouse button is down, so a click still in progress
+		// in the dropdown does not see it change.
+		if (Control.MouseButtons == 0 && _bResetFormat)
+		{
+			Format = _defaultFormat;
+			CustomFormat = _sDefaultFormat;
+			_bResetFormat = false;
+		}
+		base.OnCloseUp(eventargs);
+	}
+
+	protected override void OnKeyDown(KeyEventArgs e)
+	{
+		base.OnKeyDown(e);
+		if (e.KeyCode == Keys.Delete)
+		{
+			// Delete stores the lowest date the picker allows, which stands for an empty date.
+			Value = DateTimePicker.MinimumDateTime;
+		}
+		else if (_bResetFormat)
+		{
+			Format = _defaultFormat;
+			CustomFormat = _sDefaultFormat;
+			_bResetFormat = false;
+		}
+	}
+
+	protected override void Dispose(bool disposing)
+	{
+		if (disposing && components != null)
+			components.Dispose();
+		base.Dispose(disposing);
+	}
+}

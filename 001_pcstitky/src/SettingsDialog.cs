@@ -1,0 +1,76 @@
+using System;
+using System.Data;
+using System.IO.Compression;
+
+internal sealed partial class SettingsDialog : BaseForm
+{
+    #region " Disposing "
+
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing && components != null)
+        {
+            components.Dispose();
+        }
+        base.Dispose(disposing);
+    }
+
+    #endregion
+
+    protected override bool LoadData()
+    {
+        bool result = false;
+
+        // base class
+        if (!base.LoadData())
+            return result;
+
+        this.ExtraButton.Text = StringTable.agu(-47420564);
+
+        // The combo items are cast straight from and to PageKind, so the enum order must match the
+        // item order A, AM, AME, AMEE.
+        cboObsazeni.SelectedIndex = (int)((Preferences)et()).SelectedMode();
+        txtUzivatel.Text = ((Preferences)et()).SelectedValue();
+
+        result = true;
+
+        return result;
+    }
+
+    protected override bool ValidateInput()
+    {
+        bool result = false;
+
+        // base class
+        if (!base.ValidateInput())
+            return result;
+
+        // Choosing the full check needs an extra Yes. Any other answer keeps the dialog open and
+        // saves nothing.
+        if (cboObsazeni.SelectedIndex == (int)PageKind.UplnaKontrolaObsazeni &&
+            ((Preferences)et()).gz().gl(StringTable.agu(-47420783), StringTable.agu(-47431527),
+            System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) !=
+            System.Windows.Forms.DialogResult.Yes)
+            return result;
+
+        // A name of only spaces is rejected, but the text is stored untrimmed.
+        if(string.IsNullOrEmpty( txtUzivatel.Text.Trim()))
+        {
+            ((Preferences)et()).gz().ail(StringTable.agu(-47420945));
+            return result;
+        }
+        ((Preferences)et()).SelectedMode((PageKind)cboObsazeni.SelectedIndex);
+        ((Preferences)et()).SelectedValue(txtUzivatel.Text);
+
+        result = true;
+
+        return result;
+    }
+
+    protected override void OnShown(EventArgs e)
+    {
+        base.OnShown(e);
+        // Focus goes to the user field once the form is visible.
+        txtUzivatel.Select();
+    }
+}
