@@ -31,10 +31,10 @@ internal sealed partial class ColumnPickerDialog : Form
     private void FillForm()
     {
         // First tab.
-        this.colsLabel.Text = StringTable.agu(-47416960);
-        this.rowsLabel.Text = string.Format(StringTable.agu(-47417025),
+        this.colsLabel.Text = StringTable.GetString(-47416960);
+        this.rowsLabel.Text = string.Format(StringTable.GetString(-47417025),
                 Job().GetMaxRowCount().ToString());
-        this.colNameLabel.Text = string.Format(StringTable.agu(-47417162),
+        this.colNameLabel.Text = string.Format(StringTable.GetString(-47417162),
                 Job().SourceName());
         // Grid view.
         this.dataGridView.EnableHeadersVisualStyles = false;
@@ -114,7 +114,7 @@ internal sealed partial class ColumnPickerDialog : Form
         if (dataGridView.SelectedColumns.Count < 1)
         {
             Job().MessageSink().aij(
-                    string.Format(StringTable.agu(-47417117),
+                    string.Format(StringTable.GetString(-47417117),
                             Job().SourceName()));
             return bRet;
         }
@@ -128,7 +128,7 @@ internal sealed partial class ColumnPickerDialog : Form
         {
             if (Job().Table().Rows.Count < 1)
             {
-                Job().MessageSink().ail(StringTable.agu(-47417220));
+                Job().MessageSink().ail(StringTable.GetString(-47417220));
                 return bRet;
             }
             // For other inputs the key is the text in the first preview row of the chosen column,

@@ -56,8 +56,8 @@ internal class DataManager
         // pending deletions.
         if (this.MessageService().aig())
         {
-            this.DataStore().GetDataSet().Tables[StringTable.agu(-47429689)].Rows.Clear();
-            this.DataStore().GetDataSet().Tables[StringTable.agu(-47429689)].AcceptChanges();
+            this.DataStore().GetDataSet().Tables[StringTable.GetString(-47429689)].Rows.Clear();
+            this.DataStore().GetDataSet().Tables[StringTable.GetString(-47429689)].AcceptChanges();
         }
 
         result = true;
@@ -71,31 +71,31 @@ internal class DataManager
     public DataTable BuildTable(DataRow[] rows)
     {
         DataTable result = null;
-        DataTable table = new DataTable(StringTable.agu(-47425979));
+        DataTable table = new DataTable(StringTable.GetString(-47425979));
         // The warning compares each row's count with this value. For example, one row with 150
         // triggers the question, and that row is still copied.
         int limit = 100;
         bool overLimit = false;
 
-        AppUtilities.BindingHelper.ks(table, StringTable.agu(-47429482), typeof(Guid), StringTable.agu(-47429482));
-        AppUtilities.BindingHelper.ks(table, StringTable.agu(-47425931), typeof(Guid), StringTable.agu(-47425931));
-        AppUtilities.BindingHelper.ks(table, StringTable.agu(-47425946), typeof(int), StringTable.agu(-47426150));
+        AppUtilities.BindingHelper.ks(table, StringTable.GetString(-47429482), typeof(Guid), StringTable.GetString(-47429482));
+        AppUtilities.BindingHelper.ks(table, StringTable.GetString(-47425931), typeof(Guid), StringTable.GetString(-47425931));
+        AppUtilities.BindingHelper.ks(table, StringTable.GetString(-47425946), typeof(int), StringTable.GetString(-47426150));
 
         // One column is added for each definition row, so copied rows must carry every defined
         // column name.
-        foreach (DataRow definition in this.DataStore().GetDataSet().Tables[StringTable.agu(-47429632)].Rows)
+        foreach (DataRow definition in this.DataStore().GetDataSet().Tables[StringTable.GetString(-47429632)].Rows)
         {
-            AppUtilities.BindingHelper.ks(table, definition[StringTable.agu(-47429491)].ToString(),
-                this.DataStore().GetColumnType((ColumnKind)definition[StringTable.agu(-47429462)]),
-                definition[StringTable.agu(-47429443)].ToString());
+            AppUtilities.BindingHelper.ks(table, definition[StringTable.GetString(-47429491)].ToString(),
+                this.DataStore().GetColumnType((ColumnKind)definition[StringTable.GetString(-47429462)]),
+                definition[StringTable.GetString(-47429443)].ToString());
         }
 
         foreach (DataRow row in rows)
         {
             // Rows with a count of zero or less are never copied.
-            if ((int)row[StringTable.agu(-47425946)] > 0)
+            if ((int)row[StringTable.GetString(-47425946)] > 0)
             {
-                if ((int)row[StringTable.agu(-47425946)] > limit)
+                if ((int)row[StringTable.GetString(-47425946)] > limit)
                     overLimit = true;
 
                 if (!this.IsEmptyRow(row))
@@ -106,7 +106,7 @@ internal class DataManager
                         string columnName = table.Columns[i].ColumnName;
                         // This column is always left DBNull in the copy, whatever the source
                         // holds.
-                        if (columnName == StringTable.agu(-47425931))
+                        if (columnName == StringTable.GetString(-47425931))
                             newRow[columnName] = DBNull.Value;
                         else
                             newRow[columnName] = row[columnName];
@@ -118,13 +118,13 @@ internal class DataManager
 
         // The warning comes before the empty check, so a declined warning returns null without the
         // empty-table message.
-        if (overLimit && this.MessageService().gl(string.Format(StringTable.agu(-47426129), limit.ToString()),
-            StringTable.agu(-47431527), MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+        if (overLimit && this.MessageService().gl(string.Format(StringTable.GetString(-47426129), limit.ToString()),
+            StringTable.GetString(-47431527), MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
             return result;
 
         if (table.Rows.Count < 1)
         {
-            this.MessageService().aij(StringTable.agu(-47426432));
+            this.MessageService().aij(StringTable.GetString(-47426432));
             return result;
         }
 
@@ -179,7 +179,7 @@ internal class DataManager
             // Names are upper-cased before comparison, so the skipped names must be given in upper
             // case.
             string columnName = column.ColumnName.ToUpper();
-            if (columnName == StringTable.agu(-47429482) || columnName == StringTable.agu(-47425946))
+            if (columnName == StringTable.GetString(-47429482) || columnName == StringTable.GetString(-47425946))
             {
                 continue;
             }
@@ -227,13 +227,13 @@ internal class DataManager
     /// </summary>
     public void ReloadSorted(string p_hledanytext, bool p_vcelistextu)
     {
-        DataTable dtbData = this.DataStore().GetDataSet().Tables[StringTable.agu(-47429689)];
+        DataTable dtbData = this.DataStore().GetDataSet().Tables[StringTable.GetString(-47429689)];
 
         if (dtbData.Rows.Count > 0)
         {
             using (DataTable dtbTemp = dtbData.Select(string.Empty,
-                string.Format(StringTable.agu(-47426313), p_hledanytext,
-                p_vcelistextu ? StringTable.agu(-47426530) : StringTable.agu(-47426327))).CopyToDataTable())
+                string.Format(StringTable.GetString(-47426313), p_hledanytext,
+                p_vcelistextu ? StringTable.GetString(-47426530) : StringTable.GetString(-47426327))).CopyToDataTable())
             {
                 // Clearing and accepting first means the re-imported rows are the only content.
                 // ImportRow keeps each row's state, hence the final AcceptChanges.
@@ -251,7 +251,7 @@ internal class DataManager
     public void SetColumnValue(DataRow[] rows, string columnName, object columnValue)
     {
         // Negative values for this one column are stored as 0.
-        if (columnName == StringTable.agu(-47429620) && (int)columnValue < 0)
+        if (columnName == StringTable.GetString(-47429620) && (int)columnValue < 0)
             columnValue = 0;
 
         foreach (DataRow row in rows)
@@ -275,16 +275,16 @@ internal class DataManager
         switch (this.DataStore().GetMode())
         {
             case PageKind.JedenZtotiz:
-                result = StringTable.agu(-47426540);
+                result = StringTable.GetString(-47426540);
                 break;
             case PageKind.JedenZiKazdyText:
-                result = StringTable.agu(-47426549);
+                result = StringTable.GetString(-47426549);
                 break;
             case PageKind.JedenZpevny:
-                result = StringTable.agu(-47426558);
+                result = StringTable.GetString(-47426558);
                 break;
             case PageKind.UplnaKontrolaObsazeni:
-                result = StringTable.agu(-47426503);
+                result = StringTable.GetString(-47426503);
                 break;
             default:
                 break;
@@ -301,17 +301,17 @@ internal class DataManager
     {
         string result = string.Empty;
         string txt = text;
-        if (!txt.StartsWith(StringTable.agu(-47426512)))
+        if (!txt.StartsWith(StringTable.GetString(-47426512)))
         {
-            txt = StringTable.agu(-47426512) + text;
+            txt = StringTable.GetString(-47426512) + text;
         }
-        if (!txt.EndsWith(StringTable.agu(-47426512)))
+        if (!txt.EndsWith(StringTable.GetString(-47426512)))
         {
-            txt += StringTable.agu(-47426512);
+            txt += StringTable.GetString(-47426512);
         }
-        foreach (DataRow row in this.DataStore().GetDataSet().Tables[StringTable.agu(-47429632)].Rows)
+        foreach (DataRow row in this.DataStore().GetDataSet().Tables[StringTable.GetString(-47429632)].Rows)
         {
-            if ((ColumnKind)row[StringTable.agu(-47429462)] == ColumnKind.Datum)
+            if ((ColumnKind)row[StringTable.GetString(-47429462)] == ColumnKind.Datum)
             {
                 try
                 {
@@ -319,37 +319,37 @@ internal class DataManager
                     DateTime dat = Convert.ToDateTime(text);
                     if (!string.IsNullOrEmpty(result))
                     {
-                        result += StringTable.agu(-47426520);
+                        result += StringTable.GetString(-47426520);
                     }
-                    result += string.Format(StringTable.agu(-47426467), row[StringTable.agu(-47429491)].ToString(), dat.ToString(StringTable.agu(-47426489)));
+                    result += string.Format(StringTable.GetString(-47426467), row[StringTable.GetString(-47429491)].ToString(), dat.ToString(StringTable.GetString(-47426489)));
                 }
                 catch { }
             }
-            else if ((ColumnKind)row[StringTable.agu(-47429462)] == ColumnKind.Cislo)
+            else if ((ColumnKind)row[StringTable.GetString(-47429462)] == ColumnKind.Cislo)
             {
                 try
                 {
                     int intVal = Convert.ToInt32(text);
                     if (!string.IsNullOrEmpty(result))
                     {
-                        result += StringTable.agu(-47426520);
+                        result += StringTable.GetString(-47426520);
                     }
-                    result += string.Format(StringTable.agu(-47426442), row[StringTable.agu(-47429491)].ToString(), intVal.ToString());
+                    result += string.Format(StringTable.GetString(-47426442), row[StringTable.GetString(-47429491)].ToString(), intVal.ToString());
                 }
                 catch { }
             }
-            else if ((ColumnKind)row[StringTable.agu(-47429462)] == ColumnKind.Prava)
+            else if ((ColumnKind)row[StringTable.GetString(-47429462)] == ColumnKind.Prava)
             {
                 try
                 {
                     decimal decVal = Convert.ToDecimal(text);
                     if (!string.IsNullOrEmpty(result))
                     {
-                        result += StringTable.agu(-47426520);
+                        result += StringTable.GetString(-47426520);
                     }
                     // After formatting, the decimal's text has one substring replaced by another.
-                    result += string.Format(StringTable.agu(-47426442), row[StringTable.agu(-47429491)].ToString(),
-                        decVal.ToString().Replace(StringTable.agu(-47427598), StringTable.agu(-47426462)));
+                    result += string.Format(StringTable.GetString(-47426442), row[StringTable.GetString(-47429491)].ToString(),
+                        decVal.ToString().Replace(StringTable.GetString(-47427598), StringTable.GetString(-47426462)));
                 }
                 catch { }
             }
@@ -357,9 +357,9 @@ internal class DataManager
             {
                 if (!string.IsNullOrEmpty(result))
                 {
-                    result += StringTable.agu(-47426520);
+                    result += StringTable.GetString(-47426520);
                 }
-                result += string.Format(StringTable.agu(-47426662), row[StringTable.agu(-47429491)].ToString(), txt);
+                result += string.Format(StringTable.GetString(-47426662), row[StringTable.GetString(-47429491)].ToString(), txt);
             }
         }
         return result;

@@ -42,7 +42,7 @@ internal sealed class FilePathDialog : BaseForm
         if (!base.__nd34446c66cb66104169efeeb())
             return functionReturnValue;
 
-        ExtraButton.Text = StringTable.agu(-47425145);
+        ExtraButton.Text = StringTable.GetString(-47425145);
 
         oFilePathTextBox.cq(((FileLibrary)et()).GetPath());
 
@@ -62,13 +62,13 @@ internal sealed class FilePathDialog : BaseForm
         // A blank or whitespace-only path is refused before the file check.
         if (string.IsNullOrEmpty(oFilePathTextBox.cq().Trim()))
         {
-            ((FileLibrary)et()).gz().aij(StringTable.agu(-47394828));
+            ((FileLibrary)et()).gz().aij(StringTable.GetString(-47394828));
             return functionReturnValue;
         }
 
         if (!System.IO.File.Exists(oFilePathTextBox.cq()))
         {
-            ((FileLibrary)et()).gz().ail(string.Format(StringTable.agu(-47395133), oFilePathTextBox.cq()));
+            ((FileLibrary)et()).gz().ail(string.Format(StringTable.GetString(-47395133), oFilePathTextBox.cq()));
             return functionReturnValue;
         }
 
@@ -91,8 +91,8 @@ internal sealed class FilePathDialog : BaseForm
 
         using (oDialog)
         {
-            oDialog.Title = StringTable.agu(-47395370);
-            oDialog.Filter = StringTable.agu(-47395336);
+            oDialog.Title = StringTable.GetString(-47395370);
+            oDialog.Filter = StringTable.GetString(-47395336);
 
             // FilterIndex is 1-based; 0 falls back to the first filter.
             oDialog.FilterIndex = 0;
@@ -197,7 +197,7 @@ internal sealed class FilePathDialog : BaseForm
         AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         ClientSize = new System.Drawing.Size(477, 179);
         Controls.Add(mainPanel);
-        Name = StringTable.agu(-47395623);
+        Name = StringTable.GetString(-47395623);
         Text = "Payment";
         this.Controls.SetChildIndex(mainPanel, 0);
         mainPanel.ResumeLayout(false);
@@ -293,10 +293,10 @@ internal sealed class ChoiceDialog : BaseForm
         captionLabel.AutoSize = true;
         captionLabel.ForeColor = System.Drawing.SystemColors.ControlText;
         captionLabel.Location = new System.Drawing.Point(8, 46);
-        captionLabel.Name = StringTable.agu(-47428917);
+        captionLabel.Name = StringTable.GetString(-47428917);
         captionLabel.Size = new System.Drawing.Size(127, 15);
         captionLabel.TabIndex = 3;
-        captionLabel.Text = StringTable.agu(-47396306);
+        captionLabel.Text = StringTable.GetString(-47396306);
         //
         //Label2
         //
@@ -336,11 +336,11 @@ internal sealed class ChoiceDialog : BaseForm
         //
         currentRowRadio.AutoSize = true;
         currentRowRadio.Location = new System.Drawing.Point(7, 48);
-        currentRowRadio.Name = StringTable.agu(-47396435);
+        currentRowRadio.Name = StringTable.GetString(-47396435);
         currentRowRadio.Size = new System.Drawing.Size(109, 19);
         currentRowRadio.TabIndex = 1;
         currentRowRadio.TabStop = true;
-        currentRowRadio.Text = StringTable.agu(-47396385);
+        currentRowRadio.Text = StringTable.GetString(-47396385);
         currentRowRadio.UseVisualStyleBackColor = true;
         //
         //RadioButton1
@@ -362,7 +362,7 @@ internal sealed class ChoiceDialog : BaseForm
         Controls.Add(optionsGroup);
         Controls.Add(valueLabel);
         Controls.Add(captionLabel);
-        Name = StringTable.agu(-47396581);
+        Name = StringTable.GetString(-47396581);
         Text = "Payment";
         this.Controls.SetChildIndex(captionLabel, 0);
         this.Controls.SetChildIndex(valueLabel, 0);
@@ -454,13 +454,13 @@ internal sealed class FileLibrary : ModelBase
 
         if (!oValueSet.aho())
         {
-            gz(string.Format(StringTable.agu(-47395604), oValueSet.ds()));
+            gz(string.Format(StringTable.GetString(-47395604), oValueSet.ds()));
             return functionReturnValue;
         }
 
-        if (!System.IO.File.Exists(string.Format(StringTable.agu(-47395955), sTarget)))
+        if (!System.IO.File.Exists(string.Format(StringTable.GetString(-47395955), sTarget)))
         {
-            gz(StringTable.agu(-47395910));
+            gz(StringTable.GetString(-47395910));
             return functionReturnValue;
         }
 
@@ -476,13 +476,13 @@ internal sealed class FileLibrary : ModelBase
     {
         bool functionReturnValue = false;
         string sError = string.Empty;
-        string sTargetDir = string.Format(StringTable.agu(-47396061), gz().gn());
+        string sTargetDir = string.Format(StringTable.GetString(-47396061), gz().gn());
 
         if (System.IO.Directory.Exists(sTargetDir))
         {
             if (!AppUtilities.BindingHelper.aiy(sTargetDir))
             {
-                gz(string.Format(StringTable.agu(-47396030), sTargetDir));
+                gz(string.Format(StringTable.GetString(-47396030), sTargetDir));
                 return functionReturnValue;
             }
         }
@@ -496,9 +496,9 @@ internal sealed class FileLibrary : ModelBase
 
         // Stops at the first failed move and returns false; files moved before it stay in the
         // target folder.
-        foreach (string sFile in System.IO.Directory.GetFiles(gz().gm(), StringTable.agu(-47419970)))
+        foreach (string sFile in System.IO.Directory.GetFiles(gz().gm(), StringTable.GetString(-47419970)))
         {
-            sTargetFile = string.Format(StringTable.agu(-47419980), sTargetDir, AppUtilities.BindingHelper.kv(sFile));
+            sTargetFile = string.Format(StringTable.GetString(-47419980), sTargetDir, AppUtilities.BindingHelper.kv(sFile));
 
             try
             {
@@ -506,7 +506,7 @@ internal sealed class FileLibrary : ModelBase
             }
             catch (Exception ex)
             {
-                gz(string.Format(StringTable.agu(-47396177), sFile, sTargetFile, ex.Message));
+                gz(string.Format(StringTable.GetString(-47396177), sFile, sTargetFile, ex.Message));
                 return functionReturnValue;
             }
         }
@@ -524,9 +524,9 @@ internal sealed class FileLibrary : ModelBase
         bool functionReturnValue = false;
         string sTargetFile = string.Empty;
 
-        foreach (string sFile in System.IO.Directory.GetFiles(sSourceDir, StringTable.agu(-47419970)))
+        foreach (string sFile in System.IO.Directory.GetFiles(sSourceDir, StringTable.GetString(-47419970)))
         {
-            sTargetFile = string.Format(StringTable.agu(-47419980), gz().gm(), AppUtilities.BindingHelper.kv(sFile));
+            sTargetFile = string.Format(StringTable.GetString(-47419980), gz().gm(), AppUtilities.BindingHelper.kv(sFile));
 
             try
             {
@@ -534,7 +534,7 @@ internal sealed class FileLibrary : ModelBase
             }
             catch (Exception ex)
             {
-                gz(string.Format(StringTable.agu(-47396177), sFile, sTargetFile, ex.Message));
+                gz(string.Format(StringTable.GetString(-47396177), sFile, sTargetFile, ex.Message));
                 return functionReturnValue;
             }
         }

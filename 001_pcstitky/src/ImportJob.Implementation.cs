@@ -138,7 +138,7 @@ internal sealed class ImportJob
         // Test empty string.
         if (string.IsNullOrEmpty(Clipboard.GetText()))
         {
-            ErrorMessage(StringTable.agu(-47417650));
+            ErrorMessage(StringTable.GetString(-47417650));
             return bRet;
         }
 
@@ -158,7 +158,7 @@ internal sealed class ImportJob
         }
         catch (Exception e254)
         {
-            ErrorMessage(string.Format(StringTable.agu(-47417757), e254.Message));
+            ErrorMessage(string.Format(StringTable.GetString(-47417757), e254.Message));
             return bRet;
         }
 
@@ -217,7 +217,7 @@ internal sealed class ImportJob
                 }
                 catch (Exception e254)
                 {
-                    ErrorMessage(string.Format(StringTable.agu(-47416091),
+                    ErrorMessage(string.Format(StringTable.GetString(-47416091),
                             FilePath(),
                             e254.Message));
                     return bRet;
@@ -233,7 +233,7 @@ internal sealed class ImportJob
                 }
                 catch (Exception e254)
                 {
-                    ErrorMessage(string.Format(StringTable.agu(-47416091),
+                    ErrorMessage(string.Format(StringTable.GetString(-47416091),
                             FilePath(),
                             e254.Message));
                     return bRet;
@@ -249,7 +249,7 @@ internal sealed class ImportJob
                 }
                 catch (Exception e254)
                 {
-                    ErrorMessage(string.Format(StringTable.agu(-47418092),
+                    ErrorMessage(string.Format(StringTable.GetString(-47418092),
                             FilePath(),
                             e254.Message));
                     return bRet;
@@ -272,11 +272,11 @@ internal sealed class ImportJob
         {
             if (Format() == FileFormat.ClipaboardLineSeparatedWithTabs)
             {
-                ErrorMessage(StringTable.agu(-47418179));
+                ErrorMessage(StringTable.GetString(-47418179));
             }
             else
             {
-                ErrorMessage(string.Format(StringTable.agu(-47418272), FilePath()));
+                ErrorMessage(string.Format(StringTable.GetString(-47418272), FilePath()));
             }
             xls = null;
             return bRet;

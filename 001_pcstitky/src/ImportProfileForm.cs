@@ -143,7 +143,7 @@ internal sealed class ImportProfileForm : ModelBase
 		// An empty path skips loading; the dialog then edits whatever the model already holds.
 		if (!string.IsNullOrEmpty(path) && !Load(path))
 		{
-			GetApplication().ShowError(string.Format(StringTable.Get(-47446146), GetCaption()));
+			GetApplication().ShowError(string.Format(StringTable.GetString(-47446146), GetCaption()));
 			return result;
 		}
 		using (ImportDialog dialog = new ImportDialog())
@@ -163,24 +163,24 @@ internal sealed class ImportProfileForm : ModelBase
 		XmlConfig config = new XmlConfig(path, false);
 		// A profile without a stored id gets a new Guid, so every new profile is distinct for the
 		// name check.
-		SetId(new System.Guid(config.GetValue(StringTable.Get(-47431104), StringTable.Get(-47429482), System.Guid.NewGuid().ToString())));
-		SetName(config.GetValue(StringTable.Get(-47431104), StringTable.Get(-47446361), string.Empty));
-		SetDescription(config.GetValue(StringTable.Get(-47431104), StringTable.Get(-47446314), string.Empty));
-		SetFileName(config.GetValue(StringTable.Get(-47431104), StringTable.Get(-47446331), string.Empty));
-		SetFormat((FileFormat)config.GetValue(StringTable.Get(-47431104), StringTable.Get(-47446288), 0));
+		SetId(new System.Guid(config.GetValue(StringTable.GetString(-47431104), StringTable.GetString(-47429482), System.Guid.NewGuid().ToString())));
+		SetName(config.GetValue(StringTable.GetString(-47431104), StringTable.GetString(-47446361), string.Empty));
+		SetDescription(config.GetValue(StringTable.GetString(-47431104), StringTable.GetString(-47446314), string.Empty));
+		SetFileName(config.GetValue(StringTable.GetString(-47431104), StringTable.GetString(-47446331), string.Empty));
+		SetFormat((FileFormat)config.GetValue(StringTable.GetString(-47431104), StringTable.GetString(-47446288), 0));
 		SetColumnMap(new System.Collections.Generic.Dictionary<string, string>());
-		int count = config.GetValue(StringTable.Get(-47431104), StringTable.Get(-47446503), 0);
+		int count = config.GetValue(StringTable.GetString(-47431104), StringTable.GetString(-47446503), 0);
 		int index = 0;
 		while (index < count)
 		{
 			// Each entry is stored as a numbered key/value pair up to the saved count; a duplicate
 			// key throws from Dictionary.Add.
-			GetColumnMap().Add(config.GetValue(StringTable.Get(-47431104), string.Format(StringTable.Get(-47446527), index.ToString()), string.Empty), config.GetValue(StringTable.Get(-47431104), string.Format(StringTable.Get(-47446488), index.ToString()), string.Empty));
+			GetColumnMap().Add(config.GetValue(StringTable.GetString(-47431104), string.Format(StringTable.GetString(-47446527), index.ToString()), string.Empty), config.GetValue(StringTable.GetString(-47431104), string.Format(StringTable.GetString(-47446488), index.ToString()), string.Empty));
 			index++;
 		}
 		// Clearing existing records defaults to true when the setting is absent.
-		SetClearExisting(config.GetValue(StringTable.Get(-47431104), StringTable.Get(-47446449), true));
-		SetIgnoreErrors(config.GetValue(StringTable.Get(-47431104), StringTable.Get(-47446414), false));
+		SetClearExisting(config.GetValue(StringTable.GetString(-47431104), StringTable.GetString(-47446449), true));
+		SetIgnoreErrors(config.GetValue(StringTable.GetString(-47431104), StringTable.GetString(-47446414), false));
 		config.Close();
 		config = null;
 		result = true;
@@ -192,23 +192,23 @@ internal sealed class ImportProfileForm : ModelBase
 		bool result = false;
 		xml = string.Empty;
 		XmlConfig config = new XmlConfig(string.Empty, false);
-		config.SetValue(StringTable.Get(-47431104), StringTable.Get(-47429482), GetId().ToString(), false);
-		config.SetValue(StringTable.Get(-47431104), StringTable.Get(-47446361), GetName(), false);
-		config.SetValue(StringTable.Get(-47431104), StringTable.Get(-47446314), GetDescription(), false);
-		config.SetValue(StringTable.Get(-47431104), StringTable.Get(-47446331), GetFileName(), false);
-		config.SetValue(StringTable.Get(-47431104), StringTable.Get(-47446288), (int)GetFormat(), false);
+		config.SetValue(StringTable.GetString(-47431104), StringTable.GetString(-47429482), GetId().ToString(), false);
+		config.SetValue(StringTable.GetString(-47431104), StringTable.GetString(-47446361), GetName(), false);
+		config.SetValue(StringTable.GetString(-47431104), StringTable.GetString(-47446314), GetDescription(), false);
+		config.SetValue(StringTable.GetString(-47431104), StringTable.GetString(-47446331), GetFileName(), false);
+		config.SetValue(StringTable.GetString(-47431104), StringTable.GetString(-47446288), (int)GetFormat(), false);
 		// The count is written before the pairs so Load knows how many numbered entries to read
 		// back.
-		config.SetValue(StringTable.Get(-47431104), StringTable.Get(-47446503), GetColumnMap().Count, false);
+		config.SetValue(StringTable.GetString(-47431104), StringTable.GetString(-47446503), GetColumnMap().Count, false);
 		int index = 0;
 		foreach (System.Collections.Generic.KeyValuePair<string, string> pair in GetColumnMap())
 		{
-			config.SetValue(StringTable.Get(-47431104), string.Format(StringTable.Get(-47446527), index.ToString()), pair.Key, false);
-			config.SetValue(StringTable.Get(-47431104), string.Format(StringTable.Get(-47446488), index.ToString()), pair.Value, false);
+			config.SetValue(StringTable.GetString(-47431104), string.Format(StringTable.GetString(-47446527), index.ToString()), pair.Key, false);
+			config.SetValue(StringTable.GetString(-47431104), string.Format(StringTable.GetString(-47446488), index.ToString()), pair.Value, false);
 			index++;
 		}
-		config.SetValue(StringTable.Get(-47431104), StringTable.Get(-47446449), GetClearExisting(), false);
-		config.SetValue(StringTable.Get(-47431104), StringTable.Get(-47446414), GetIgnoreErrors(), false);
+		config.SetValue(StringTable.GetString(-47431104), StringTable.GetString(-47446449), GetClearExisting(), false);
+		config.SetValue(StringTable.GetString(-47431104), StringTable.GetString(-47446414), GetIgnoreErrors(), false);
 		config.Save();
 		xml = config.GetContent();
 		config.Close();
@@ -219,17 +219,17 @@ internal sealed class ImportProfileForm : ModelBase
 
 	public string GetFormatName(FileFormat value)
 	{
-		string result = StringTable.Get(-47415769);
+		string result = StringTable.GetString(-47415769);
 		switch (value)
 		{
 		case FileFormat.Excel:
-			result = StringTable.Get(-47446625);
+			result = StringTable.GetString(-47446625);
 			break;
 		case FileFormat.Csv:
-			result = StringTable.Get(-47416036);
+			result = StringTable.GetString(-47416036);
 			break;
 		case FileFormat.Xml:
-			result = StringTable.Get(-47415961);
+			result = StringTable.GetString(-47415961);
 			break;
 		}
 		return result;
@@ -240,7 +240,7 @@ internal sealed class ImportProfileForm : ModelBase
 		bool result = true;
 		// Every stored profile file in the data directory is checked; files that fail to parse are
 		// skipped, so their names are not counted.
-		string[] files = System.IO.Directory.GetFiles(GetApplication().GetDataDirectory(), string.Format(StringTable.Get(-47446774), SettingsRepository.GetTempExtension()));
+		string[] files = System.IO.Directory.GetFiles(GetApplication().GetDataDirectory(), string.Format(StringTable.GetString(-47446774), SettingsRepository.GetTempExtension()));
 		System.Data.DataSet dataSet;
 		foreach (string file in files)
 		{
@@ -255,7 +255,7 @@ internal sealed class ImportProfileForm : ModelBase
 			}
 			// The filter gets the escaped name and this profile's id, so the profile's own saved
 			// file can be excluded and not counted as a duplicate.
-			if (dataSet.Tables[StringTable.Get(-47430596)].Select(string.Format(StringTable.Get(-47446722), EscapeFilterValue(value), GetId().ToString())).Length != 0)
+			if (dataSet.Tables[StringTable.GetString(-47430596)].Select(string.Format(StringTable.GetString(-47446722), EscapeFilterValue(value), GetId().ToString())).Length != 0)
 			{
 				result = false;
 			}
@@ -281,10 +281,10 @@ internal sealed class ImportProfileForm : ModelBase
 	private bool ImportXml()
 	{
 		bool result = false;
-		string source = string.Format(StringTable.Get(-47446703), GetFileName(), GetApplication().GetProductName());
+		string source = string.Format(StringTable.GetString(-47446703), GetFileName(), GetApplication().GetProductName());
 		if (!System.IO.File.Exists(GetFileName()))
 		{
-			ReportError(string.Format(StringTable.Get(-47446834), GetFileName()));
+			ReportError(string.Format(StringTable.GetString(-47446834), GetFileName()));
 			return result;
 		}
 		System.Xml.XmlDocument document = new System.Xml.XmlDocument();
@@ -295,31 +295,31 @@ internal sealed class ImportProfileForm : ModelBase
 		}
 		catch (System.Exception ex)
 		{
-			ReportError(string.Format(StringTable.Get(-47446804), GetFileName(), ex.Message));
+			ReportError(string.Format(StringTable.GetString(-47446804), GetFileName(), ex.Message));
 			return result;
 		}
-		System.Xml.XmlNode root = document.SelectSingleNode(StringTable.Get(-47429689));
+		System.Xml.XmlNode root = document.SelectSingleNode(StringTable.GetString(-47429689));
 		if (root == null)
 		{
-			ReportError(string.Format(StringTable.Get(-47446973), source));
+			ReportError(string.Format(StringTable.GetString(-47446973), source));
 			return result;
 		}
-		System.Xml.XmlNodeList items = root.SelectNodes(StringTable.Get(-47416781));
+		System.Xml.XmlNodeList items = root.SelectNodes(StringTable.GetString(-47416781));
 		if (items == null)
 		{
-			ReportError(string.Format(StringTable.Get(-47447124), source));
+			ReportError(string.Format(StringTable.GetString(-47447124), source));
 			return result;
 		}
 		if (GetClearExisting())
 		{
 			// Clearing happens only after the file has loaded and its root and item nodes were
 			// found, so a missing or unreadable file leaves the existing records in place.
-			GetStore().GetContext().GetSettings().GetDataSet().Tables[StringTable.Get(-47429689)].Rows.Clear();
-			GetStore().GetContext().GetSettings().GetDataSet().Tables[StringTable.Get(-47429689)].AcceptChanges();
+			GetStore().GetContext().GetSettings().GetDataSet().Tables[StringTable.GetString(-47429689)].Rows.Clear();
+			GetStore().GetContext().GetSettings().GetDataSet().Tables[StringTable.GetString(-47429689)].AcceptChanges();
 		}
 		string columnName = string.Empty;
 		System.Xml.XmlNode valueNode;
-		string errorFormat = StringTable.Get(-47447043);
+		string errorFormat = StringTable.GetString(-47447043);
 		System.Data.DataRow record;
 		int column;
 		foreach (System.Xml.XmlNode item in items)
@@ -336,7 +336,7 @@ internal sealed class ImportProfileForm : ModelBase
 				columnName = record.Table.Columns[column].ColumnName;
 				// The key column is never taken from the file, so each imported row keeps the key
 				// that AddNewRow gave it.
-				if (columnName == StringTable.Get(-47429482))
+				if (columnName == StringTable.GetString(-47429482))
 				{
 					continue;
 				}
@@ -358,7 +358,7 @@ internal sealed class ImportProfileForm : ModelBase
 						{
 							continue;
 						}
-						ReportError(string.Format(errorFormat, columnName, StringTable.Get(-47447431)));
+						ReportError(string.Format(errorFormat, columnName, StringTable.GetString(-47447431)));
 						return result;
 					}
 				}
@@ -375,7 +375,7 @@ internal sealed class ImportProfileForm : ModelBase
 						{
 							continue;
 						}
-						ReportError(string.Format(errorFormat, columnName, StringTable.Get(-47447650)));
+						ReportError(string.Format(errorFormat, columnName, StringTable.GetString(-47447650)));
 						return result;
 					}
 				}
@@ -394,7 +394,7 @@ internal sealed class ImportProfileForm : ModelBase
 						{
 							continue;
 						}
-						ReportError(string.Format(errorFormat, columnName, StringTable.Get(-47447667)));
+						ReportError(string.Format(errorFormat, columnName, StringTable.GetString(-47447667)));
 						return result;
 					}
 				}
@@ -402,9 +402,9 @@ internal sealed class ImportProfileForm : ModelBase
 			}
 			// A negative value in this column is replaced with 1 after the row is filled, whether
 			// it came from the file or the row default; a value of 0 is left as it is.
-			if ((int)record[StringTable.Get(-47429620)] < 0)
+			if ((int)record[StringTable.GetString(-47429620)] < 0)
 			{
-				record[StringTable.Get(-47429620)] = 1;
+				record[StringTable.GetString(-47429620)] = 1;
 			}
 			record.AcceptChanges();
 		}
@@ -429,16 +429,16 @@ internal sealed class ImportProfileForm : ModelBase
 			}
 			catch (System.Exception ex)
 			{
-				ReportError(string.Format(StringTable.Get(-47417757), ex.Message));
+				ReportError(string.Format(StringTable.GetString(-47417757), ex.Message));
 				return result;
 			}
 		}
 		if (!System.IO.File.Exists(path))
 		{
-			ReportError(string.Format(StringTable.Get(-47446834), path));
+			ReportError(string.Format(StringTable.GetString(-47446834), path));
 			return result;
 		}
-		string fileDescription = string.Format(StringTable.Get(-47447679), path);
+		string fileDescription = string.Format(StringTable.GetString(-47447679), path);
 		// FlexCel takes one import type per text column; all 255 are forced to Text so CSV and
 		// clipboard cells keep leading zeros and are not turned into numbers or dates before the
 		// per-field conversion below.
@@ -459,7 +459,7 @@ internal sealed class ImportProfileForm : ModelBase
 			}
 			catch (System.Exception ex)
 			{
-				ReportError(string.Format(StringTable.Get(-47426313), fileDescription, ex.Message));
+				ReportError(string.Format(StringTable.GetString(-47426313), fileDescription, ex.Message));
 				return result;
 			}
 			break;
@@ -472,7 +472,7 @@ internal sealed class ImportProfileForm : ModelBase
 			}
 			catch (System.Exception ex)
 			{
-				ReportError(string.Format(StringTable.Get(-47426313), fileDescription, ex.Message));
+				ReportError(string.Format(StringTable.GetString(-47426313), fileDescription, ex.Message));
 				return result;
 			}
 			break;
@@ -483,14 +483,14 @@ internal sealed class ImportProfileForm : ModelBase
 			}
 			catch (System.Exception ex)
 			{
-				ReportError(string.Format(StringTable.Get(-47426313), fileDescription, ex.Message));
+				ReportError(string.Format(StringTable.GetString(-47426313), fileDescription, ex.Message));
 				return result;
 			}
 			break;
 		}
 		if (workbook.RowCount < 1)
 		{
-			ReportError(StringTable.Get(-47447786));
+			ReportError(StringTable.GetString(-47447786));
 			workbook = null;
 			return result;
 		}
@@ -504,15 +504,15 @@ internal sealed class ImportProfileForm : ModelBase
 		// was found, so a failed mapping keeps the existing records.
 		if (GetClearExisting())
 		{
-			GetStore().GetContext().GetSettings().GetDataSet().Tables[StringTable.Get(-47429689)].Rows.Clear();
-			GetStore().GetContext().GetSettings().GetDataSet().Tables[StringTable.Get(-47429689)].AcceptChanges();
+			GetStore().GetContext().GetSettings().GetDataSet().Tables[StringTable.GetString(-47429689)].Rows.Clear();
+			GetStore().GetContext().GetSettings().GetDataSet().Tables[StringTable.GetString(-47429689)].AcceptChanges();
 		}
 		// Row 1 holds the headers that MapColumns matched, so data starts at row 2; a sheet with
 		// only a header row imports nothing and still returns true.
 		int row = 2;
 		int rowCount = workbook.RowCount;
 		string columnName = string.Empty;
-		string[] parts = new string[6] { StringTable.Get(-47447731), GetFormat() == FileFormat.Clipboard ? StringTable.Get(-47447921) : StringTable.Get(-47447702), StringTable.Get(-47447883), System.Environment.NewLine, System.Environment.NewLine, StringTable.Get(-47447952) };
+		string[] parts = new string[6] { StringTable.GetString(-47447731), GetFormat() == FileFormat.Clipboard ? StringTable.GetString(-47447921) : StringTable.GetString(-47447702), StringTable.GetString(-47447883), System.Environment.NewLine, System.Environment.NewLine, StringTable.GetString(-47447952) };
 		string errorFormat = string.Concat(parts);
 		int column = 0;
 		decimal number = new decimal(0);
@@ -525,7 +525,7 @@ internal sealed class ImportProfileForm : ModelBase
 			for (field = 0; field < record.Table.Columns.Count; field++)
 			{
 				columnName = record.Table.Columns[field].ColumnName;
-				if (columnName == StringTable.Get(-47429482) || !columns.ContainsKey(columnName))
+				if (columnName == StringTable.GetString(-47429482) || !columns.ContainsKey(columnName))
 				{
 					continue;
 				}
@@ -548,7 +548,7 @@ internal sealed class ImportProfileForm : ModelBase
 							row.ToString(),
 							column.ToString(),
 							columnName,
-							StringTable.Get(-47447431)
+							StringTable.GetString(-47447431)
 						};
 						ReportError(string.Format(errorFormat, arguments));
 						return result;
@@ -578,7 +578,7 @@ internal sealed class ImportProfileForm : ModelBase
 							row.ToString(),
 							column.ToString(),
 							columnName,
-							StringTable.Get(-47447650)
+							StringTable.GetString(-47447650)
 						};
 						ReportError(string.Format(errorFormat, arguments));
 						return result;
@@ -602,7 +602,7 @@ internal sealed class ImportProfileForm : ModelBase
 							row.ToString(),
 							column.ToString(),
 							columnName,
-							StringTable.Get(-47447667)
+							StringTable.GetString(-47447667)
 						};
 						ReportError(string.Format(errorFormat, arguments));
 						return result;
@@ -612,9 +612,9 @@ internal sealed class ImportProfileForm : ModelBase
 			}
 			// Same rule as the XML import: a negative value in this column becomes 1 before the
 			// row is accepted.
-			if ((int)record[StringTable.Get(-47429620)] < 0)
+			if ((int)record[StringTable.GetString(-47429620)] < 0)
 			{
-				record[StringTable.Get(-47429620)] = 1;
+				record[StringTable.GetString(-47429620)] = 1;
 			}
 			record.AcceptChanges();
 			row++;
@@ -644,20 +644,20 @@ internal sealed class ImportProfileForm : ModelBase
 			string caption = string.Empty;
 			// This key has no row in the field table, so its caption is a fixed string instead of
 			// a lookup.
-			if (key == StringTable.Get(-47429620))
+			if (key == StringTable.GetString(-47429620))
 			{
-				caption = StringTable.Get(-47429512);
+				caption = StringTable.GetString(-47429512);
 			}
 			else
 			{
-				fields = GetStore().GetContext().GetSettings().GetDataSet().Tables[StringTable.Get(-47429632)].Select(string.Format(StringTable.Get(-47429585), EscapeFilterValue(key)));
+				fields = GetStore().GetContext().GetSettings().GetDataSet().Tables[StringTable.GetString(-47429632)].Select(string.Format(StringTable.GetString(-47429585), EscapeFilterValue(key)));
 				// A mapped key that no longer exists as a field is dropped quietly instead of
 				// failing the import.
 				if (fields.Length < 1)
 				{
 					continue;
 				}
-				caption = fields[0][StringTable.Get(-47429443)].ToString();
+				caption = fields[0][StringTable.GetString(-47429443)].ToString();
 			}
 			bool found = false;
 			for (int column = 1; column <= columnCount; column++)
@@ -674,7 +674,7 @@ internal sealed class ImportProfileForm : ModelBase
 			if (!found)
 			{
 				// One missing header stops the whole import before any record is cleared or added.
-				ReportError(string.Format(StringTable.Get(-47440170), header, caption, System.Environment.NewLine));
+				ReportError(string.Format(StringTable.GetString(-47440170), header, caption, System.Environment.NewLine));
 				return result;
 			}
 		}
@@ -694,14 +694,14 @@ internal sealed class ImportProfileForm : ModelBase
 		// An empty path loads defaults: a new Guid, empty strings, format 0, an empty map,
 		// clearing on and ignoring errors off.
 		Load(string.Empty);
-		SetFieldTable(GetStore().GetContext().GetSettings().GetDataSet().Tables[StringTable.Get(-47429632)].Copy());
+		SetFieldTable(GetStore().GetContext().GetSettings().GetDataSet().Tables[StringTable.GetString(-47429632)].Copy());
 		System.Data.DataRow row = GetFieldTable().NewRow();
-		row[StringTable.Get(-47429482)] = System.Guid.NewGuid();
-		row[StringTable.Get(-47429491)] = StringTable.Get(-47429620);
-		row[StringTable.Get(-47429443)] = StringTable.Get(-47429512);
-		row[StringTable.Get(-47429462)] = 1;
-		row[StringTable.Get(-47429418)] = 0;
-		row[StringTable.Get(-47429438)] = false;
+		row[StringTable.GetString(-47429482)] = System.Guid.NewGuid();
+		row[StringTable.GetString(-47429491)] = StringTable.GetString(-47429620);
+		row[StringTable.GetString(-47429443)] = StringTable.GetString(-47429512);
+		row[StringTable.GetString(-47429462)] = 1;
+		row[StringTable.GetString(-47429418)] = 0;
+		row[StringTable.GetString(-47429438)] = false;
 		// A row for the fixed-caption key is put first in the copied field table, so the dialog
 		// lists it ahead of the stored fields.
 		GetFieldTable().Rows.InsertAt(row, 0);

@@ -50,7 +50,7 @@ internal sealed class RowEditDialog : BaseForm
 
         BuildFields();
 
-        label1.Text = string.Format(StringTable.agu(-47435494), (fRestructured ? StringTable.agu(-47435581) : StringTable.agu(-47426462)));
+        label1.Text = string.Format(StringTable.GetString(-47435494), (fRestructured ? StringTable.GetString(-47435581) : StringTable.GetString(-47426462)));
 
         functionReturnValue = true;
         return functionReturnValue;
@@ -321,7 +321,7 @@ internal sealed class RowEditDialog : BaseForm
         bottomPanel.Controls.Add(pictureBox1);
         bottomPanel.Dock = System.Windows.Forms.DockStyle.Bottom;
         bottomPanel.Location = new System.Drawing.Point(0, 546);
-        bottomPanel.Name = StringTable.agu(-47425404);
+        bottomPanel.Name = StringTable.GetString(-47425404);
         bottomPanel.Size = new System.Drawing.Size(817, 44);
         bottomPanel.TabIndex = 3;
         //
@@ -362,7 +362,7 @@ internal sealed class RowEditDialog : BaseForm
         fieldsTable.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
         fieldsTable.Dock = System.Windows.Forms.DockStyle.Fill;
         fieldsTable.Location = new System.Drawing.Point(0, 15);
-        fieldsTable.Name = StringTable.agu(-47394940);
+        fieldsTable.Name = StringTable.GetString(-47394940);
         fieldsTable.RowCount = 1;
         fieldsTable.RowStyles.Add(new System.Windows.Forms.RowStyle());
         fieldsTable.Size = new System.Drawing.Size(817, 500);
@@ -372,7 +372,7 @@ internal sealed class RowEditDialog : BaseForm
         //
         spacerPanel.Dock = System.Windows.Forms.DockStyle.Top;
         spacerPanel.Location = new System.Drawing.Point(0, 0);
-        spacerPanel.Name = StringTable.agu(-47394894);
+        spacerPanel.Name = StringTable.GetString(-47394894);
         spacerPanel.Size = new System.Drawing.Size(817, 15);
         spacerPanel.TabIndex = 1;
         //
@@ -384,7 +384,7 @@ internal sealed class RowEditDialog : BaseForm
         ClientSize = new System.Drawing.Size(817, 590);
         Controls.Add(mainPanel);
         Controls.Add(bottomPanel);
-        Name = StringTable.agu(-47394912);
+        Name = StringTable.GetString(-47394912);
         Text = "Payment";
         this.Controls.SetChildIndex(bottomPanel, 0);
         this.Controls.SetChildIndex(mainPanel, 0);

@@ -25,7 +25,7 @@ internal sealed partial class SettingsDialog : BaseForm
         if (!base.LoadData())
             return result;
 
-        this.ExtraButton.Text = StringTable.agu(-47420564);
+        this.ExtraButton.Text = StringTable.GetString(-47420564);
 
         // The combo items are cast straight from and to PageKind, so the enum order must match the
         // item order A, AM, AME, AMEE.
@@ -48,7 +48,7 @@ internal sealed partial class SettingsDialog : BaseForm
         // Choosing the full check needs an extra Yes. Any other answer keeps the dialog open and
         // saves nothing.
         if (cboObsazeni.SelectedIndex == (int)PageKind.UplnaKontrolaObsazeni &&
-            ((Preferences)et()).gz().gl(StringTable.agu(-47420783), StringTable.agu(-47431527),
+            ((Preferences)et()).gz().gl(StringTable.GetString(-47420783), StringTable.GetString(-47431527),
             System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) !=
             System.Windows.Forms.DialogResult.Yes)
             return result;
@@ -56,7 +56,7 @@ internal sealed partial class SettingsDialog : BaseForm
         // A name of only spaces is rejected, but the text is stored untrimmed.
         if(string.IsNullOrEmpty( txtUzivatel.Text.Trim()))
         {
-            ((Preferences)et()).gz().ail(StringTable.agu(-47420945));
+            ((Preferences)et()).gz().ail(StringTable.GetString(-47420945));
             return result;
         }
         ((Preferences)et()).SelectedMode((PageKind)cboObsazeni.SelectedIndex);

@@ -41,17 +41,17 @@ internal sealed class SettingsRepository : ModelBase
 
     public static string GetDataExtension()
     {
-        return StringTable.agu(-47433013);
+        return StringTable.GetString(-47433013);
     }
 
     public static string GetBackupExtension()
     {
-        return StringTable.agu(-47433023);
+        return StringTable.GetString(-47433023);
     }
 
     public static string GetTempExtension()
     {
-        return StringTable.agu(-47432969);
+        return StringTable.GetString(-47432969);
     }
 
     /// <summary>
@@ -388,23 +388,23 @@ internal sealed class SettingsRepository : ModelBase
                 AddColumnDefinition("SupplierCode", "", ColumnKind.Text, 0, false, 100, false);
                 // These names come from the string table at runtime, so their header columns exist
                 // only after SyncColumns runs.
-                AddColumnDefinition(StringTable.agu(-47426558), StringTable.agu(-47434298), ColumnKind.Text, 0, false, 100, false);
-                AddColumnDefinition(StringTable.agu(-47434269), StringTable.agu(-47434476), ColumnKind.Decimal, 2, false, 120, false);
-                AddColumnDefinition(StringTable.agu(-47434495), StringTable.agu(-47434446), ColumnKind.Decimal, 2, false, 120, true);
-                AddColumnDefinition(StringTable.agu(-47434463), StringTable.agu(-47434414), ColumnKind.Decimal, 2, false, 120, false);
-                AddColumnDefinition(StringTable.agu(-47434430), StringTable.agu(-47434380), ColumnKind.Text, 0, false, 150, false);
+                AddColumnDefinition(StringTable.GetString(-47426558), StringTable.GetString(-47434298), ColumnKind.Text, 0, false, 100, false);
+                AddColumnDefinition(StringTable.GetString(-47434269), StringTable.GetString(-47434476), ColumnKind.Decimal, 2, false, 120, false);
+                AddColumnDefinition(StringTable.GetString(-47434495), StringTable.GetString(-47434446), ColumnKind.Decimal, 2, false, 120, true);
+                AddColumnDefinition(StringTable.GetString(-47434463), StringTable.GetString(-47434414), ColumnKind.Decimal, 2, false, 120, false);
+                AddColumnDefinition(StringTable.GetString(-47434430), StringTable.GetString(-47434380), ColumnKind.Text, 0, false, 150, false);
                 AddColumnDefinition("XXX", "", ColumnKind.Text, 0, true, 150, false);
-                AddColumnDefinition(StringTable.agu(-47434616), StringTable.agu(-47434565), ColumnKind.Text, 0, false, 100, false);
-                AddColumnDefinition(StringTable.agu(-47434578), StringTable.agu(-47434578), ColumnKind.Decimal, 4, false, 100, false);
-                AddColumnDefinition(StringTable.agu(-47434529), StringTable.agu(-47434529), ColumnKind.Decimal, 4, false, 100, false);
-                AddColumnDefinition(StringTable.agu(-47434541), StringTable.agu(-47434497), ColumnKind.Text, 0, true, 150, false);
+                AddColumnDefinition(StringTable.GetString(-47434616), StringTable.GetString(-47434565), ColumnKind.Text, 0, false, 100, false);
+                AddColumnDefinition(StringTable.GetString(-47434578), StringTable.GetString(-47434578), ColumnKind.Decimal, 4, false, 100, false);
+                AddColumnDefinition(StringTable.GetString(-47434529), StringTable.GetString(-47434529), ColumnKind.Decimal, 4, false, 100, false);
+                AddColumnDefinition(StringTable.GetString(-47434541), StringTable.GetString(-47434497), ColumnKind.Text, 0, true, 150, false);
                 break;
             case PageKind.Specification:
                 AddColumnDefinition("XXX", "", ColumnKind.Text, 0, false, 300, true);
                 AddColumnDefinition("CompCode", "", ColumnKind.Text, 0, false, 120, true);
                 AddColumnDefinition("CompSpecName", "", ColumnKind.Text, 0, false, 250, true);
                 AddColumnDefinition("XXX", "", ColumnKind.Text, 0, true, 150, false);
-                AddColumnDefinition(StringTable.agu(-47434862), StringTable.agu(-47434877), ColumnKind.Text, 0, false, 120, false);
+                AddColumnDefinition(StringTable.GetString(-47434862), StringTable.GetString(-47434877), ColumnKind.Text, 0, false, 120, false);
                 break;
         }
 

@@ -150,16 +150,16 @@ partial class ValueEditorForm
         // 
         this.numericValue.AllowNegative = true;
         this.numericValue.DecimalPlaces = 2;
-        this.numericValue.DecimalSeparator = StringTable.Get(-47427598);
-        this.numericValue.GroupSeparator = StringTable.Get(-47427606);
+        this.numericValue.DecimalSeparator = StringTable.GetString(-47427598);
+        this.numericValue.GroupSeparator = StringTable.GetString(-47427606);
         this.numericValue.InitialValue = new decimal(new int[] {
         0,
         0,
         0,
         131072});
         this.numericValue.Location = new System.Drawing.Point(265, 32);
-        this.numericValue.MinusSign = StringTable.Get(-47398005);
-        this.numericValue.NullText = StringTable.Get(-47397961);
+        this.numericValue.MinusSign = StringTable.GetString(-47398005);
+        this.numericValue.NullText = StringTable.GetString(-47397961);
         this.numericValue.Name = "numericValue";
         this.numericValue.NumericValue = new decimal(new int[] {
         0,
@@ -168,7 +168,7 @@ partial class ValueEditorForm
         131072});
         this.numericValue.Size = new System.Drawing.Size(100, 23);
         this.numericValue.TabIndex = 8;
-        this.numericValue.Text = StringTable.Get(-47397935);
+        this.numericValue.Text = StringTable.GetString(-47397935);
         this.numericValue.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
         // 
         // panelHint

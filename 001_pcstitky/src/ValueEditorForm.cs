@@ -30,7 +30,7 @@ internal sealed partial class ValueEditorForm : BaseForm
 
         switch ((ColumnKind)dsRow["FieldType"]) {
             case ColumnKind.Text:
-                textBoxValue.Multiline = (bool)dsRow[StringTable.Get(-47429438)];
+                textBoxValue.Multiline = (bool)dsRow[StringTable.GetString(-47429438)];
                 labelInfo.Visible = textBoxValue.Multiline;
                 textBoxValue.Visible = true;
                 textBoxValue.Select();
@@ -41,7 +41,7 @@ internal sealed partial class ValueEditorForm : BaseForm
                 // Integer fields show no decimals; decimal fields take their places from the row.
                 if ((ColumnKind)dsRow["FieldType"] == ColumnKind.Integer)
                     numericValue.DecimalPlaces = 0;
-                else numericValue.DecimalPlaces = (int)dsRow[StringTable.Get(-47429418)];
+                else numericValue.DecimalPlaces = (int)dsRow[StringTable.GetString(-47429418)];
                 numericValue.Visible = true;
                 numericValue.Select();
                 break;

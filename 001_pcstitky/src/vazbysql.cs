@@ -32,10 +32,10 @@ internal sealed class PageListDialog : BaseForm
         if (!base.LoadState()) { return (false); }
 
         ExtraButton.Visible = false;
-        CloseButton.Text = StringTable.agu(-47396653);
+        CloseButton.Text = StringTable.GetString(-47396653);
 
         ToolStripButton btnnastaveni = new ToolStripButton();
-        btnnastaveni.Text = StringTable.agu(-47396913);
+        btnnastaveni.Text = StringTable.GetString(-47396913);
         btnnastaveni.Font = new Font(btnnastaveni.Font, FontStyle.Bold);
         btnnastaveni.ForeColor = Color.White;
         btnnastaveni.Image = ImageResources.GetBackgroundImage();
@@ -65,16 +65,16 @@ internal sealed class PageListDialog : BaseForm
         System.Data.DataTable stranky = ((PageBrowser)this.et()).BuildPageTable();
         // BuildPageTable also creates any missing default setups, so filling the list can write
         // files. An empty filter selects every row, sorted by the given expression.
-        System.Data.DataRow[] radky = stranky.Select(string.Empty, StringTable.agu(-47396890));
+        System.Data.DataRow[] radky = stranky.Select(string.Empty, StringTable.GetString(-47396890));
         foreach (System.Data.DataRow radek in radky)
         {
             polozka = new ListViewItem();
-            polozka.Text = radek[StringTable.agu(-47433119)].ToString();
+            polozka.Text = radek[StringTable.GetString(-47433119)].ToString();
             polozka.ForeColor = Color.SteelBlue;
-            polozka.ImageIndex = (int)radek[StringTable.agu(-47433336)];
+            polozka.ImageIndex = (int)radek[StringTable.GetString(-47433336)];
             // The Guid in Tag is what edit, delete and selection act on; the displayed text is
             // used only in the delete question.
-            polozka.Tag = (Guid)radek[StringTable.agu(-47429482)];
+            polozka.Tag = (Guid)radek[StringTable.GetString(-47429482)];
             lvstranky.Items.Add(polozka);
         }
     }
@@ -101,7 +101,7 @@ internal sealed class PageListDialog : BaseForm
     {
         // Only the first selected item is used, which matches MultiSelect being off. The context
         // menu opens only when something is selected, so index 0 exists.
-        if (((PageBrowser)this.et()).gz().gl(string.Format(StringTable.agu(-47397104), Environment.NewLine + Environment.NewLine, lvstranky.SelectedItems[0].Text), StringTable.agu(-47431527), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) != DialogResult.Yes)
+        if (((PageBrowser)this.et()).gz().gl(string.Format(StringTable.GetString(-47397104), Environment.NewLine + Environment.NewLine, lvstranky.SelectedItems[0].Text), StringTable.GetString(-47431527), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) != DialogResult.Yes)
         {
             return;
         }
@@ -188,20 +188,20 @@ internal sealed class PageListDialog : BaseForm
         this.pnlhlavicka.Controls.Add(this.lbnadpis);
         this.pnlhlavicka.Dock = DockStyle.Top;
         this.pnlhlavicka.Location = new Point(0, 31);
-        this.pnlhlavicka.Name = StringTable.agu(-47425404);
+        this.pnlhlavicka.Name = StringTable.GetString(-47425404);
         this.pnlhlavicka.Size = new Size(561, 55);
         this.pnlhlavicka.TabIndex = 3;
         // 
         // lbnadpis
         // 
         this.lbnadpis.AutoSize = true;
-        this.lbnadpis.Font = new Font(StringTable.agu(-47427685), 12F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(238)));
+        this.lbnadpis.Font = new Font(StringTable.GetString(-47427685), 12F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(238)));
         this.lbnadpis.ForeColor = Color.SteelBlue;
         this.lbnadpis.Location = new Point(9, 18);
-        this.lbnadpis.Name = StringTable.agu(-47425312);
+        this.lbnadpis.Name = StringTable.GetString(-47425312);
         this.lbnadpis.Size = new Size(217, 21);
         this.lbnadpis.TabIndex = 0;
-        this.lbnadpis.Text = StringTable.agu(-47397348);
+        this.lbnadpis.Text = StringTable.GetString(-47397348);
         // 
         // pnlobsah
         // 
@@ -209,7 +209,7 @@ internal sealed class PageListDialog : BaseForm
         this.pnlobsah.Controls.Add(this.lvstranky);
         this.pnlobsah.Dock = DockStyle.Fill;
         this.pnlobsah.Location = new Point(0, 86);
-        this.pnlobsah.Name = StringTable.agu(-47427364);
+        this.pnlobsah.Name = StringTable.GetString(-47427364);
         this.pnlobsah.Size = new Size(561, 257);
         this.pnlobsah.TabIndex = 4;
         // 
@@ -222,7 +222,7 @@ internal sealed class PageListDialog : BaseForm
         this.lvstranky.LargeImageList = this.ilikony;
         this.lvstranky.Location = new Point(0, 0);
         this.lvstranky.MultiSelect = false;
-        this.lvstranky.Name = StringTable.agu(-47397283);
+        this.lvstranky.Name = StringTable.GetString(-47397283);
         this.lvstranky.ShowGroups = false;
         this.lvstranky.Size = new Size(561, 257);
         this.lvstranky.TabIndex = 1;
@@ -232,12 +232,12 @@ internal sealed class PageListDialog : BaseForm
         // 
         // ilikony
         // 
-        this.ilikony.ImageStream = ((ImageListStreamer)(resources.GetObject(StringTable.agu(-47397299))));
+        this.ilikony.ImageStream = ((ImageListStreamer)(resources.GetObject(StringTable.GetString(-47397299))));
         this.ilikony.TransparentColor = Color.Transparent;
-        this.ilikony.Images.SetKeyName(0, StringTable.agu(-47397263));
-        this.ilikony.Images.SetKeyName(1, StringTable.agu(-47397278));
-        this.ilikony.Images.SetKeyName(2, StringTable.agu(-47397490));
-        this.ilikony.Images.SetKeyName(3, StringTable.agu(-47397450));
+        this.ilikony.Images.SetKeyName(0, StringTable.GetString(-47397263));
+        this.ilikony.Images.SetKeyName(1, StringTable.GetString(-47397278));
+        this.ilikony.Images.SetKeyName(2, StringTable.GetString(-47397490));
+        this.ilikony.Images.SetKeyName(3, StringTable.GetString(-47397450));
         // 
         // cmsnabidka
         // 
@@ -245,26 +245,26 @@ internal sealed class PageListDialog : BaseForm
             this.miodstranit,
             this.oddelovac,
             this.miupravit});
-        this.cmsnabidka.Name = StringTable.agu(-47397411);
+        this.cmsnabidka.Name = StringTable.GetString(-47397411);
         this.cmsnabidka.Size = new Size(171, 76);
         // 
         // miodstranit
         // 
-        this.miodstranit.Name = StringTable.agu(-47397428);
+        this.miodstranit.Name = StringTable.GetString(-47397428);
         this.miodstranit.Size = new Size(170, 22);
-        this.miodstranit.Text = StringTable.agu(-47397387);
+        this.miodstranit.Text = StringTable.GetString(-47397387);
         this.miodstranit.Click += new EventHandler(this.miodstranit_Click);
         // 
         // oddelovac
         // 
-        this.oddelovac.Name = StringTable.agu(-47424684);
+        this.oddelovac.Name = StringTable.GetString(-47424684);
         this.oddelovac.Size = new Size(167, 6);
         // 
         // miupravit
         // 
-        this.miupravit.Name = StringTable.agu(-47397601);
+        this.miupravit.Name = StringTable.GetString(-47397601);
         this.miupravit.Size = new Size(170, 22);
-        this.miupravit.Text = StringTable.agu(-47397622);
+        this.miupravit.Text = StringTable.GetString(-47397622);
         this.miupravit.Click += new EventHandler(this.miupravit_Click);
         // 
         // PageListDialog
@@ -274,8 +274,8 @@ internal sealed class PageListDialog : BaseForm
         this.ClientSize = new Size(561, 343);
         this.Controls.Add(this.pnlobsah);
         this.Controls.Add(this.pnlhlavicka);
-        this.Name = StringTable.agu(-47397582);
-        this.Text = StringTable.agu(-47397541);
+        this.Name = StringTable.GetString(-47397582);
+        this.Text = StringTable.GetString(-47397541);
         this.Controls.SetChildIndex(this.pnlhlavicka, 0);
         this.Controls.SetChildIndex(this.pnlobsah, 0);
         this.pnlhlavicka.ResumeLayout(false);
@@ -332,9 +332,9 @@ internal sealed class PageBrowser : ModelBase
     public System.Data.DataTable BuildPageTable()
     {
         System.Data.DataTable table = new System.Data.DataTable();
-        table.Columns.Add(StringTable.agu(-47429482), typeof(Guid));
-        table.Columns.Add(StringTable.agu(-47433119), typeof(string));
-        table.Columns.Add(StringTable.agu(-47433336), typeof(int));
+        table.Columns.Add(StringTable.GetString(-47429482), typeof(Guid));
+        table.Columns.Add(StringTable.GetString(-47433119), typeof(string));
+        table.Columns.Add(StringTable.GetString(-47433336), typeof(int));
 
         PageKind kind = PageKind.Basic;
         string path = string.Empty;
@@ -348,26 +348,26 @@ internal sealed class PageBrowser : ModelBase
             {
                 case 1:
                     kind = PageKind.Basic;
-                    name = StringTable.agu(-47421761);
+                    name = StringTable.GetString(-47421761);
                     break;
                 case 2:
                     kind = PageKind.Advanced;
-                    name = StringTable.agu(-47421732);
+                    name = StringTable.GetString(-47421732);
                     break;
                 case 3:
                     kind = PageKind.Custom;
-                    name = StringTable.agu(-47421707);
+                    name = StringTable.GetString(-47421707);
                     break;
             }
 
-            path = string.Format(StringTable.agu(-47433251), gz().gm(), SettingsRepository.GetGuidForMode(kind), SettingsRepository.GetDataExtension());
+            path = string.Format(StringTable.GetString(-47433251), gz().gm(), SettingsRepository.GetGuidForMode(kind), SettingsRepository.GetDataExtension());
             if (!File.Exists(path))
             {
                 SettingsRepository repository = new SettingsRepository(gz());
                 repository.SetCurrentId(SettingsRepository.GetGuidForMode(kind));
                 if (!repository.PopulateDefaults(name, kind))
                 {
-                    gz().ail(string.Format(StringTable.agu(-47397508), repository.GetCurrentId().ToString(), repository.aim()));
+                    gz().ail(string.Format(StringTable.GetString(-47397508), repository.GetCurrentId().ToString(), repository.aim()));
                     // The first default that cannot be created or saved stops the method and
                     // returns an empty table. Defaults after it are not attempted, and saved files
                     // are not listed.
@@ -375,7 +375,7 @@ internal sealed class PageBrowser : ModelBase
                 }
                 if (!repository.TrySave())
                 {
-                    gz().ail(string.Format(StringTable.agu(-47397508), repository.GetCurrentId().ToString(), repository.aim()));
+                    gz().ail(string.Format(StringTable.GetString(-47397508), repository.GetCurrentId().ToString(), repository.aim()));
                     return (table);
                 }
             }
@@ -385,7 +385,7 @@ internal sealed class PageBrowser : ModelBase
         {
             // The files listed here are matched by the backup extension. The existence check above
             // tests the data extension.
-            string[] files = Directory.GetFiles(gz().gm(), string.Format(StringTable.agu(-47446774), SettingsRepository.GetBackupExtension()));
+            string[] files = Directory.GetFiles(gz().gm(), string.Format(StringTable.GetString(-47446774), SettingsRepository.GetBackupExtension()));
             foreach (string file in files)
             {
                 try
@@ -394,13 +394,13 @@ internal sealed class PageBrowser : ModelBase
                     // The id is the file name up to the first separator. A name without the
                     // separator makes IndexOf return -1, Substring throws, and the catch below
                     // skips the file.
-                    Guid id = new Guid(fileName.Substring(0, fileName.IndexOf(StringTable.agu(-47426462))));
+                    Guid id = new Guid(fileName.Substring(0, fileName.IndexOf(StringTable.GetString(-47426462))));
                     XmlConfig config = new XmlConfig(file, true);
                     System.Data.DataRow row = table.NewRow();
-                    row[StringTable.agu(-47429482)] = id;
+                    row[StringTable.GetString(-47429482)] = id;
                     // A missing name or icon index falls back to the given default value.
-                    row[StringTable.agu(-47433119)] = config.ek(StringTable.agu(-47431104), StringTable.agu(-47433119), StringTable.agu(-47397691));
-                    row[StringTable.agu(-47433336)] = config.ek(StringTable.agu(-47431104), StringTable.agu(-47433336), 0);
+                    row[StringTable.GetString(-47433119)] = config.ek(StringTable.GetString(-47431104), StringTable.GetString(-47433119), StringTable.GetString(-47397691));
+                    row[StringTable.GetString(-47433336)] = config.ek(StringTable.GetString(-47431104), StringTable.GetString(-47433336), 0);
                     config.el();
                     config = null;
                     table.Rows.Add(row);

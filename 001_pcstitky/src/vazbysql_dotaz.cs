@@ -101,9 +101,9 @@ internal sealed class ConfirmDialog : BaseForm
         // 
         // pbikona
         // 
-        this.pbikona.Image = ((Image)(resources.GetObject(StringTable.agu(-47425322))));
+        this.pbikona.Image = ((Image)(resources.GetObject(StringTable.GetString(-47425322))));
         this.pbikona.Location = new Point(8, 12);
-        this.pbikona.Name = StringTable.agu(-47425341);
+        this.pbikona.Name = StringTable.GetString(-47425341);
         this.pbikona.Size = new Size(48, 48);
         this.pbikona.SizeMode = PictureBoxSizeMode.AutoSize;
         this.pbikona.TabIndex = 3;
@@ -112,23 +112,23 @@ internal sealed class ConfirmDialog : BaseForm
         // lbpopis
         // 
         this.lbpopis.AutoSize = true;
-        this.lbpopis.Font = new Font(StringTable.agu(-47427685), 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(238)));
+        this.lbpopis.Font = new Font(StringTable.GetString(-47427685), 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(238)));
         this.lbpopis.Location = new Point(70, 46);
-        this.lbpopis.Name = StringTable.agu(-47428917);
+        this.lbpopis.Name = StringTable.GetString(-47428917);
         this.lbpopis.Size = new Size(352, 15);
         this.lbpopis.TabIndex = 4;
-        this.lbpopis.Text = StringTable.agu(-47396559);
+        this.lbpopis.Text = StringTable.GetString(-47396559);
         // 
         // lbotazni
         // 
         this.lbotazni.AutoSize = true;
-        this.lbotazni.Font = new Font(StringTable.agu(-47427685), 9F, FontStyle.Bold);
+        this.lbotazni.Font = new Font(StringTable.GetString(-47427685), 9F, FontStyle.Bold);
         this.lbotazni.ForeColor = Color.SteelBlue;
         this.lbotazni.Location = new Point(70, 65);
-        this.lbotazni.Name = StringTable.agu(-47396270);
+        this.lbotazni.Name = StringTable.GetString(-47396270);
         this.lbotazni.Size = new Size(15, 15);
         this.lbotazni.TabIndex = 7;
-        this.lbotazni.Text = StringTable.agu(-47428354);
+        this.lbotazni.Text = StringTable.GetString(-47428354);
         // 
         // pnltlacitka
         // 
@@ -138,64 +138,64 @@ internal sealed class ConfirmDialog : BaseForm
         this.pnltlacitka.Controls.Add(this.btnoverit);
         this.pnltlacitka.Dock = DockStyle.Bottom;
         this.pnltlacitka.Location = new Point(0, 149);
-        this.pnltlacitka.Name = StringTable.agu(-47396686);
+        this.pnltlacitka.Name = StringTable.GetString(-47396686);
         this.pnltlacitka.Size = new Size(451, 42);
         this.pnltlacitka.TabIndex = 8;
         // 
         // btnzrusit
         // 
-        this.btnzrusit.Font = new Font(StringTable.agu(-47427685), 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(238)));
+        this.btnzrusit.Font = new Font(StringTable.GetString(-47427685), 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(238)));
         this.btnzrusit.Location = new Point(355, 8);
-        this.btnzrusit.Name = StringTable.agu(-47396703);
+        this.btnzrusit.Name = StringTable.GetString(-47396703);
         this.btnzrusit.Size = new Size(87, 27);
         this.btnzrusit.TabIndex = 2;
-        this.btnzrusit.Text = StringTable.agu(-47396653);
+        this.btnzrusit.Text = StringTable.GetString(-47396653);
         this.btnzrusit.UseVisualStyleBackColor = true;
         this.btnzrusit.Click += new EventHandler(this.btnzrusit_Click);
         // 
         // btnneoverit
         // 
-        this.btnneoverit.Font = new Font(StringTable.agu(-47427685), 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(238)));
+        this.btnneoverit.Font = new Font(StringTable.GetString(-47427685), 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(238)));
         this.btnneoverit.Location = new Point(104, 8);
-        this.btnneoverit.Name = StringTable.agu(-47396668);
+        this.btnneoverit.Name = StringTable.GetString(-47396668);
         this.btnneoverit.Size = new Size(87, 27);
         this.btnneoverit.TabIndex = 1;
-        this.btnneoverit.Text = StringTable.agu(-47396616);
+        this.btnneoverit.Text = StringTable.GetString(-47396616);
         this.btnneoverit.UseVisualStyleBackColor = true;
         this.btnneoverit.Click += new EventHandler(this.btnneoverit_Click);
         // 
         // btnoverit
         // 
-        this.btnoverit.Font = new Font(StringTable.agu(-47427685), 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(238)));
+        this.btnoverit.Font = new Font(StringTable.GetString(-47427685), 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(238)));
         this.btnoverit.Location = new Point(9, 8);
-        this.btnoverit.Name = StringTable.agu(-47396625);
+        this.btnoverit.Name = StringTable.GetString(-47396625);
         this.btnoverit.Size = new Size(87, 27);
         this.btnoverit.TabIndex = 0;
-        this.btnoverit.Text = StringTable.agu(-47396638);
+        this.btnoverit.Text = StringTable.GetString(-47396638);
         this.btnoverit.UseVisualStyleBackColor = true;
         this.btnoverit.Click += new EventHandler(this.btnoverit_Click);
         // 
         // chboverit
         // 
         this.chboverit.AutoSize = true;
-        this.chboverit.Font = new Font(StringTable.agu(-47427685), 9F);
+        this.chboverit.Font = new Font(StringTable.GetString(-47427685), 9F);
         this.chboverit.Location = new Point(70, 97);
-        this.chboverit.Name = StringTable.agu(-47396840);
+        this.chboverit.Name = StringTable.GetString(-47396840);
         this.chboverit.Size = new Size(352, 19);
         this.chboverit.TabIndex = 9;
-        this.chboverit.Text = StringTable.agu(-47396859);
+        this.chboverit.Text = StringTable.GetString(-47396859);
         this.chboverit.UseVisualStyleBackColor = true;
         // 
         // lbnadpis
         // 
         this.lbnadpis.AutoSize = true;
-        this.lbnadpis.Font = new Font(StringTable.agu(-47427685), 11.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(238)));
+        this.lbnadpis.Font = new Font(StringTable.GetString(-47427685), 11.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(238)));
         this.lbnadpis.ForeColor = Color.SteelBlue;
         this.lbnadpis.Location = new Point(70, 17);
-        this.lbnadpis.Name = StringTable.agu(-47425312);
+        this.lbnadpis.Name = StringTable.GetString(-47425312);
         this.lbnadpis.Size = new Size(92, 20);
         this.lbnadpis.TabIndex = 10;
-        this.lbnadpis.Text = StringTable.agu(-47396986);
+        this.lbnadpis.Text = StringTable.GetString(-47396986);
         // 
         // pnlobsah
         // 
@@ -206,7 +206,7 @@ internal sealed class ConfirmDialog : BaseForm
         this.pnlobsah.Controls.Add(this.lbotazni);
         this.pnlobsah.Dock = DockStyle.Fill;
         this.pnlobsah.Location = new Point(0, 31);
-        this.pnlobsah.Name = StringTable.agu(-47427364);
+        this.pnlobsah.Name = StringTable.GetString(-47427364);
         this.pnlobsah.Size = new Size(451, 118);
         this.pnlobsah.TabIndex = 11;
         // 
@@ -217,8 +217,8 @@ internal sealed class ConfirmDialog : BaseForm
         this.ClientSize = new Size(451, 191);
         this.Controls.Add(this.pnlobsah);
         this.Controls.Add(this.pnltlacitka);
-        this.Name = StringTable.agu(-47396953);
-        this.Text = StringTable.agu(-47431527);
+        this.Name = StringTable.GetString(-47396953);
+        this.Text = StringTable.GetString(-47431527);
         this.Controls.SetChildIndex(this.pnltlacitka, 0);
         this.Controls.SetChildIndex(this.pnlobsah, 0);
         ((System.ComponentModel.ISupportInitialize)(this.pbikona)).EndInit();

@@ -397,7 +397,7 @@ sealed partial class PageListForm {
         // logPreview
         // 
         this.logPreview.BackColor = System.Drawing.SystemColors.Control;
-        this.logPreview.aq(SeparatorProvider.mx(1223270416));
+        this.logPreview.aq(StringTable.GetString(1223270416));
         this.logPreview.Location = new System.Drawing.Point(0, 22);
         this.logPreview.Name = "logControl1";
         this.logPreview.Size = new System.Drawing.Size(123, 142);

@@ -27,7 +27,7 @@ sealed partial class PageListForm : Form {
         // Assumes a current row exists; with an empty table bindingSource.Current is null and the
         // cast throws.
         DataRowView dataRowView = (DataRowView)bindingSource.Current;
-        Session().SetSelectedIndex(Convert.ToInt32(dataRowView[SeparatorProvider.mx(1223265142)]));
+        Session().SetSelectedIndex(Convert.ToInt32(dataRowView[StringTable.GetString(1223265142)]));
         // Show passes true and OK passes false; both close the dialog with OK after the selected
         // id is stored.
         Session().SetHasChanges(show);
@@ -49,10 +49,10 @@ sealed partial class PageListForm : Form {
         // Reload runs before the label bindings are added so they attach to the already-filled
         // source and its restored position.
         Reload(Session().GetSelectedIndex());
-        lbNote.DataBindings.Add(SeparatorProvider.mx(1223273818), bindingSource, SeparatorProvider.mx(1223265090));
-        lbTrimmingV.DataBindings.Add(SeparatorProvider.mx(1223273818), bindingSource, SeparatorProvider.mx(1223264943));
-        lbTrimmingH.DataBindings.Add(SeparatorProvider.mx(1223273818), bindingSource, SeparatorProvider.mx(1223264956));
-        lbCardOk.DataBindings.Add(SeparatorProvider.mx(1223273818), bindingSource, SeparatorProvider.mx(1223265142));
+        lbNote.DataBindings.Add(StringTable.GetString(1223273818), bindingSource, StringTable.GetString(1223265090));
+        lbTrimmingV.DataBindings.Add(StringTable.GetString(1223273818), bindingSource, StringTable.GetString(1223264943));
+        lbTrimmingH.DataBindings.Add(StringTable.GetString(1223273818), bindingSource, StringTable.GetString(1223264956));
+        lbCardOk.DataBindings.Add(StringTable.GetString(1223273818), bindingSource, StringTable.GetString(1223265142));
 
         // Subscribed after the first Reload, so the initial position set there raises no event;
         // UpdateDetails is then called once by hand.
@@ -67,11 +67,11 @@ sealed partial class PageListForm : Form {
     private void UpdateDetails() {
         // Total trimming is the vertical value times the horizontal one, e.g. 3 and 4 give 12.
         // Null or DBNull in either column makes Convert.ToInt32 return 0, so the total shows 0.
-        int num = Convert.ToInt32(((DataRowView)bindingSource.Current)[SeparatorProvider.mx(1223264943)]) * Convert.ToInt32(((DataRowView)bindingSource.Current)[SeparatorProvider.mx(1223264956)]);
+        int num = Convert.ToInt32(((DataRowView)bindingSource.Current)[StringTable.GetString(1223264943)]) * Convert.ToInt32(((DataRowView)bindingSource.Current)[StringTable.GetString(1223264956)]);
         lbTrimmingTotal.Text = num.ToString();
-        string value = ((DataRowView)bindingSource.Current)[SeparatorProvider.mx(1223264909)].ToString();
-        lbCardError.Text = string.IsNullOrEmpty(value) ? SeparatorProvider.mx(1223273654) : SeparatorProvider.mx(1223273647);
-        string msg = ((DataRowView)bindingSource.Current)[SeparatorProvider.mx(1223264924)].ToString();
+        string value = ((DataRowView)bindingSource.Current)[StringTable.GetString(1223264909)].ToString();
+        lbCardError.Text = string.IsNullOrEmpty(value) ? StringTable.GetString(1223273654) : StringTable.GetString(1223273647);
+        string msg = ((DataRowView)bindingSource.Current)[StringTable.GetString(1223264924)].ToString();
         logPreview.aq(msg);
     }
 
@@ -80,7 +80,7 @@ sealed partial class PageListForm : Form {
         bindingSource.DataSource = Session().GetTable();
         // Find returns -1 when no row has this id (also for -1 after a delete), leaving the
         // position at the first row.
-        int num = bindingSource.Find(SeparatorProvider.mx(1223265142), selectedId);
+        int num = bindingSource.Find(StringTable.GetString(1223265142), selectedId);
         if (num > -1) {
             bindingSource.Position = num;
         }
@@ -94,17 +94,17 @@ sealed partial class PageListForm : Form {
         DataRowView dataRowView = (DataRowView)bindingSource.Current;
         // A non-empty value in this column triggers the notice; outside service mode the delete
         // stops there, in service mode it continues to the confirmation.
-        if (!string.IsNullOrEmpty(dataRowView[SeparatorProvider.mx(1223273656)].ToString())) {
-            MessageBox.Show(string.Format(SeparatorProvider.mx(1223273611)), SeparatorProvider.mx(1223262273), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        if (!string.IsNullOrEmpty(dataRowView[StringTable.GetString(1223273656)].ToString())) {
+            MessageBox.Show(string.Format(StringTable.GetString(1223273611)), StringTable.GetString(1223262273), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             if (!Session().GetReport().ServiceMode) {
                 return;
             }
         }
-        if (MessageBox.Show(string.Format(SeparatorProvider.mx(1223273582)), SeparatorProvider.mx(1223274481), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) != DialogResult.Yes) {
+        if (MessageBox.Show(string.Format(StringTable.GetString(1223273582)), StringTable.GetString(1223274481), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) != DialogResult.Yes) {
             return;
         }
         ConnectionLookup fCGrouping = new ConnectionLookup(Session().GetReport().LabelConnection, Session().GetReport().ModulePrefix);
-        fCGrouping.bw(Convert.ToInt32(dataRowView[SeparatorProvider.mx(1223265142)]));
+        fCGrouping.bw(Convert.ToInt32(dataRowView[StringTable.GetString(1223265142)]));
         // The record is only removed and the list reloaded when the lookup for this id succeeds.
         if (fCGrouping.om()) {
             fCGrouping.bx();
@@ -121,13 +121,13 @@ sealed partial class PageListForm : Form {
 
     private void SaveToFile() {
         using (SaveFileDialog saveFileDialog = new SaveFileDialog()) {
-            saveFileDialog.Filter = SeparatorProvider.mx(1223274437);
-            saveFileDialog.Title = SeparatorProvider.mx(1223274354);
+            saveFileDialog.Filter = StringTable.GetString(1223274437);
+            saveFileDialog.Title = StringTable.GetString(1223274354);
             saveFileDialog.OverwritePrompt = true;
             if (saveFileDialog.ShowDialog() == DialogResult.OK) {
                 ConnectionLookup fCGrouping = new ConnectionLookup(Session().GetReport().LabelConnection, Session().GetReport().ModulePrefix);
                 DataRowView dataRowView = (DataRowView)bindingSource.Current;
-                fCGrouping.bw(Convert.ToInt32(dataRowView[SeparatorProvider.mx(1223265142)]));
+                fCGrouping.bw(Convert.ToInt32(dataRowView[StringTable.GetString(1223265142)]));
                 if (fCGrouping.om()) {
                     fCGrouping.bw(saveFileDialog.FileName, Session().GetReport().ProgramVersion, Session().GetReport().ProgramName);
                 }
@@ -137,8 +137,8 @@ sealed partial class PageListForm : Form {
 
     private void LoadFromFile() {
         using (OpenFileDialog openFileDialog = new OpenFileDialog()) {
-            openFileDialog.Filter = SeparatorProvider.mx(1223274437);
-            openFileDialog.Title = SeparatorProvider.mx(1223274326);
+            openFileDialog.Filter = StringTable.GetString(1223274437);
+            openFileDialog.Title = StringTable.GetString(1223274326);
             if (openFileDialog.ShowDialog() == DialogResult.OK) {
                 ConnectionLookup fCGrouping = new ConnectionLookup(Session().GetReport().LabelConnection, Session().GetReport().ModulePrefix);
                 int num = 0;
@@ -181,7 +181,7 @@ sealed partial class PageListForm : Form {
         if (e.RowIndex >= 0 && e.ColumnIndex >= 0) {
             DataRowView value2 = (dataGridView.Rows[e.RowIndex].DataBoundItem as DataRowView);
             // Rows whose marker column is empty are tinted red, with a darker red while selected.
-            if (value2 != null && string.IsNullOrEmpty(value2[SeparatorProvider.mx(1223273656)].ToString())) {
+            if (value2 != null && string.IsNullOrEmpty(value2[StringTable.GetString(1223273656)].ToString())) {
                 // Only the current row gets the selection colours; the other empty-marker rows get
                 // the light background.
                 if (e.RowIndex == dataGridView.CurrentCell.RowIndex) {

@@ -125,7 +125,7 @@ namespace pcstitky
             {
                 if (!laduj.rk())
                 {
-                    ((ProfileStore)et()).gz().ail(String.Format(StringTable.agu(-47418393), laduj.aim()));
+                    ((ProfileStore)et()).gz().ail(String.Format(StringTable.GetString(-47418393), laduj.aim()));
                     Cursor = Cursors.Default;
                     return;
                 }
@@ -288,7 +288,7 @@ namespace pcstitky
             this.grid.AllowSortColumns = true;
             this.grid.AllowSpaceBarKeyForSelectRows = false;
             this.grid.AllowUserEditCells = false;
-            this.grid.AlwaysVisibleColNames = ((System.Collections.Generic.List<string>)(resources.GetObject(StringTable.agu(-47440940))));
+            this.grid.AlwaysVisibleColNames = ((System.Collections.Generic.List<string>)(resources.GetObject(StringTable.GetString(-47440940))));
             this.grid.CustomBackColorSelection = SystemColors.AppWorkspace;
             this.grid.Dock = DockStyle.Fill;
             this.grid.FirstVisibleDisplayIndexForMoveCursor = 0;
@@ -297,7 +297,7 @@ namespace pcstitky
             this.grid.FullText = false;
             this.grid.InterlockingSignal = null;
             this.grid.Location = new Point(0, 31);
-            this.grid.Name = StringTable.agu(-47440914);
+            this.grid.Name = StringTable.GetString(-47440914);
             this.grid.PrimaryGUIDKeyName = "Id";
             this.grid.SelectionGridColor = Color.FromArgb(0, 32, 96);
             this.grid.Size = new Size(744, 294);
@@ -316,7 +316,7 @@ namespace pcstitky
             this.infoPanel.Controls.Add(this.infoPicture);
             this.infoPanel.Dock = DockStyle.Bottom;
             this.infoPanel.Location = new Point(0, 325);
-            this.infoPanel.Name = StringTable.agu(-47425404);
+            this.infoPanel.Name = StringTable.GetString(-47425404);
             this.infoPanel.Size = new Size(744, 40);
             this.infoPanel.TabIndex = 4;
             // 
@@ -324,16 +324,16 @@ namespace pcstitky
             // 
             this.infoLabel.ForeColor = Color.White;
             this.infoLabel.Location = new Point(27, 7);
-            this.infoLabel.Name = StringTable.agu(-47425312);
+            this.infoLabel.Name = StringTable.GetString(-47425312);
             this.infoLabel.Size = new Size(690, 34);
             this.infoLabel.TabIndex = 1;
-            this.infoLabel.Text = resources.GetString(StringTable.agu(-47427334));
+            this.infoLabel.Text = resources.GetString(StringTable.GetString(-47427334));
             // 
             // infoPicture
             // 
-            this.infoPicture.Image = ((Image)(resources.GetObject(StringTable.agu(-47425322))));
+            this.infoPicture.Image = ((Image)(resources.GetObject(StringTable.GetString(-47425322))));
             this.infoPicture.Location = new Point(5, 7);
-            this.infoPicture.Name = StringTable.agu(-47425341);
+            this.infoPicture.Name = StringTable.GetString(-47425341);
             this.infoPicture.Size = new Size(16, 16);
             this.infoPicture.SizeMode = PictureBoxSizeMode.AutoSize;
             this.infoPicture.TabIndex = 0;
@@ -346,8 +346,8 @@ namespace pcstitky
             this.ClientSize = new Size(744, 365);
             this.Controls.Add(this.grid);
             this.Controls.Add(this.infoPanel);
-            this.Name = StringTable.agu(-47441122);
-            this.Text = StringTable.agu(-47441147);
+            this.Name = StringTable.GetString(-47441122);
+            this.Text = StringTable.GetString(-47441147);
             this.Controls.SetChildIndex(this.infoPanel, 0);
             this.Controls.SetChildIndex(this.grid, 0);
             this.infoPanel.ResumeLayout(false);

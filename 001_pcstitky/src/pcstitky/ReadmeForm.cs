@@ -11,6 +11,12 @@ namespace pcstitky
     internal sealed class ReadmeForm : Form
     {
         private ReadmeHost host;
+
+        public ReadmeForm()
+        {
+            InitializeComponent();
+        }
+
         public ReadmeHost GetHost()
         {
             return this.host;

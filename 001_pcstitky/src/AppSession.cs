@@ -1,0 +1,55 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+
+/// <summary>
+/// Data relace programu: adresáře, hlášení a příkazy hlavního okna.
+/// </summary>
+internal sealed class AppSession
+{
+    private string printDataName;
+    private bool clearAfterLoad;
+    private int lastLabelCount;
+
+    /// <summary>Hlavní okno, jehož příkazy spouští tlačítka úvodního panelu.</summary>
+    public MainForm MainWindow;
+
+    public void InitDataForPrint(string dataName, bool clearRecords)
+    {
+        printDataName = dataName;
+        clearAfterLoad = clearRecords;
+        lastLabelCount = 0;
+    }
+
+    /// <summary>
+    /// Vlastní datový adresář uživatele, vytvoří se když chybí; končí oddělovačem.
+    /// </summary>
+    public string GetDataDirectory()
+    {
+        string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "pcstitky");
+        Directory.CreateDirectory(dir);
+        return dir + Path.DirectorySeparatorChar;
+    }
+
+    /// <summary>Adresář programu (s Prvni.rtf), bez koncového oddělovače.</summary>
+    public string aia()
+    {
+        return Path.GetDirectoryName(typeof(AppSession).Assembly.Location);
+    }
+
+    /// <summary>Počet štítků naposledy vybraných pro tisk.</summary>
+    public int gs()
+    {
+        return lastLabelCount;
+    }
+
+    public MethodInvoker ahw()
+    {
+        return delegate { MainWindow.ShowIntro(); };
+    }
+
+    public MethodInvoker gl()
+    {
+        return delegate { MainWindow.ShowIntro(); };
+    }
+}

@@ -1,0 +1,37 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+/// <summary>
+/// Hlavní okno: panel nástrojů s příkazy programu a hostitelský panel pro úvod a záznamy.
+/// </summary>
+internal sealed class MainForm : Form
+{
+    private readonly AppSession session;
+    private readonly ToolStrip toolBar = new ToolStrip();
+    private readonly Panel hostPanel = new Panel();
+    private pcstitky.ReadmeHost readmeHost;
+
+    public MainForm(AppSession session)
+    {
+        this.session = session;
+        session.MainWindow = this;
+        Text = "PC štítky";
+        ClientSize = new Size(900, 600);
+        toolBar.BackColor = Color.SteelBlue;
+        toolBar.GripStyle = ToolStripGripStyle.Hidden;
+        hostPanel.Dock = DockStyle.Fill;
+        Controls.Add(hostPanel);
+        Controls.Add(toolBar);
+        ShowIntro();
+    }
+
+    public void ShowIntro()
+    {
+        if (readmeHost != null)
+            readmeHost.CloseReadme();
+        readmeHost = new pcstitky.ReadmeHost();
+        readmeHost.SetReadme(session);
+        readmeHost.ShowInControl(hostPanel);
+    }
+}

@@ -1,0 +1,38 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Finds controls in the running windows and answers the modal dialogs a job opens.</summary>
+internal static class Ui
+{
+    public static T Find<T>(Control root, Func<T, bool> match = null) where T : Control
+    {
+        foreach (Control c in root.Controls)
+        {
+            if (c is T t && (match == null || match(t)))
+                return t;
+            T inner = Find(c, match);
+            if (inner != null)
+                return inner;
+        }
+        return null;
+    }
+
+    /// <summary>Runs <paramref name="answer"/> on the next form of type T that is shown while a job runs.</summary>
+    public static void OnDialog<T>(Action<T> answer) where T : Form
+    {
+        Timer timer = new Timer { Interval = 50 };
+        timer.Tick += delegate
+        {
+            T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+            if (form == null)
+                return;
+            timer.Stop();
+            timer.Dispose();
+            answer(form);
+        };
+        timer.Start();
+    }
+}
