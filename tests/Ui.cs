@@ -20,6 +20,30 @@ internal static class Ui
         return null;
     }
 
+    /// <summary>Clicks the toolbar item with the given text in any ToolStrip of the form.</summary>
+    public static void Click(Control root, string text)
+    {
+        foreach (ToolStrip strip in All<ToolStrip>(root))
+            foreach (ToolStripItem item in strip.Items)
+                if (item.Text == text)
+                {
+                    item.PerformClick();
+                    return;
+                }
+        throw new InvalidOperationException("No toolbar item " + text);
+    }
+
+    public static System.Collections.Generic.IEnumerable<T> All<T>(Control root) where T : Control
+    {
+        foreach (Control c in root.Controls)
+        {
+            if (c is T t)
+                yield return t;
+            foreach (T inner in All<T>(c))
+                yield return inner;
+        }
+    }
+
     /// <summary>Runs <paramref name="answer"/> on the next form of type T that is shown while a job runs.</summary>
     public static void OnDialog<T>(Action<T> answer) where T : Form
     {
@@ -31,7 +55,17 @@ internal static class Ui
                 return;
             timer.Stop();
             timer.Dispose();
-            answer(form);
+            try
+            {
+                answer(form);
+            }
+            catch (Exception ex)
+            {
+                // A failed check closes the dialog, so the job returns and the test fails on its result.
+                Console.WriteLine(ex);
+                form.DialogResult = DialogResult.Abort;
+                form.Close();
+            }
         };
         timer.Start();
     }

@@ -24,13 +24,18 @@ sealed class AboutForm : BaseForm
 
     #region Constructors
 
-    protected override bool LoadContent()
+    public AboutForm()
+    {
+        InitializeComponent();
+    }
+
+    protected override bool LoadFromModel()
     {
         bool bRes = false;
 
         // Content is only filled in when the base form has loaded its own content. Otherwise false
         // is returned and nothing is added.
-        if (!base.LoadContent())
+        if (!base.LoadFromModel())
             return bRes;
 
         // The base toolbar's extra button is hidden. The close button is relabelled to act as the
@@ -45,14 +50,13 @@ sealed class AboutForm : BaseForm
         buttonContinue.ForeColor = System.Drawing.Color.White;
         buttonContinue.Image = ImageResources.GetWarningImage();
         buttonContinue.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
-        // Continue is wired to the help handler, so pressing it opens the help file.
-        buttonContinue.Click += new System.EventHandler(Help_Click);
+        buttonContinue.Click += delegate { DialogResult = DialogResult.OK; };
         ToolBar.Items.Add(buttonContinue);
         // GetDataObject must return a ProductDetails here. The cast fails for any other object.
-        this.label_product.Text = ((ProductDetails)GetDataObject()).GetLocalized().GetProductName();
+        this.label_product.Text = ((ProductDetails)GetModel()).GetLocalized().GetProductName();
         // The version is shown behind a leading dot, for example ".2".
-        this.label_aplikace.Text = string.Format(".{0}", ((ProductDetails)GetDataObject()).GetLocalized().GetVersion());
-        this.linkLabel_email.Text = ((ProductDetails)GetDataObject()).GetLocalized().GetEMail();
+        this.label_aplikace.Text = string.Format(".{0}", ((ProductDetails)GetModel()).GetLocalized().GetVersion());
+        this.linkLabel_email.Text = ((ProductDetails)GetModel()).GetLocalized().GetEMail();
 
         bRes = true;
         return bRes;
@@ -68,7 +72,7 @@ sealed class AboutForm : BaseForm
     {
         // The help file comes from the product data, and the fixed name is passed as the help
         // parameter.
-        System.Windows.Forms.Help.ShowHelp(this, ((ProductDetails)GetDataObject()).GetLocalized().GetHelpFile(), "PrintCard.chm");
+        System.Windows.Forms.Help.ShowHelp(this, ((ProductDetails)GetModel()).GetLocalized().GetHelpFile(), "PrintCard.chm");
     }
 
     // For AboutForm - hiperlink
@@ -83,9 +87,7 @@ sealed class AboutForm : BaseForm
 
         ProcessStartInfo psi = new ProcessStartInfo();
         psi.UseShellExecute = true;
-        // Only the link text and the product name fill the format. The version is passed as an
-        // extra argument and does not appear in the result.
-        psi.FileName = string.Format(@"{0} {1}", linkLabel_hiperlink.Text, ((ProductDetails)GetDataObject()).GetLocalized().GetProductName(), ((ProductDetails)GetDataObject()).GetLocalized().GetVersion());
+        psi.FileName = string.Format(@"{0}", linkLabel_hiperlink.Text, ((ProductDetails)GetModel()).GetLocalized().GetProductName(), ((ProductDetails)GetModel()).GetLocalized().GetVersion());
         // Shell execute hands the string to the program that Windows associates with it.
         Process.Start(psi);
         Cursor = Cursors.Default;
@@ -105,7 +107,7 @@ sealed class AboutForm : BaseForm
         psi.UseShellExecute = true;
         // The e-mail address is taken from the label text that LoadContent filled in from the
         // product data.
-        psi.FileName = linkLabel_email.Text;
+        psi.FileName = "mailto:" + linkLabel_email.Text;
         Process.Start(psi);
 
         Cursor = Cursors.Default;
@@ -125,7 +127,7 @@ sealed class AboutForm : BaseForm
         psi.UseShellExecute = true;
         // The online address goes to the shell unchanged, since the format holds only a single
         // placeholder.
-        psi.FileName = string.Format(@"{0}", ((ProductDetails)GetDataObject()).GetLocalized().GetOnlineAddress());
+        psi.FileName = string.Format(@"{0}", ((ProductDetails)GetModel()).GetLocalized().GetOnlineAddress());
         Process.Start(psi);
 
         Cursor = Cursors.Default;

@@ -21,6 +21,27 @@ internal sealed class AppSession
         lastLabelCount = 0;
     }
 
+    /// <summary>Kód dat pro tisk, předaný při startu.</summary>
+    public string gt()
+    {
+        return printDataName;
+    }
+
+    public void ShowError(string text)
+    {
+        MessageBox.Show(text, "PC štítky", MessageBoxButtons.OK, MessageBoxIcon.Error);
+    }
+
+    public void ShowInfo(string text)
+    {
+        MessageBox.Show(text, "PC štítky", MessageBoxButtons.OK, MessageBoxIcon.Information);
+    }
+
+    public DialogResult ShowMessage(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
+    {
+        return MessageBox.Show(text, caption, buttons, icon);
+    }
+
     /// <summary>
     /// Vlastní datový adresář uživatele, vytvoří se když chybí; končí oddělovačem.
     /// </summary>

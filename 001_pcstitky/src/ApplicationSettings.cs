@@ -26,11 +26,11 @@ internal sealed class ApplicationSettings : ModelBase
 
     public ApplicationSettings(AppSession session)
     {
-        gz(session);
+        SetSession(session);
 
         // The settings live in pf.xml in the directory returned by gm, the same directory as the
         // document files.
-        settingsPath = gz().gm() + "pf.xml";
+        settingsPath = GetSession().GetDataDirectory() + "pf.xml";
     }
 
     public bool GetAutoSave()
@@ -144,19 +144,19 @@ internal sealed class ApplicationSettings : ModelBase
         // unsaved ones in memory.
         if (!LoadSettings())
         {
-            gz().ail(aim());
+            GetSession().ShowError(GetLastError());
             return result;
         }
 
         using (GeneralSettingsForm form = new GeneralSettingsForm())
         {
-            form.et(this);            // parametry dialogu
+            form.SetModel(this);            // parametry dialogu
             // Cancel leaves the file untouched, but the fields still hold the values just loaded.
             if (form.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 if (!SaveSettings())
                 {
-                    gz().ail(aim());
+                    GetSession().ShowError(GetLastError());
                     return result;
                 }
 
@@ -172,25 +172,25 @@ internal sealed class ApplicationSettings : ModelBase
         bool result = false;
 
         XmlConfig config = new XmlConfig(settingsPath, true);
-        SetAutoSave((bool)config.ek("Doc", "Indep-on-Ver", false));
-        SetConfirmOnExit((bool)config.ek("Doc", "Single-File", true));
-        string recordText = (string)config.ek("Doc", "Guid", string.Empty);
+        SetAutoSave((bool)config.GetValue("Doc", "Indep-on-Ver", false));
+        SetConfirmOnExit((bool)config.GetValue("Doc", "Single-File", true));
+        string recordText = (string)config.GetValue("Doc", "Guid", string.Empty);
         // An empty stored text gives Guid.Empty. Any other text that is not a valid Guid makes the
         // constructor throw.
         SetRecordId(string.IsNullOrEmpty(recordText) ? new Guid() : new Guid(recordText));
-        SetOwner((ControlHost)config.ek("Doc", "Print-Direction", 0));
-        SetEnabled((bool)config.ek("Doc", "Grf-Compos-Rozhr", true));
-        SetTitle((string)config.ek("Doc", "Filter-P", string.Empty));
-        SetVisible((bool)config.ek("Doc", "SeparDataAd", true));
-        SetReadOnly((bool)config.ek("Doc", "CzForm-Com", true));
-        SetMaxItems((int)config.ek("Doc", "LimitLines", 3));
+        SetOwner((ControlHost)config.GetValue("Doc", "Print-Direction", 0));
+        SetEnabled((bool)config.GetValue("Doc", "Grf-Compos-Rozhr", true));
+        SetTitle((string)config.GetValue("Doc", "Filter-P", string.Empty));
+        SetVisible((bool)config.GetValue("Doc", "SeparDataAd", true));
+        SetReadOnly((bool)config.GetValue("Doc", "CzForm-Com", true));
+        SetMaxItems((int)config.GetValue("Doc", "LimitLines", 3));
         // The date goes through XmlConvert in Local mode both ways. When the key is missing, the
         // default comes from ks in the same format, so parsing it round-trips.
-        SetUpdatedAt(System.Xml.XmlConvert.ToDateTime((string)config.ek("Doc", "Date-To", System.Xml.XmlConvert.ToString(AppUtilities.BindingHelper.ks(), System.Xml.XmlDateTimeSerializationMode.Local)), System.Xml.XmlDateTimeSerializationMode.Local));
+        SetUpdatedAt(System.Xml.XmlConvert.ToDateTime((string)config.GetValue("Doc", "Date-To", System.Xml.XmlConvert.ToString(AppUtilities.BindingHelper.ks(), System.Xml.XmlDateTimeSerializationMode.Local)), System.Xml.XmlDateTimeSerializationMode.Local));
 
         // el runs only if every read above succeeded. A failing cast skips it and the exception
         // reaches the caller.
-        config.el();
+        config.Close();
         config = null;
         result = true;
 
@@ -202,30 +202,30 @@ internal sealed class ApplicationSettings : ModelBase
         bool result = false;
 
         XmlConfig config = new XmlConfig(settingsPath, true);
-        config.ek("Doc", "Indep-on-Ver", GetAutoSave(), false);
-        config.ek("Doc", "Single-File", GetConfirmOnExit(), false);
-        config.ek("Doc", "Guid", GetRecordId().ToString(), false);
-        config.ek("Doc", "Print-Direction", (int)GetOwner(), false);
-        config.ek("Doc", "Grf-Compos-Rozhr", GetEnabled(), false);
-        config.ek("Doc", "Filter-P", GetTitle(), false);
-        config.ek("Doc", "SeparDataAd", GetVisible(), false);
-        config.ek("Doc", "CzForm-Com", GetReadOnly(), false);
-        config.ek("Doc", "LimitLines", GetMaxItems(), false);
-        config.ek("Doc", "Date-To", System.Xml.XmlConvert.ToString(GetUpdatedAt(), System.Xml.XmlDateTimeSerializationMode.Local), false);
+        config.SetValue("Doc", "Indep-on-Ver", GetAutoSave(), false);
+        config.SetValue("Doc", "Single-File", GetConfirmOnExit(), false);
+        config.SetValue("Doc", "Guid", GetRecordId().ToString(), false);
+        config.SetValue("Doc", "Print-Direction", (int)GetOwner(), false);
+        config.SetValue("Doc", "Grf-Compos-Rozhr", GetEnabled(), false);
+        config.SetValue("Doc", "Filter-P", GetTitle(), false);
+        config.SetValue("Doc", "SeparDataAd", GetVisible(), false);
+        config.SetValue("Doc", "CzForm-Com", GetReadOnly(), false);
+        config.SetValue("Doc", "LimitLines", GetMaxItems(), false);
+        config.SetValue("Doc", "Date-To", System.Xml.XmlConvert.ToString(GetUpdatedAt(), System.Xml.XmlDateTimeSerializationMode.Local), false);
 
         try
         {
             // Only the final write is guarded. A failure there returns false, but the file is
             // still closed below.
-            config.ahs();
+            config.Save();
             result = true;
         }
         catch (Exception ex)
         {
-            gz(ex.Message);
+            ReportError(ex.Message);
         }
 
-        config.el();
+        config.Close();
         config = null;
 
         return result;

@@ -24,7 +24,7 @@ internal sealed class ChildFormHost : DataManager, DocumentSource
     {
         // A failed load only shows a message, and the child form is opened anyway.
         if (!this.SyncRecord(bodId))
-            this.MessageService().ail(string.Format(StringTable.GetString(-47426687), this.CurrentKey()));
+            this.MessageService().ShowError(string.Format(StringTable.GetString(-47426687), this.CurrentKey()));
         
         this.queryDlg = new ChildForm();
         return this.ShowChildForm(this.queryDlg, parent, this) ==

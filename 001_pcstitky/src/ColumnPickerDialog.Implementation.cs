@@ -113,7 +113,7 @@ internal sealed partial class ColumnPickerDialog : Form
         // Test column and reference data.
         if (dataGridView.SelectedColumns.Count < 1)
         {
-            Job().MessageSink().aij(
+            Job().MessageSink().ShowInfo(
                     string.Format(StringTable.GetString(-47417117),
                             Job().SourceName()));
             return bRet;
@@ -128,7 +128,7 @@ internal sealed partial class ColumnPickerDialog : Form
         {
             if (Job().Table().Rows.Count < 1)
             {
-                Job().MessageSink().ail(StringTable.GetString(-47417220));
+                Job().MessageSink().ShowError(StringTable.GetString(-47417220));
                 return bRet;
             }
             // For other inputs the key is the text in the first preview row of the chosen column,

@@ -39,7 +39,7 @@ internal class DataManager
     }
 
     /// <summary>
-    /// Returns false when the record cannot be loaded. In that case it keeps the store's aim() text
+    /// Returns false when the record cannot be loaded. In that case it keeps the store's GetLastError() text
     /// so the caller can put it in its message.
     /// </summary>
     public bool SyncRecord(Guid bodId)
@@ -48,7 +48,7 @@ internal class DataManager
 
         if (!this.DataStore().TryLoad(bodId))
         {
-            this.SetCurrentKey(this.DataStore().aim());
+            this.SetCurrentKey(this.DataStore().GetLastError());
             return result;
         }
 
@@ -118,13 +118,13 @@ internal class DataManager
 
         // The warning comes before the empty check, so a declined warning returns null without the
         // empty-table message.
-        if (overLimit && this.MessageService().gl(string.Format(StringTable.GetString(-47426129), limit.ToString()),
+        if (overLimit && this.MessageService().ShowMessage(string.Format(StringTable.GetString(-47426129), limit.ToString()),
             StringTable.GetString(-47431527), MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
             return result;
 
         if (table.Rows.Count < 1)
         {
-            this.MessageService().aij(StringTable.GetString(-47426432));
+            this.MessageService().ShowInfo(StringTable.GetString(-47426432));
             return result;
         }
 

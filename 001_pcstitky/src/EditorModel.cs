@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 #region Data pro editor hodnot
 /// <summary>
-/// Data passed to ValueEditorForm through et(). The editor reads and changes the table, label and
+/// Data passed to ValueEditorForm through GetModel(). The editor reads and changes the table, label and
 /// tag directly. This model does no checks of its own.
 /// </summary>
 internal sealed class EditorModel : ModelBase
@@ -58,7 +58,7 @@ internal sealed class EditorModel : ModelBase
 
         using (ValueEditorForm editor = new ValueEditorForm())
         {
-            editor.et(this);
+            editor.SetModel(this);
 
             // Only OK counts as confirmation; any other result returns false.
             bool accepted = editor.ShowDialog() == DialogResult.OK;

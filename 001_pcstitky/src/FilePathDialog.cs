@@ -21,13 +21,13 @@ internal sealed class FilePathDialog : BaseForm
     private System.Windows.Forms.Label label3;
     private SearchPanel oFilePathTextBox;
 
-    protected override void __n99e040e3f8f4c0144ef51949()
+    protected override void OnAccept()
     {
         // Moving focus to the tool bar first makes the path box finish any pending edit before it
         // is read.
         ToolBar.Select();
 
-        if (!__n780e85dcaab3998c06430c3b())
+        if (!SaveToModel())
             return;
 
         // OK is set only after the check passes, so a failed check keeps the dialog open.
@@ -35,44 +35,44 @@ internal sealed class FilePathDialog : BaseForm
 
     }
 
-    protected override bool __nd34446c66cb66104169efeeb()
+    protected override bool LoadFromModel()
     {
         bool functionReturnValue = false;
 
-        if (!base.__nd34446c66cb66104169efeeb())
+        if (!base.LoadFromModel())
             return functionReturnValue;
 
         ExtraButton.Text = StringTable.GetString(-47425145);
 
-        oFilePathTextBox.cq(((FileLibrary)et()).GetPath());
+        oFilePathTextBox.cq(((FileLibrary)GetModel()).GetPath());
 
-        __n10c7783ccea3b2270bca8e4c();
+        UpdateControlStates();
 
         functionReturnValue = true;
         return functionReturnValue;
     }
 
-    protected override bool __n780e85dcaab3998c06430c3b()
+    protected override bool SaveToModel()
     {
         bool functionReturnValue = false;
 
-        if (!base.__n780e85dcaab3998c06430c3b())
+        if (!base.SaveToModel())
             return functionReturnValue;
 
         // A blank or whitespace-only path is refused before the file check.
         if (string.IsNullOrEmpty(oFilePathTextBox.cq().Trim()))
         {
-            ((FileLibrary)et()).gz().aij(StringTable.GetString(-47394828));
+            ((FileLibrary)GetModel()).GetSession().ShowInfo(StringTable.GetString(-47394828));
             return functionReturnValue;
         }
 
         if (!System.IO.File.Exists(oFilePathTextBox.cq()))
         {
-            ((FileLibrary)et()).gz().ail(string.Format(StringTable.GetString(-47395133), oFilePathTextBox.cq()));
+            ((FileLibrary)GetModel()).GetSession().ShowError(string.Format(StringTable.GetString(-47395133), oFilePathTextBox.cq()));
             return functionReturnValue;
         }
 
-        ((FileLibrary)et()).SetPath(oFilePathTextBox.cq());
+        ((FileLibrary)GetModel()).SetPath(oFilePathTextBox.cq());
 
         functionReturnValue = true;
         return functionReturnValue;
@@ -224,44 +224,44 @@ internal sealed class ChoiceDialog : BaseForm
     private System.Windows.Forms.RadioButton currentRowRadio;
     private System.Windows.Forms.RadioButton allRowsRadio;
 
-    protected override bool __nd34446c66cb66104169efeeb()
+    protected override bool LoadFromModel()
     {
         bool functionReturnValue = false;
 
-        if (!base.__nd34446c66cb66104169efeeb())
+        if (!base.LoadFromModel())
             return functionReturnValue;
 
-        valueLabel.Text = ((ChoiceOption)et()).GetCaption();
+        valueLabel.Text = ((ChoiceOption)GetModel()).GetCaption();
 
-        allRowsRadio.Checked = ((ChoiceOption)et()).GetChoice() == ChoiceKind.AllRows;
+        allRowsRadio.Checked = ((ChoiceOption)GetModel()).GetChoice() == ChoiceKind.AllRows;
 
-        currentRowRadio.Checked = ((ChoiceOption)et()).GetChoice() == ChoiceKind.CurrentRow;
+        currentRowRadio.Checked = ((ChoiceOption)GetModel()).GetChoice() == ChoiceKind.CurrentRow;
 
-        selectedRowsRadio.Checked = ((ChoiceOption)et()).GetChoice() == ChoiceKind.SelectedRows;
+        selectedRowsRadio.Checked = ((ChoiceOption)GetModel()).GetChoice() == ChoiceKind.SelectedRows;
 
         functionReturnValue = true;
         return functionReturnValue;
     }
 
-    protected override bool __n780e85dcaab3998c06430c3b()
+    protected override bool SaveToModel()
     {
         bool functionReturnValue = false;
 
-        if (!base.__n780e85dcaab3998c06430c3b())
+        if (!base.SaveToModel())
             return functionReturnValue;
 
         // If no radio is checked, the stored choice stays as it was.
         if (allRowsRadio.Checked)
         {
-            ((ChoiceOption)et()).SetChoice(ChoiceKind.AllRows);
+            ((ChoiceOption)GetModel()).SetChoice(ChoiceKind.AllRows);
         }
         else if (currentRowRadio.Checked)
         {
-            ((ChoiceOption)et()).SetChoice(ChoiceKind.CurrentRow);
+            ((ChoiceOption)GetModel()).SetChoice(ChoiceKind.CurrentRow);
         }
         else if (selectedRowsRadio.Checked)
         {
-            ((ChoiceOption)et()).SetChoice(ChoiceKind.SelectedRows);
+            ((ChoiceOption)GetModel()).SetChoice(ChoiceKind.SelectedRows);
         }
 
         functionReturnValue = true;
@@ -399,13 +399,13 @@ internal sealed class FileLibrary : ModelBase
         // IsReady always returns true, so this branch is never taken.
         if (!IsReady())
         {
-            gz().ail(aim());
+            GetSession().ShowError(GetLastError());
             return result;
         }
 
         using (FilePathDialog oDialog = new FilePathDialog())
         {
-            oDialog.et(this);
+            oDialog.SetModel(this);
 
             if (oDialog.ShowDialog() == DialogResult.OK)
             {
@@ -444,9 +444,9 @@ internal sealed class FileLibrary : ModelBase
         bool functionReturnValue = false;
         string sError = string.Empty;
 
-        if (!gz().gl(sTarget, out sError))
+        if (!GetSession().gl(sTarget, out sError))
         {
-            gz(sError);
+            ReportError(sError);
             return functionReturnValue;
         }
 
@@ -454,13 +454,13 @@ internal sealed class FileLibrary : ModelBase
 
         if (!oValueSet.aho())
         {
-            gz(string.Format(StringTable.GetString(-47395604), oValueSet.ds()));
+            ReportError(string.Format(StringTable.GetString(-47395604), oValueSet.ds()));
             return functionReturnValue;
         }
 
         if (!System.IO.File.Exists(string.Format(StringTable.GetString(-47395955), sTarget)))
         {
-            gz(StringTable.GetString(-47395910));
+            ReportError(StringTable.GetString(-47395910));
             return functionReturnValue;
         }
 
@@ -476,19 +476,19 @@ internal sealed class FileLibrary : ModelBase
     {
         bool functionReturnValue = false;
         string sError = string.Empty;
-        string sTargetDir = string.Format(StringTable.GetString(-47396061), gz().gn());
+        string sTargetDir = string.Format(StringTable.GetString(-47396061), GetSession().GetTempDirectory());
 
         if (System.IO.Directory.Exists(sTargetDir))
         {
             if (!AppUtilities.BindingHelper.aiy(sTargetDir))
             {
-                gz(string.Format(StringTable.GetString(-47396030), sTargetDir));
+                ReportError(string.Format(StringTable.GetString(-47396030), sTargetDir));
                 return functionReturnValue;
             }
         }
-        else if (!gz().gl(sTargetDir, out sError))
+        else if (!GetSession().gl(sTargetDir, out sError))
         {
-            gz(sError);
+            ReportError(sError);
             return functionReturnValue;
         }
 
@@ -496,7 +496,7 @@ internal sealed class FileLibrary : ModelBase
 
         // Stops at the first failed move and returns false; files moved before it stay in the
         // target folder.
-        foreach (string sFile in System.IO.Directory.GetFiles(gz().gm(), StringTable.GetString(-47419970)))
+        foreach (string sFile in System.IO.Directory.GetFiles(GetSession().GetDataDirectory(), StringTable.GetString(-47419970)))
         {
             sTargetFile = string.Format(StringTable.GetString(-47419980), sTargetDir, AppUtilities.BindingHelper.kv(sFile));
 
@@ -506,7 +506,7 @@ internal sealed class FileLibrary : ModelBase
             }
             catch (Exception ex)
             {
-                gz(string.Format(StringTable.GetString(-47396177), sFile, sTargetFile, ex.Message));
+                ReportError(string.Format(StringTable.GetString(-47396177), sFile, sTargetFile, ex.Message));
                 return functionReturnValue;
             }
         }
@@ -526,7 +526,7 @@ internal sealed class FileLibrary : ModelBase
 
         foreach (string sFile in System.IO.Directory.GetFiles(sSourceDir, StringTable.GetString(-47419970)))
         {
-            sTargetFile = string.Format(StringTable.GetString(-47419980), gz().gm(), AppUtilities.BindingHelper.kv(sFile));
+            sTargetFile = string.Format(StringTable.GetString(-47419980), GetSession().GetDataDirectory(), AppUtilities.BindingHelper.kv(sFile));
 
             try
             {
@@ -534,7 +534,7 @@ internal sealed class FileLibrary : ModelBase
             }
             catch (Exception ex)
             {
-                gz(string.Format(StringTable.GetString(-47396177), sFile, sTargetFile, ex.Message));
+                ReportError(string.Format(StringTable.GetString(-47396177), sFile, sTargetFile, ex.Message));
                 return functionReturnValue;
             }
         }
@@ -590,7 +590,7 @@ internal sealed class ChoiceOption : ModelBase
 
         using (ChoiceDialog oDialog = new ChoiceDialog())
         {
-            oDialog.et(this);
+            oDialog.SetModel(this);
 
             if (oDialog.ShowDialog() == DialogResult.OK)
             {

@@ -9,6 +9,11 @@ internal sealed class GeneralSettingsForm : BaseForm
     private System.Windows.Forms.CheckBox chkAutoSave;
     private System.Windows.Forms.CheckBox chkConfirmOnExit;
 
+    public GeneralSettingsForm()
+    {
+        InitializeComponent();
+    }
+
     /// <summary>
     /// Fills the two checkboxes from the ApplicationSettings passed in through et. That object must
     /// be an ApplicationSettings, or the cast throws.
@@ -20,8 +25,8 @@ internal sealed class GeneralSettingsForm : BaseForm
         if (!base.LoadFromModel())
             return result;
 
-        chkAutoSave.Checked = ((ApplicationSettings)this.et()).GetAutoSave();
-        chkConfirmOnExit.Checked = ((ApplicationSettings)this.et()).GetConfirmOnExit();
+        chkAutoSave.Checked = ((ApplicationSettings)this.GetModel()).GetAutoSave();
+        chkConfirmOnExit.Checked = ((ApplicationSettings)this.GetModel()).GetConfirmOnExit();
 
         result = true;
 
@@ -39,8 +44,8 @@ internal sealed class GeneralSettingsForm : BaseForm
         if (!base.SaveToModel())
             return result;
 
-        ((ApplicationSettings)this.et()).SetAutoSave(chkAutoSave.Checked);
-        ((ApplicationSettings)this.et()).SetConfirmOnExit(chkConfirmOnExit.Checked);
+        ((ApplicationSettings)this.GetModel()).SetAutoSave(chkAutoSave.Checked);
+        ((ApplicationSettings)this.GetModel()).SetConfirmOnExit(chkConfirmOnExit.Checked);
 
         result = true;
 

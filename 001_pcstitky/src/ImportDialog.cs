@@ -37,12 +37,12 @@ internal sealed class ImportDialog : BaseForm
 	private DataGridViewButtonColumn pickColumn;
 	private Label introLabel;
 
-	protected override void ConfirmSelection()
+	protected override void OnAccept()
 	{
 		// Moving focus to the toolbar makes the active control finish its edit and validation
 		// before the values are read.
 		this.ToolBar.Select();
-		if (!this.ValidateAndSave())
+		if (!this.SaveToModel())
 		{
 			return;
 		}
@@ -53,25 +53,25 @@ internal sealed class ImportDialog : BaseForm
 			Application.DoEvents();
 			if (!((ImportProfileForm)this.GetModel()).RunImport())
 			{
-				((ImportProfileForm)this.GetModel()).GetApplication().ShowError(string.Format(StringTable.GetString(-47418393), ((ImportProfileForm)this.GetModel()).GetLastError()));
+				((ImportProfileForm)this.GetModel()).GetSession().ShowError(string.Format(StringTable.GetString(-47418393), ((ImportProfileForm)this.GetModel()).GetLastError()));
 				// The cursor is reset on both the failure and success paths; an exception from
 				// RunImport would leave the wait cursor on.
 				this.Cursor = Cursors.Default;
 				return;
 			}
-			((ImportProfileForm)this.GetModel()).GetApplication().ShowMessage(StringTable.GetString(-47418532));
+			((ImportProfileForm)this.GetModel()).GetSession().ShowInfo(StringTable.GetString(-47418532));
 			this.Cursor = Cursors.Default;
 		}
 		base.DialogResult = DialogResult.OK;
 	}
 
-	protected override bool InitializeForm()
+	protected override bool LoadFromModel()
 	{
 		bool result = false;
 		// Suppresses the format change handler while the controls are filled; UpdateControlState
 		// is called once at the end instead.
 		this.isLoading = true;
-		if (!base.InitializeForm())
+		if (!base.LoadFromModel())
 		{
 			return result;
 		}
@@ -119,16 +119,16 @@ internal sealed class ImportDialog : BaseForm
 		}
 		this.firstOptionCheckBox.Checked = ((ImportProfileForm)this.GetModel()).GetFirstOption();
 		this.secondOptionCheckBox.Checked = ((ImportProfileForm)this.GetModel()).GetSecondOption();
-		this.UpdateControlState();
+		this.UpdateControlStates();
 		this.isLoading = false;
 		result = true;
 		return result;
 	}
 
-	protected override bool ValidateAndSave()
+	protected override bool SaveToModel()
 	{
 		bool result = false;
-		if (!base.ValidateAndSave())
+		if (!base.SaveToModel())
 		{
 			return result;
 		}
@@ -140,7 +140,7 @@ internal sealed class ImportDialog : BaseForm
 		{
 			if (string.IsNullOrEmpty(this.codeTextBox.Text))
 			{
-				((ImportProfileForm)this.GetModel()).GetApplication().ShowMessage(StringTable.GetString(-47418751));
+				((ImportProfileForm)this.GetModel()).GetSession().ShowInfo(StringTable.GetString(-47418751));
 				return result;
 			}
 			string text = StringTable.GetString(-47418718);
@@ -151,13 +151,13 @@ internal sealed class ImportDialog : BaseForm
 			{
 				if (!text.Contains(c.ToString()))
 				{
-					((ImportProfileForm)this.GetModel()).GetApplication().ShowError(StringTable.GetString(-47418633));
+					((ImportProfileForm)this.GetModel()).GetSession().ShowError(StringTable.GetString(-47418633));
 					return result;
 				}
 			}
 			if (!((ImportProfileForm)this.GetModel()).IsCodeUnique(this.codeTextBox.Text))
 			{
-				((ImportProfileForm)this.GetModel()).GetApplication().ShowError(string.Format(StringTable.GetString(-47419129), this.codeTextBox.Text));
+				((ImportProfileForm)this.GetModel()).GetSession().ShowError(string.Format(StringTable.GetString(-47419129), this.codeTextBox.Text));
 				return result;
 			}
 		}
@@ -165,7 +165,7 @@ internal sealed class ImportDialog : BaseForm
 		// check and the column picker skip the path test.
 		if (this.formatComboBox.SelectedIndex != 1 && string.IsNullOrEmpty(this.fileSearchPanel.GetText()))
 		{
-			((ImportProfileForm)this.GetModel()).GetApplication().ShowMessage(StringTable.GetString(-47419347));
+			((ImportProfileForm)this.GetModel()).GetSession().ShowInfo(StringTable.GetString(-47419347));
 			return result;
 		}
 		((ImportProfileForm)this.GetModel()).SetCode(this.codeTextBox.Text);
@@ -195,7 +195,7 @@ internal sealed class ImportDialog : BaseForm
 		// source column filled in; every other format needs at least one non-blank mapping.
 		if (this.formatComboBox.SelectedIndex != 3 && !flag)
 		{
-			((ImportProfileForm)this.GetModel()).GetApplication().ShowMessage(StringTable.GetString(-47444050));
+			((ImportProfileForm)this.GetModel()).GetSession().ShowInfo(StringTable.GetString(-47444050));
 			return result;
 		}
 		((ImportProfileForm)this.GetModel()).SetFirstOption(this.firstOptionCheckBox.Checked);
@@ -204,9 +204,9 @@ internal sealed class ImportDialog : BaseForm
 		return result;
 	}
 
-	protected override void UpdateControlState()
+	protected override void UpdateControlStates()
 	{
-		base.UpdateControlState();
+		base.UpdateControlStates();
 		// The file picker is shown for every format except index 1, and the mapping grid is hidden
 		// only for index 3.
 		this.fileSearchPanel.Visible = (this.formatComboBox.SelectedIndex != 1);
@@ -264,17 +264,17 @@ internal sealed class ImportDialog : BaseForm
 		{
 			if (string.IsNullOrEmpty(this.fileSearchPanel.GetText()))
 			{
-				((ImportProfileForm)this.GetModel()).GetApplication().ShowMessage(StringTable.GetString(-47444790));
+				((ImportProfileForm)this.GetModel()).GetSession().ShowInfo(StringTable.GetString(-47444790));
 				return result;
 			}
 			if (!System.IO.File.Exists(this.fileSearchPanel.GetText()))
 			{
-				((ImportProfileForm)this.GetModel()).GetApplication().ShowError(string.Format(StringTable.GetString(-47444765), this.fileSearchPanel.GetText()));
+				((ImportProfileForm)this.GetModel()).GetSession().ShowError(string.Format(StringTable.GetString(-47444765), this.fileSearchPanel.GetText()));
 				return result;
 			}
 		}
 		this.Cursor = Cursors.WaitCursor;
-		ImportJob importJob = new ImportJob(((ImportProfileForm)this.GetModel()).GetApplication(), (FileFormat)this.formatComboBox.SelectedIndex, this.fileSearchPanel.GetText(), columnName, ImportFlags.None);
+		ImportJob importJob = new ImportJob(((ImportProfileForm)this.GetModel()).GetSession(), (FileFormat)this.formatComboBox.SelectedIndex, this.fileSearchPanel.GetText(), columnName, ImportFlags.None);
 		if (importJob.Import())
 		{
 			result = importJob.KeyColumn();
@@ -287,7 +287,7 @@ internal sealed class ImportDialog : BaseForm
 	{
 		if (!this.isLoading)
 		{
-			this.UpdateControlState();
+			this.UpdateControlStates();
 		}
 	}
 
@@ -318,7 +318,7 @@ internal sealed class ImportDialog : BaseForm
 
 	private void ShowHelp()
 	{
-		Help.ShowHelp(this, ((ImportProfileForm)this.GetModel()).GetApplication().GetHelpFile(), StringTable.GetString(-47444954));
+		Help.ShowHelp(this, ((ImportProfileForm)this.GetModel()).GetSession().GetHelpFile(), StringTable.GetString(-47444954));
 	}
 
 	protected override void Dispose(bool disposing)

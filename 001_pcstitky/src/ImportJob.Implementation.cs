@@ -94,13 +94,13 @@ internal sealed class ImportJob
         {
             // PasteToFile has set ErrorMessage before returning false, so the message shown here
             // is current.
-            MessageSink().ail(ErrorMessage());
+            MessageSink().ShowError(ErrorMessage());
             return bRet;
         }
         // Test content.
         if (!CheckSource())
         {
-            MessageSink().ail(ErrorMessage());
+            MessageSink().ShowError(ErrorMessage());
             return bRet;
         }
 
@@ -117,7 +117,7 @@ internal sealed class ImportJob
         // Delete file.
         if (Format() == FileFormat.ClipaboardLineSeparatedWithTabs)
         {
-            MessageSink().aib().Add(FilePath());
+            MessageSink().GetTempFiles().Add(FilePath());
         }
         return bRet;
     }
@@ -143,7 +143,7 @@ internal sealed class ImportJob
         }
 
         // Get name.
-        string sFullName = MessageSink().gn();
+        string sFullName = MessageSink().GetTempDirectory();
         guidName = Guid.NewGuid();
         // The Guid text is appended directly to the owner's path string, so that string must
         // already end with a separator or a name prefix.

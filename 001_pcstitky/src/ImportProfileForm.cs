@@ -143,7 +143,7 @@ internal sealed class ImportProfileForm : ModelBase
 		// An empty path skips loading; the dialog then edits whatever the model already holds.
 		if (!string.IsNullOrEmpty(path) && !Load(path))
 		{
-			GetApplication().ShowError(string.Format(StringTable.GetString(-47446146), GetCaption()));
+			GetSession().ShowError(string.Format(StringTable.GetString(-47446146), GetLastError()));
 			return result;
 		}
 		using (ImportDialog dialog = new ImportDialog())
@@ -240,7 +240,7 @@ internal sealed class ImportProfileForm : ModelBase
 		bool result = true;
 		// Every stored profile file in the data directory is checked; files that fail to parse are
 		// skipped, so their names are not counted.
-		string[] files = System.IO.Directory.GetFiles(GetApplication().GetDataDirectory(), string.Format(StringTable.GetString(-47446774), SettingsRepository.GetTempExtension()));
+		string[] files = System.IO.Directory.GetFiles(GetSession().GetDataDirectory(), string.Format(StringTable.GetString(-47446774), SettingsRepository.GetTempExtension()));
 		System.Data.DataSet dataSet;
 		foreach (string file in files)
 		{
@@ -281,7 +281,7 @@ internal sealed class ImportProfileForm : ModelBase
 	private bool ImportXml()
 	{
 		bool result = false;
-		string source = string.Format(StringTable.GetString(-47446703), GetFileName(), GetApplication().GetProductName());
+		string source = string.Format(StringTable.GetString(-47446703), GetFileName(), GetSession().GetProductName());
 		if (!System.IO.File.Exists(GetFileName()))
 		{
 			ReportError(string.Format(StringTable.GetString(-47446834), GetFileName()));
@@ -421,8 +421,8 @@ internal sealed class ImportProfileForm : ModelBase
 		{
 			// Clipboard text is written to a temp file with a new Guid name so FlexCel can open it
 			// like a tab-separated file; the path is added to the application's temp file list.
-			path = GetApplication().GetTempDirectory() + System.Guid.NewGuid().ToString();
-			GetApplication().GetTempFiles().Add(path);
+			path = GetSession().GetTempDirectory() + System.Guid.NewGuid().ToString();
+			GetSession().GetTempFiles().Add(path);
 			try
 			{
 				System.IO.File.WriteAllText(path, System.Windows.Forms.Clipboard.GetText(), System.Text.Encoding.Default);

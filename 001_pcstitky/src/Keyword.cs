@@ -41,11 +41,11 @@ internal sealed class RowEditDialog : BaseForm
 	/// Fields must be built before the footer text is set, because BuildFields is what sets
 	/// fRestructured.
 	/// </summary>
-	protected override bool __nd34446c66cb66104169efeeb()
+	protected override bool LoadFromModel()
     {
         bool functionReturnValue = false;
 
-        if (!base.__nd34446c66cb66104169efeeb())
+        if (!base.LoadFromModel())
             return functionReturnValue;
 
         BuildFields();
@@ -57,16 +57,16 @@ internal sealed class RowEditDialog : BaseForm
 
     }
 
-    protected override bool __n780e85dcaab3998c06430c3b()
+    protected override bool SaveToModel()
     {
         bool functionReturnValue = false;
 
-        if (!base.__n780e85dcaab3998c06430c3b())
+        if (!base.SaveToModel())
             return functionReturnValue;
 
         // All field inputs are written inside one edit and committed together by AcceptChanges
         // below.
-        DataRow dr = ((RecordEditor)et()).GetCurrentRow();
+        DataRow dr = ((RecordEditor)GetModel()).GetCurrentRow();
         dr.BeginEdit();
 
         foreach (Control oControl in fieldsTable.Controls)
@@ -78,7 +78,7 @@ internal sealed class RowEditDialog : BaseForm
                 string sFieldName = oControl.Name.Substring(4);
                 // The input's Tag holds the definition's D5601 Guid, so each input finds its own
                 // definition row; Select throws if no row matches, because of the [0] index.
-                DataRow drK = ((RecordEditor)et()).GetTable().Select(string.Format("D5601 = '{0}'", ((Guid)oControl.Tag).ToString()))[0];
+                DataRow drK = ((RecordEditor)GetModel()).GetTable().Select(string.Format("D5601 = '{0}'", ((Guid)oControl.Tag).ToString()))[0];
 
                 if ((ColumnKind)drK["D5606"] == ColumnKind.Text)
                 {
@@ -139,9 +139,9 @@ internal sealed class RowEditDialog : BaseForm
 
         // Column name of the grid's current cell; the input for that column gets focus once the
         // dialog is shown.
-        string sFieldName = ((DataGridView)((RecordEditor)et()).GetOwner().aio().dgwMain).Columns[((DataGridView)((RecordEditor)et()).GetOwner().aio().dgwMain).CurrentCell.ColumnIndex].DataPropertyName;
+        string sFieldName = ((DataGridView)((RecordEditor)GetModel()).GetOwner().aio().dgwMain).Columns[((DataGridView)((RecordEditor)GetModel()).GetOwner().aio().dgwMain).CurrentCell.ColumnIndex].DataPropertyName;
 
-        foreach (DataRow drK in ((RecordEditor)et()).GetTable().Select(string.Empty, "D5604 ASC"))
+        foreach (DataRow drK in ((RecordEditor)GetModel()).GetTable().Select(string.Empty, "D5604 ASC"))
         {
             Label oNewLabel = new Label();
             oNewLabel.AutoSize = true;
@@ -182,7 +182,7 @@ internal sealed class RowEditDialog : BaseForm
                             _with3.ScrollBars = ScrollBars.Vertical;
                             fRestructured = true;
                         }
-                        _with3.Text = ((RecordEditor)et()).GetCurrentRow()[drK["D5607"].ToString()].ToString();
+                        _with3.Text = ((RecordEditor)GetModel()).GetCurrentRow()[drK["D5607"].ToString()].ToString();
 
                         if (sFieldName == drK["D5607"].ToString())
                         {
@@ -214,13 +214,13 @@ internal sealed class RowEditDialog : BaseForm
                             // Int fields show 0 decimals; the first cz call sets decimals and the
                             // second sets the value.
                             _with4.cz(0);
-                            _with4.cz((decimal)(int)((RecordEditor)et()).GetCurrentRow()[drK["D5607"].ToString()]);
+                            _with4.cz((decimal)(int)((RecordEditor)GetModel()).GetCurrentRow()[drK["D5607"].ToString()]);
                         }
                         else
                         {
                             // Decimal fields take their number of decimals from D5631.
                             _with4.cz((int)drK["D5631"]);
-                            _with4.cz((decimal)((RecordEditor)et()).GetCurrentRow()[drK["D5607"].ToString()]);
+                            _with4.cz((decimal)((RecordEditor)GetModel()).GetCurrentRow()[drK["D5607"].ToString()]);
                         }
 
                         if (sFieldName == drK["D5607"].ToString())
@@ -249,7 +249,7 @@ internal sealed class RowEditDialog : BaseForm
 
                         _with5.Format = DateTimePickerFormat.Short;
 
-                        DateTime dValue = ((DateTime)((RecordEditor)et()).GetCurrentRow()[drK["D5607"].ToString()]);
+                        DateTime dValue = ((DateTime)((RecordEditor)GetModel()).GetCurrentRow()[drK["D5607"].ToString()]);
 
                         // DateTime.MinValue stands for no date; the picker is given its own empty
                         // value instead.
@@ -284,10 +284,10 @@ internal sealed class RowEditDialog : BaseForm
     /// Focus is set here rather than while building, since a control can only take focus once the
     /// form is shown.
     /// </summary>
-    protected override void __n780e85dcaab3998c06430c3b(object sender, System.EventArgs e)
+    protected override void FocusFirstCell(object sender, System.EventArgs e)
     {
 
-        base.__n780e85dcaab3998c06430c3b(sender, e);
+        base.FocusFirstCell(sender, e);
 
         if (sbControl != null)
             sbControl.Focus();
@@ -455,7 +455,7 @@ internal sealed class RecordEditor : ModelBase
 
         using (RowEditDialog oDialog = new RowEditDialog())
         {
-            oDialog.et(this);
+            oDialog.SetModel(this);
 
             if (oDialog.ShowDialog() == DialogResult.OK)
             {

@@ -23,7 +23,37 @@ internal sealed class MainForm : Form
         hostPanel.Dock = DockStyle.Fill;
         Controls.Add(hostPanel);
         Controls.Add(toolBar);
+        AddCommand("Zadat text", delegate
+        {
+            TextSetting setting = new TextSetting();
+            setting.SetSession(session);
+            setting.Edit();
+        });
+        AddCommand("Uložit dotaz", delegate
+        {
+            NoteModel note = new NoteModel();
+            note.SetSession(session);
+            note.Note(session.GetDataDirectory() + "dotaz.xml");
+            note.EditNote();
+        });
+        AddCommand("O programu", delegate
+        {
+            using (AboutForm about = new AboutForm())
+            {
+                about.SetModel(new ProductDetails());
+                about.ShowDialog();
+            }
+        });
         ShowIntro();
+    }
+
+    private void AddCommand(string text, EventHandler click)
+    {
+        ToolStripButton button = new ToolStripButton(text);
+        button.ForeColor = Color.White;
+        button.Font = new Font("Tahoma", 9F, FontStyle.Bold);
+        button.Click += click;
+        toolBar.Items.Add(button);
     }
 
     public void ShowIntro()

@@ -38,7 +38,7 @@ internal sealed class Preferences : ModelBase
         if (!this.ShowSettings())
             return result;
 
-        SettingsRepository db = new SettingsRepository(this.gz());
+        SettingsRepository db = new SettingsRepository(this.GetSession());
         if (!db.TryCreate(this.SelectedValue(), this.SelectedMode()))
             return result;
 
@@ -55,7 +55,7 @@ internal sealed class Preferences : ModelBase
         {
             // The dialog reads its initial values from this instance and writes the accepted
             // values back into it.
-            dlg.et(this);
+            dlg.SetModel(this);
 
             if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {

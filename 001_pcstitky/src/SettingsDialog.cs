@@ -17,38 +17,38 @@ internal sealed partial class SettingsDialog : BaseForm
 
     #endregion
 
-    protected override bool LoadData()
+    protected override bool LoadFromModel()
     {
         bool result = false;
 
         // base class
-        if (!base.LoadData())
+        if (!base.LoadFromModel())
             return result;
 
         this.ExtraButton.Text = StringTable.GetString(-47420564);
 
         // The combo items are cast straight from and to PageKind, so the enum order must match the
         // item order A, AM, AME, AMEE.
-        cboObsazeni.SelectedIndex = (int)((Preferences)et()).SelectedMode();
-        txtUzivatel.Text = ((Preferences)et()).SelectedValue();
+        cboObsazeni.SelectedIndex = (int)((Preferences)GetModel()).SelectedMode();
+        txtUzivatel.Text = ((Preferences)GetModel()).SelectedValue();
 
         result = true;
 
         return result;
     }
 
-    protected override bool ValidateInput()
+    protected override bool SaveToModel()
     {
         bool result = false;
 
         // base class
-        if (!base.ValidateInput())
+        if (!base.SaveToModel())
             return result;
 
         // Choosing the full check needs an extra Yes. Any other answer keeps the dialog open and
         // saves nothing.
         if (cboObsazeni.SelectedIndex == (int)PageKind.UplnaKontrolaObsazeni &&
-            ((Preferences)et()).gz().gl(StringTable.GetString(-47420783), StringTable.GetString(-47431527),
+            ((Preferences)GetModel()).GetSession().ShowMessage(StringTable.GetString(-47420783), StringTable.GetString(-47431527),
             System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) !=
             System.Windows.Forms.DialogResult.Yes)
             return result;
@@ -56,11 +56,11 @@ internal sealed partial class SettingsDialog : BaseForm
         // A name of only spaces is rejected, but the text is stored untrimmed.
         if(string.IsNullOrEmpty( txtUzivatel.Text.Trim()))
         {
-            ((Preferences)et()).gz().ail(StringTable.GetString(-47420945));
+            ((Preferences)GetModel()).GetSession().ShowError(StringTable.GetString(-47420945));
             return result;
         }
-        ((Preferences)et()).SelectedMode((PageKind)cboObsazeni.SelectedIndex);
-        ((Preferences)et()).SelectedValue(txtUzivatel.Text);
+        ((Preferences)GetModel()).SelectedMode((PageKind)cboObsazeni.SelectedIndex);
+        ((Preferences)GetModel()).SelectedValue(txtUzivatel.Text);
 
         result = true;
 

@@ -29,7 +29,7 @@ internal sealed class SettingsRepository : ModelBase
 
     public SettingsRepository(AppSession session)
     {
-        gz(session);
+        SetSession(session);
 
         CreateStructure();
     }
@@ -153,17 +153,17 @@ internal sealed class SettingsRepository : ModelBase
         // Builds the data path as directory + "doc" + id + "." + extension. For example, a
         // directory of C:\d\ and id 7f8d... gives C:\d\doc7f8d....<ext>. All three file paths
         // share this stem and differ only by extension.
-        return string.Format("{0}doc{1}.{2}", gz().gm(), GetCurrentId().ToString(), GetDataExtension());
+        return string.Format("{0}doc{1}.{2}", GetSession().GetDataDirectory(), GetCurrentId().ToString(), GetDataExtension());
     }
 
     public string GetBackupFilePath()
     {
-        return string.Format("{0}doc{1}.{2}", gz().gm(), GetCurrentId().ToString(), GetBackupExtension());
+        return string.Format("{0}doc{1}.{2}", GetSession().GetDataDirectory(), GetCurrentId().ToString(), GetBackupExtension());
     }
 
     public string GetTempFilePath()
     {
-        return string.Format("{0}doc{1}.{2}", gz().gm(), GetCurrentId().ToString(), GetTempExtension());
+        return string.Format("{0}doc{1}.{2}", GetSession().GetDataDirectory(), GetCurrentId().ToString(), GetTempExtension());
     }
 
     /// <summary>
@@ -221,18 +221,18 @@ internal sealed class SettingsRepository : ModelBase
         }
         catch (Exception ex)
         {
-            gz(ex.Message);
+            ReportError(ex.Message);
             return result;
         }
         // The bool passed to gz depends on the auto-save option. Auto-save forces false; otherwise
         // it is whether this is a built-in default document.
-        if (gz().aid().GetAutoSave())
+        if (GetSession().GetSettings().GetAutoSave())
         {
-            gz(false);
+            SetReadOnlyMode(false);
         }
         else
         {
-            gz(IsDefaultId());
+            SetReadOnlyMode(IsDefaultId());
         }
         // Only Custom documents start out dirty. Built-in kinds start clean.
         SetDirty(GetMode() == PageKind.Custom);
@@ -248,7 +248,7 @@ internal sealed class SettingsRepository : ModelBase
             return result;
         if (IsDefaultId())
         {
-            gz("Disallowed to delete this document definition !");
+            ReportError("Disallowed to delete this document definition !");
             return result;
         }
         try
@@ -262,7 +262,7 @@ internal sealed class SettingsRepository : ModelBase
         }
         catch (Exception ex)
         {
-            gz(string.Format("{0}", ex.Message));
+            ReportError(string.Format("{0}", ex.Message));
             return result;
         }
         result = true;
@@ -281,7 +281,7 @@ internal sealed class SettingsRepository : ModelBase
         }
         catch (Exception ex)
         {
-            gz(ex.Message);
+            ReportError(ex.Message);
             return result;
         }
 
@@ -289,16 +289,16 @@ internal sealed class SettingsRepository : ModelBase
         XmlConfig info = new XmlConfig(GetBackupFilePath(), true);
         try
         {
-            info.ek("Doc", "Name", GetName(), false);
-            info.ek("Doc", "PrintTemplateEnum", (int)GetMode(), false);
-            info.ahs();
-            info.el();
+            info.SetValue("Doc", "Name", GetName(), false);
+            info.SetValue("Doc", "PrintTemplateEnum", (int)GetMode(), false);
+            info.Save();
+            info.Close();
             info = null;
         }
         catch (Exception ex)
         {
-            gz(ex.Message);
-            info.el();
+            ReportError(ex.Message);
+            info.Close();
             info = null;
 
             return result;
@@ -315,7 +315,7 @@ internal sealed class SettingsRepository : ModelBase
 
         if (!TryLoad(id))
         {
-            gz().ail(string.Format("Chyba:load:{0}", aim()));
+            GetSession().ShowError(string.Format("Chyba:load:{0}", GetLastError()));
             return result;
         }
 
@@ -335,7 +335,7 @@ internal sealed class SettingsRepository : ModelBase
 
         if (!PopulateDefaults(name, mode))
         {
-            gz().ail(string.Format("Chyba:create:{0} evidovaná data prázdna", aim()));
+            GetSession().ShowError(string.Format("Chyba:create:{0} evidovaná data prázdna", GetLastError()));
             return result;
         }
         // Only Custom documents go through the editor. Cancelling it aborts creation before
@@ -344,10 +344,10 @@ internal sealed class SettingsRepository : ModelBase
             return result;
         if (!TrySave())
         {
-            gz().ail(string.Format("Chyba:create:{0} evidovaná data prázdna", aim()));
+            GetSession().ShowError(string.Format("Chyba:create:{0} evidovaná data prázdna", GetLastError()));
             return result;
         }
-        gz().aij(string.Format("dokument byl vytvořen :{0}", GetName()));
+        GetSession().ShowInfo(string.Format("dokument byl vytvořen :{0}", GetName()));
         result = true;
         return result;
     }
@@ -415,7 +415,7 @@ internal sealed class SettingsRepository : ModelBase
             return result;
         }
 
-        gz(IsDefaultId());
+        SetReadOnlyMode(IsDefaultId());
         SetDirty(GetMode() == PageKind.Custom);
         result = true;
 
@@ -455,7 +455,7 @@ internal sealed class SettingsRepository : ModelBase
             }
             catch (Exception ex)
             {
-                gz(ex.Message);
+                ReportError(ex.Message);
                 return result;
             }
         }
@@ -601,7 +601,7 @@ internal sealed class SettingsRepository : ModelBase
 
         using (TableEditForm form = new TableEditForm())
         {
-            form.et(this);            // parametry dialogu
+            form.SetModel(this);            // parametry dialogu
             if (form.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 return true;

@@ -48,7 +48,7 @@ internal sealed partial class SourceParameter : ModelBase
 
         // The form reads and writes this instance, so its key and option change only on save.
         using (SourceSelectorForm designtor = new SourceSelectorForm()) {
-            designtor.SetData(this);
+            designtor.SetModel(this);
             if (designtor.ShowDialog() == DialogResult.OK) ret = true;
         }
 

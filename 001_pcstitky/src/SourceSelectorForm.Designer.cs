@@ -18,27 +18,27 @@ partial class SourceSelectorForm
     private System.Windows.Forms.PictureBox pictureBoxAND;
     private System.Windows.Forms.PictureBox pictureBoxOR;
 
-    protected override bool TryInitialize() {
-        if (!base.TryInitialize()) return false;
+    protected override bool LoadFromModel() {
+        if (!base.LoadFromModel()) return false;
 
         bindingSource = new BindingSource();
-        bindingSource.DataSource = ((SourceParameter)GetData()).GetItems();
+        bindingSource.DataSource = ((SourceParameter)GetModel()).GetItems();
         comboBoxFields.DataSource = bindingSource;
         comboBoxFields.DisplayMember = "Display";
 
-        if (!string.IsNullOrEmpty(((SourceParameter)GetData()).GetSelectedKey()))
-            AppUtilities.BindingHelper.ListBoxSelect(bindingSource, "Name", ((SourceParameter)GetData()).GetSelectedKey());
+        if (!string.IsNullOrEmpty(((SourceParameter)GetModel()).GetSelectedKey()))
+            AppUtilities.BindingHelper.ListBoxSelect(bindingSource, "Name", ((SourceParameter)GetModel()).GetSelectedKey());
 
-        radioButtonOR.Checked = ((SourceParameter)GetData()).GetUseDefaultSource();
+        radioButtonOR.Checked = ((SourceParameter)GetModel()).GetUseDefaultSource();
         radioButtonAND.Checked = !radioButtonOR.Checked;
         return true;
     }
 
-    protected override bool TrySave() {
-        if (!base.TrySave()) return false;
+    protected override bool SaveToModel() {
+        if (!base.SaveToModel()) return false;
 
-        ((SourceParameter)GetData()).SetSelectedKey(((DataRowView)bindingSource.Current).Row["Name"].ToString());
-        ((SourceParameter)GetData()).SetUseDefaultSource(radioButtonOR.Checked);
+        ((SourceParameter)GetModel()).SetSelectedKey(((DataRowView)bindingSource.Current).Row["Name"].ToString());
+        ((SourceParameter)GetModel()).SetUseDefaultSource(radioButtonOR.Checked);
         return true;
     }
 

@@ -33,26 +33,26 @@ internal sealed partial class TableEditForm : BaseForm
    /// <summary>
    /// nacte data do formulare a nastavi jeho ovladaci prvky
    /// </summary>
-   protected override bool LoadFormData()
+   protected override bool LoadFromModel()
    {
        bool fsRet = false;
 
-      if (!base.LoadFormData()) return (fsRet);
+      if (!base.LoadFromModel()) return (fsRet);
 
 
-       tboxName.Text = ((SettingsRepository)GetReportData()).GetName();
+       tboxName.Text = ((SettingsRepository)GetModel()).GetName();
 
 
        // The combo holds exactly one item, the current print type, so index 0 is always valid and
        // the type cannot be switched here.
-       cboxType.Items.Add(GetTypeName(((SettingsRepository)GetReportData()).GetMode()));
+       cboxType.Items.Add(GetTypeName(((SettingsRepository)GetModel()).GetMode()));
 
        cboxType.SelectedIndex = 0;
 
 
        // Copy() detaches the table from its data set; without it the same table could not later be
        // added to the data set after removing the original.
-       DataTable tempTable = ((SettingsRepository)GetReportData()).GetDataSet().Tables[StringTable.GetString(-47429632)].Copy();
+       DataTable tempTable = ((SettingsRepository)GetModel()).GetDataSet().Tables[StringTable.GetString(-47429632)].Copy();
        m_bindSourceMain = new BindingSource( );
        m_bindSourceMain.DataSource = tempTable;
 
@@ -76,7 +76,7 @@ internal sealed partial class TableEditForm : BaseForm
        grdMain.dgwMain.DataSource = m_bindSourceMain;
 
 
-       tboxName.ReadOnly = ((SettingsRepository)GetReportData()).IsReadOnly();
+       tboxName.ReadOnly = ((SettingsRepository)GetModel()).IsReadOnly();
        lbSaveName.Text = tboxName.ReadOnly ? "*(Pro načtu opuštějte pole prázdné)" : "Název dat pro uložení";
        lbSaveWarning.Visible = !tboxName.ReadOnly;
 
@@ -84,7 +84,7 @@ internal sealed partial class TableEditForm : BaseForm
 
        // When the repository reports no pending changes, add and delete are hidden, and ChangeItem
        // opens entries read-only.
-       if (!((SettingsRepository)GetReportData()).IsDirty())
+       if (!((SettingsRepository)GetModel()).IsDirty())
        {
            btAdd.Visible = false;
            btDelete.Visible = false;
@@ -100,11 +100,11 @@ internal sealed partial class TableEditForm : BaseForm
    /// metoda se zavola pred vlastnim ukoncenim formu - je mozne otestovat vstupni data
    /// a na zakladni uzivatelovi odpovedi povolit ci zabranit v ukonceni formu
    /// </summary>
-   protected override bool ValidateAndSave()
+   protected override bool SaveToModel()
    {
        bool fsRet = false;
 
-       if (!base.ValidateAndSave()) return(fsRet);
+       if (!base.SaveToModel()) return(fsRet);
 
 
 
@@ -113,7 +113,7 @@ internal sealed partial class TableEditForm : BaseForm
        // SetName stores.
        if (string.IsNullOrEmpty(tboxName.Text.Trim()))
        {
-           ((SettingsRepository)GetReportData()).GetMainForm().ShowInformationMessage("Název dat pro uložení nesmí zůstat prázdný.");
+           ((SettingsRepository)GetModel()).GetSession().ShowInfo("Název dat pro uložení nesmí zůstat prázdný.");
            return(fsRet);
        }
 
@@ -122,11 +122,11 @@ internal sealed partial class TableEditForm : BaseForm
        // change and delete.
        if (m_bindSourceMain.Count < 1)
        {
-           ((SettingsRepository)GetReportData()).GetMainForm().ShowInformationMessage("Nelze provést uložení, přidejte položky polí.");
+           ((SettingsRepository)GetModel()).GetSession().ShowInfo("Nelze provést uložení, přidejte položky polí.");
            return(fsRet);
        }
 
-       ((SettingsRepository)GetReportData()).SetName(tboxName.Text);
+       ((SettingsRepository)GetModel()).SetName(tboxName.Text);
 
 
        if (m_dsTable)
@@ -134,29 +134,29 @@ internal sealed partial class TableEditForm : BaseForm
 
            // The confirmation is skipped while the repository is already saving, so a save in
            // progress is not interrupted by a dialog.
-           if (!((SettingsRepository)GetReportData()).IsSaving())
-               if (((SettingsRepository)GetReportData()).GetMainForm().ShowDialogMessage("Opravdu chcete uložit tato data ?", "Uživatelská kontrola přijetí",
+           if (!((SettingsRepository)GetModel()).IsSaving())
+               if (((SettingsRepository)GetModel()).GetSession().ShowMessage("Opravdu chcete uložit tato data ?", "Uživatelská kontrola přijetí",
 									MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
 				   return (fsRet);
 
-           ((SettingsRepository)GetReportData()).GetDataSet().Tables.Remove(StringTable.GetString(-47429632));
+           ((SettingsRepository)GetModel()).GetDataSet().Tables.Remove(StringTable.GetString(-47429632));
 
-           ((SettingsRepository)GetReportData()).GetDataSet().Tables.Add((DataTable)m_bindSourceMain.DataSource);
+           ((SettingsRepository)GetModel()).GetDataSet().Tables.Add((DataTable)m_bindSourceMain.DataSource);
 
 		   // The table is already swapped in before column sync runs, so a failure here leaves the
 		   // new table in the data set.
-		   if (!((SettingsRepository)GetReportData()).SyncColumns())
+		   if (!((SettingsRepository)GetModel()).SyncColumns())
 		   {
-			   ((SettingsRepository)GetReportData()).GetMainForm().ShowInformationMessage(string.Format(StringTable.GetString(-47439808), ((SettingsRepository)GetReportData()).GetFileName()));
+			   ((SettingsRepository)GetModel()).GetSession().ShowInfo(string.Format(StringTable.GetString(-47439808), ((SettingsRepository)GetModel()).GetFileName()));
 			   return (fsRet);
 		   }
        }
 
 
 	   // Reached even when nothing was edited, so the name set above is still written.
-	   if (!((SettingsRepository)GetReportData()).TrySave())
+	   if (!((SettingsRepository)GetModel()).TrySave())
 	   {
-		   ((SettingsRepository)GetReportData()).GetMainForm().ShowInformationMessage(string.Format(StringTable.GetString(-47431719), ((SettingsRepository)GetReportData()).GetFileName()));
+		   ((SettingsRepository)GetModel()).GetSession().ShowInfo(string.Format(StringTable.GetString(-47431719), ((SettingsRepository)GetModel()).GetFileName()));
 		   return (fsRet);
 	   }
 
@@ -225,7 +225,7 @@ internal sealed partial class TableEditForm : BaseForm
 
         DataTable tableMain = (DataTable)m_bindSourceMain.DataSource;
 
-        EntryRecord bindData = new EntryRecord(((SettingsRepository)GetReportData()).GetMainForm(), tableMain, (SettingsRepository)GetReportData());
+        EntryRecord bindData = new EntryRecord(((SettingsRepository)GetModel()).GetSession(), tableMain, (SettingsRepository)GetModel());
 
         if (bindData.CreateEntry())
         {
@@ -248,7 +248,7 @@ internal sealed partial class TableEditForm : BaseForm
             AppUtilities.BindingHelper.RefreshGridAndSelectItem(m_bindSourceMain, "nazev_pole_opc", bindData.GetId());
 
             m_dsTable = true;
-			this.EhRefreshButtons();
+			this.UpdateControlStates();
         }// if
 
         this.Cursor = Cursors.Default;
@@ -268,7 +268,7 @@ internal sealed partial class TableEditForm : BaseForm
     /// </summary>
     private void DeleteItem()
     {
-        if (((SettingsRepository)GetReportData()).GetMainForm().ShowDialogMessage("Opravdu chcete odebrat tuto položku ?", "Uživatelská kontrola přijetí",
+        if (((SettingsRepository)GetModel()).GetSession().ShowMessage("Opravdu chcete odebrat tuto položku ?", "Uživatelská kontrola přijetí",
 			MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes) return;
 
 	    this.Cursor = Cursors.WaitCursor;
@@ -279,7 +279,7 @@ internal sealed partial class TableEditForm : BaseForm
 
         m_dsTable = true;
 
-		this.EhRefreshButtons();
+		this.UpdateControlStates();
 
         this.Cursor = Cursors.Default;
     }
@@ -287,9 +287,9 @@ internal sealed partial class TableEditForm : BaseForm
 	/// <summary>
 	/// Metoda provede povoleni resp. zakaz tlacitek.
 	/// </summary>
-	protected override void EhRefreshButtons()
+	protected override void UpdateControlStates()
     {
-        base.EhRefreshButtons();
+        base.UpdateControlStates();
 
         bool bState = m_bindSourceMain.Count > 0 ? true : false;
         btChange.Enabled = bState;
@@ -315,11 +315,11 @@ internal sealed partial class TableEditForm : BaseForm
         // Assumes a current row exists; the change button is only enabled while the list has rows.
         DataRow item = ((System.Data.DataRowView)m_bindSourceMain.Current).Row;
 
-        EntryRecord bindData = new EntryRecord(((SettingsRepository)GetReportData()).GetMainForm(), item.Table, (SettingsRepository)GetReportData());
+        EntryRecord bindData = new EntryRecord(((SettingsRepository)GetModel()).GetSession(), item.Table, (SettingsRepository)GetModel());
 
 		// Read-only mode still returns the dialog result, so an accepted read-only view rewrites
 		// the same values and marks the table changed.
-		if ((((SettingsRepository)GetReportData()).IsReadOnly()) || !((SettingsRepository)GetReportData()).IsDirty())bindData.SetReadOnlyMode(true);
+		if ((((SettingsRepository)GetModel()).IsReadOnly()) || !((SettingsRepository)GetModel()).IsDirty())bindData.SetReadOnlyMode(true);
 
         if (bindData.LoadFromRow(item))
         {
@@ -339,7 +339,7 @@ internal sealed partial class TableEditForm : BaseForm
             item.AcceptChanges();
 
             m_dsTable = true;
-			this.EhRefreshButtons();
+			this.UpdateControlStates();
         }// if
 
         this.Cursor = Cursors.Default;

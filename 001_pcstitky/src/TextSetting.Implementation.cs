@@ -28,7 +28,7 @@ sealed class TextSetting : ModelBase
         {
             // The dialog reads and writes Value through this instance in its LoadValues and
             // SaveValues overrides.
-            galmerixColNameForm.et(this);
+            galmerixColNameForm.SetModel(this);
             // Only OK counts as confirmation; closing the window any other way returns false.
             if (galmerixColNameForm.ShowDialog() == DialogResult.OK)
             {

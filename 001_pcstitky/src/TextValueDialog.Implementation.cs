@@ -12,16 +12,16 @@ internal sealed partial class TextValueDialog : BaseForm
     /// Načte hodnotu do formuláře.
     /// </summary>
     /// <returns>True - úspěch.</returns>
-    protected override bool LoadValues()
+    protected override bool LoadFromModel()
     {
         bool bRet = false;
         // The base class must load first; its failure stops the text box from being filled.
-        if (!base.LoadValues())
+        if (!base.LoadFromModel())
         {
             return bRet;
         }
         // The model passed to et must be a TextSetting or this cast throws.
-        textBox.Text = ((TextSetting)et()).Value();
+        textBox.Text = ((TextSetting)GetModel()).Value();
         bRet = true;
         return bRet;
     }
@@ -30,15 +30,15 @@ internal sealed partial class TextValueDialog : BaseForm
     /// Uloží hodnotu z formuláře.
     /// </summary>
     /// <returns>True - úspěch.</returns>
-    protected override bool SaveValues()
+    protected override bool SaveToModel()
     {
         bool bRet = false;
         // The value is written back only after the base class has saved successfully.
-        if (!base.SaveValues())
+        if (!base.SaveToModel())
         {
             return bRet;
         }
-        ((TextSetting)et()).Value(textBox.Text);
+        ((TextSetting)GetModel()).Value(textBox.Text);
         bRet = true;
         return bRet;
     }

@@ -24,22 +24,22 @@ partial class ValueEditorForm
     private ClearableDatePicker dateValue;
     private System.Windows.Forms.Label labelInfo;
 
-    protected override bool TryInitialize() {
+    protected override bool LoadFromModel() {
         bool ret = false;
 
         loadingInBackground = true;
 
-        if (!base.TryInitialize()) return ret;
+        if (!base.LoadFromModel()) return ret;
 
         dateValue.SelectedDate = DateTime.Now.Date;
 
         bindingSource = new BindingSource();
-        bindingSource.DataSource = ((EditorModel)GetData()).Table;
+        bindingSource.DataSource = ((EditorModel)GetModel()).Table;
         comboBoxFields.DataSource = bindingSource;
         comboBoxFields.DisplayMember = "Display";
 
-        if (!string.IsNullOrEmpty(((EditorModel)GetData()).Label))
-            AppUtilities.BindingHelper.ListBoxSelect(bindingSource, "Name", ((EditorModel)GetData()).Label);
+        if (!string.IsNullOrEmpty(((EditorModel)GetModel()).Label))
+            AppUtilities.BindingHelper.ListBoxSelect(bindingSource, "Name", ((EditorModel)GetModel()).Label);
         bindingSource.PositionChanged += new EventHandler(bindingSource_PositionChanged);
         loadingInBackground = false;
         ret = true;
@@ -47,29 +47,29 @@ partial class ValueEditorForm
         return ret;
     }
 
-    protected override bool TrySave() {
+    protected override bool SaveToModel() {
         bool ret = false;
-        if (!base.TrySave()) return ret;
+        if (!base.SaveToModel()) return ret;
 
         DataRow dsRow = ((DataRowView)bindingSource.Current).Row;
 
-        ((EditorModel)GetData()).Label = dsRow["Name"].ToString();
+        ((EditorModel)GetModel()).Label = dsRow["Name"].ToString();
         switch ((ColumnKind)dsRow["FieldType"]) {
             case ColumnKind.Text:
-                ((EditorModel)GetData()).Tag = textBoxValue.Text;
+                ((EditorModel)GetModel()).Tag = textBoxValue.Text;
                 break;
 
             case ColumnKind.Integer:
             case ColumnKind.DecimalNumbers:
                 if ((ColumnKind)dsRow["FieldType"] == ColumnKind.Integer)
-                    ((EditorModel)GetData()).Tag = (int)numericValue.NumericValue;
-                else ((EditorModel)GetData()).Tag = numericValue.NumericValue;
+                    ((EditorModel)GetModel()).Tag = (int)numericValue.NumericValue;
+                else ((EditorModel)GetModel()).Tag = numericValue.NumericValue;
                 break;
 
             case ColumnKind.Date:
                 DateTime d = dateValue.SelectedDate.Date;
                 if (d == AppUtilities.BindingHelper.MinDate) d = DateTime.MinValue;
-                ((EditorModel)GetData()).Tag = d;
+                ((EditorModel)GetModel()).Tag = d;
                 break;
         }
 

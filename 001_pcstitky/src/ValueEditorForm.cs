@@ -14,8 +14,8 @@ internal sealed partial class ValueEditorForm : BaseForm
         InitializeComponent();
     }
 
-    protected override void RefreshControls() {
-        base.RefreshControls();
+    protected override void UpdateControlStates() {
+        base.UpdateControlStates();
 
         // Assumes the binding source has a current row; an empty field table would make Current
         // null and fail here.
@@ -56,6 +56,6 @@ internal sealed partial class ValueEditorForm : BaseForm
     private void bindingSource_PositionChanged(object sender, EventArgs e) {
         // Skipped while TryInitialize is still binding, because the handler is attached only after
         // the initial selection is made.
-        if (!loadingInBackground) RefreshControls();
+        if (!loadingInBackground) UpdateControlStates();
     }
 }

@@ -43,12 +43,17 @@ internal sealed class WizardForm : BaseForm {
     private System.Windows.Forms.LinkLabel websiteLink;
     private System.Windows.Forms.Label versionText;
     private System.Windows.Forms.Label versionTitle;
+
+    public WizardForm() {
+        InitializeComponent();
+    }
+
     /// <summary>
     /// Adds the next button to the base toolbar and starts on the first page; stops early if base
     /// setup fails.
     /// </summary>
-    protected override bool InitializeControls() {
-        if (!base.InitializeControls()) {
+    protected override bool LoadFromModel() {
+        if (!base.LoadFromModel()) {
             return false;
         }
         ExtraButton.Visible = false;
@@ -66,7 +71,7 @@ internal sealed class WizardForm : BaseForm {
         ToolBar.Items.Add(nextButton);
         wizardTabs.SelectedIndex = 0;
         // Runs the refresh once so the button is hidden right away when only one page exists.
-        __n10c7783ccea3b2270bca8e4c();
+        UpdateControlStates();
         return true;
     }
     private void OnNextClick(object sender, System.EventArgs e) {
@@ -78,10 +83,10 @@ internal sealed class WizardForm : BaseForm {
     /// </summary>
     private void GoToNextPage() {
         wizardTabs.SelectedIndex += 1;
-        this.__n10c7783ccea3b2270bca8e4c();
+        this.UpdateControlStates();
     }
-    protected override void __n10c7783ccea3b2270bca8e4c() {
-        base.__n10c7783ccea3b2270bca8e4c();
+    protected override void UpdateControlStates() {
+        base.UpdateControlStates();
         // Visible only before the last page: with four pages, indices 0 to 2 show it and index 3
         // hides it.
         nextButton.Visible = wizardTabs.SelectedIndex < wizardTabs.TabPages.Count - 1;
@@ -94,7 +99,7 @@ internal sealed class WizardForm : BaseForm {
         System.Diagnostics.ProcessStartInfo startInfo = new System.Diagnostics.ProcessStartInfo();
         startInfo.UseShellExecute = true;
         // Casts the object given to et back to WizardLauncher; any other type throws here.
-        startInfo.FileName = string.Format("{0}?kod={1}&varianta={2}", websiteLink.Text, ((WizardLauncher)et()).gz().gt(), ((WizardLauncher)et()).gz().gs());
+        startInfo.FileName = string.Format("{0}?kod={1}&varianta={2}", websiteLink.Text, ((WizardLauncher)GetModel()).GetSession().gt(), ((WizardLauncher)GetModel()).GetSession().gs());
         // If this throws, the cursor is left as the wait cursor.
         System.Diagnostics.Process.Start(startInfo);
         this.Cursor = System.Windows.Forms.Cursors.Default;

@@ -9,7 +9,7 @@ internal sealed class WizardLauncher : ModelBase {
         bool returnValue = false;
         using (WizardForm dialog = new WizardForm()) {
             // Must be passed before showing, because the website link reads it back.
-            dialog.et(this);
+            dialog.SetModel(this);
             if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
                 returnValue = true;
             }

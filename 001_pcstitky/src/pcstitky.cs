@@ -31,13 +31,13 @@ internal sealed class EntryEditDialog : BaseForm
 	/// Returns false without touching controls when the base load fails; otherwise fills every
 	/// control from the EntryRecord model.
 	/// </summary>
-	protected override bool LoadFromRecord()
+	protected override bool LoadFromModel()
     {
         bool flag = false;
         // isLoading suppresses OnColorSelectedIndexChanged while SelectedIndex is set from the
         // record below.
         isLoading = true;
-        if (!base.LoadFromRecord())
+        if (!base.LoadFromModel())
         {
             return flag;
         }
@@ -48,7 +48,7 @@ internal sealed class EntryEditDialog : BaseForm
             groupNameTextBox.Enabled = false;
             colorComboBox.Enabled = false;
         }
-        if (((EntryRecord)GetModel()).GetIsReadOnly())
+        if (((EntryRecord)GetModel()).IsReadOnly())
         {
             groupNameTextBox.Enabled = false;
             colorComboBox.Enabled = false;
@@ -68,10 +68,10 @@ internal sealed class EntryEditDialog : BaseForm
         return flag;
     }
 
-	protected override bool SaveToRecord()
+	protected override bool SaveToModel()
     {
         bool flag = false;
-        if (!base.SaveToRecord())
+        if (!base.SaveToModel())
         {
             return flag;
         }
@@ -364,12 +364,12 @@ internal sealed class ExportDialog : BaseForm
         InitializeComponent();
     }
 
-	protected override void ExecuteSave()
+	protected override void OnAccept()
     {
         // Selecting the toolbar moves focus off the current editor so its pending value is
         // committed before SaveToRecord reads it.
         ToolBar.Select();
-        if (!SaveToRecord())
+        if (!SaveToModel())
         {
             return;
         }
@@ -393,10 +393,10 @@ internal sealed class ExportDialog : BaseForm
         }
     }
 
-	protected override bool LoadFromRecord()
+	protected override bool LoadFromModel()
     {
         bool flag = false;
-        if (!base.LoadFromRecord())
+        if (!base.LoadFromModel())
         {
             return flag;
         }
@@ -423,10 +423,10 @@ internal sealed class ExportDialog : BaseForm
         return flag;
     }
 
-	protected override bool SaveToRecord()
+	protected override bool SaveToModel()
     {
         bool flag = false;
-        if (!base.SaveToRecord())
+        if (!base.SaveToModel())
         {
             return flag;
         }

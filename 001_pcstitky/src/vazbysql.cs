@@ -6,7 +6,7 @@ using System.IO;
 
 #region Výběr stránky
 /// <summary>
-/// Dialog that lists the saved page setups. Its model is a PageBrowser set through et() before the
+/// Dialog that lists the saved page setups. Its model is a PageBrowser set through GetModel() before the
 /// dialog is shown, and every handler below casts to that type.
 /// </summary>
 internal sealed class PageListDialog : BaseForm
@@ -27,9 +27,9 @@ internal sealed class PageListDialog : BaseForm
         InitializeComponent();
     }
 
-    protected override bool LoadState()
+    protected override bool LoadFromModel()
     {
-        if (!base.LoadState()) { return (false); }
+        if (!base.LoadFromModel()) { return (false); }
 
         ExtraButton.Visible = false;
         CloseButton.Text = StringTable.GetString(-47396653);
@@ -45,7 +45,7 @@ internal sealed class PageListDialog : BaseForm
         ToolBar.Items.Add(btnnastaveni);
         // The preferences button exists in every case but is only shown when the model's settings
         // object allows it.
-        btnnastaveni.Visible = ((PageBrowser)this.et()).gz().aid().aad();
+        btnnastaveni.Visible = ((PageBrowser)this.GetModel()).GetSession().GetSettings().aad();
 
         NaplnSeznam();
 
@@ -62,7 +62,7 @@ internal sealed class PageListDialog : BaseForm
         lvstranky.Items.Clear();
 
         ListViewItem polozka;
-        System.Data.DataTable stranky = ((PageBrowser)this.et()).BuildPageTable();
+        System.Data.DataTable stranky = ((PageBrowser)this.GetModel()).BuildPageTable();
         // BuildPageTable also creates any missing default setups, so filling the list can write
         // files. An empty filter selects every row, sorted by the given expression.
         System.Data.DataRow[] radky = stranky.Select(string.Empty, StringTable.GetString(-47396890));
@@ -79,9 +79,9 @@ internal sealed class PageListDialog : BaseForm
         }
     }
 
-    protected override bool SaveState()
+    protected override bool SaveToModel()
     {
-        if (!base.SaveState()) { return (false); }
+        if (!base.SaveToModel()) { return (false); }
 
         return (true);
     }
@@ -90,7 +90,7 @@ internal sealed class PageListDialog : BaseForm
     private void btnnastaveni_Click(object sender, EventArgs e)
     {
         this.Cursor = Cursors.WaitCursor;
-        Preferences nastaveni = new Preferences(((PageBrowser)this.et()).gz());
+        Preferences nastaveni = new Preferences(((PageBrowser)this.GetModel()).GetSession());
         if (nastaveni.TryEdit())
         {
             NaplnSeznam();
@@ -101,13 +101,13 @@ internal sealed class PageListDialog : BaseForm
     {
         // Only the first selected item is used, which matches MultiSelect being off. The context
         // menu opens only when something is selected, so index 0 exists.
-        if (((PageBrowser)this.et()).gz().gl(string.Format(StringTable.GetString(-47397104), Environment.NewLine + Environment.NewLine, lvstranky.SelectedItems[0].Text), StringTable.GetString(-47431527), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) != DialogResult.Yes)
+        if (((PageBrowser)this.GetModel()).GetSession().ShowMessage(string.Format(StringTable.GetString(-47397104), Environment.NewLine + Environment.NewLine, lvstranky.SelectedItems[0].Text), StringTable.GetString(-47431527), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) != DialogResult.Yes)
         {
             return;
         }
 
         this.Cursor = Cursors.WaitCursor;
-        SettingsRepository repozitar = new SettingsRepository(((PageBrowser)this.et()).gz());
+        SettingsRepository repozitar = new SettingsRepository(((PageBrowser)this.GetModel()).GetSession());
         // On failure the list is kept as it is and the repository's message is shown.
         if (repozitar.TryDelete((Guid)lvstranky.SelectedItems[0].Tag))
         {
@@ -115,14 +115,14 @@ internal sealed class PageListDialog : BaseForm
         }
         else
         {
-            ((PageBrowser)this.et()).gz().ail(repozitar.aim());
+            ((PageBrowser)this.GetModel()).GetSession().ShowError(repozitar.GetLastError());
         }
         this.Cursor = Cursors.Default;
     }
     private void miupravit_Click(object sender, EventArgs e)
     {
         this.Cursor = Cursors.WaitCursor;
-        SettingsRepository repozitar = new SettingsRepository(((PageBrowser)this.et()).gz());
+        SettingsRepository repozitar = new SettingsRepository(((PageBrowser)this.GetModel()).GetSession());
         if (repozitar.TryEdit((Guid)lvstranky.SelectedItems[0].Tag))
         {
             NaplnSeznam();
@@ -148,8 +148,8 @@ internal sealed class PageListDialog : BaseForm
         if (lvstranky.SelectedItems.Count > 0)
         {
             // If SaveState refuses, the dialog stays open and no page id is stored.
-            if (!this.SaveState()) { return; }
-            ((PageBrowser)this.et()).SelectedPageId((Guid)lvstranky.SelectedItems[0].Tag);
+            if (!this.SaveToModel()) { return; }
+            ((PageBrowser)this.GetModel()).SelectedPageId((Guid)lvstranky.SelectedItems[0].Tag);
             this.DialogResult = DialogResult.OK;
         }
     }
@@ -314,7 +314,7 @@ internal sealed class PageBrowser : ModelBase
 
         using (PageListDialog dialog = new PageListDialog())
         {
-            dialog.et(this);
+            dialog.SetModel(this);
 
             // The dialog sets OK only after it has stored SelectedPageId, so true means the id is
             // valid.
@@ -360,14 +360,14 @@ internal sealed class PageBrowser : ModelBase
                     break;
             }
 
-            path = string.Format(StringTable.GetString(-47433251), gz().gm(), SettingsRepository.GetGuidForMode(kind), SettingsRepository.GetDataExtension());
+            path = string.Format(StringTable.GetString(-47433251), GetSession().GetDataDirectory(), SettingsRepository.GetGuidForMode(kind), SettingsRepository.GetDataExtension());
             if (!File.Exists(path))
             {
-                SettingsRepository repository = new SettingsRepository(gz());
+                SettingsRepository repository = new SettingsRepository(GetSession());
                 repository.SetCurrentId(SettingsRepository.GetGuidForMode(kind));
                 if (!repository.PopulateDefaults(name, kind))
                 {
-                    gz().ail(string.Format(StringTable.GetString(-47397508), repository.GetCurrentId().ToString(), repository.aim()));
+                    GetSession().ShowError(string.Format(StringTable.GetString(-47397508), repository.GetCurrentId().ToString(), repository.GetLastError()));
                     // The first default that cannot be created or saved stops the method and
                     // returns an empty table. Defaults after it are not attempted, and saved files
                     // are not listed.
@@ -375,17 +375,17 @@ internal sealed class PageBrowser : ModelBase
                 }
                 if (!repository.TrySave())
                 {
-                    gz().ail(string.Format(StringTable.GetString(-47397508), repository.GetCurrentId().ToString(), repository.aim()));
+                    GetSession().ShowError(string.Format(StringTable.GetString(-47397508), repository.GetCurrentId().ToString(), repository.GetLastError()));
                     return (table);
                 }
             }
         }
 
-        if (Directory.Exists(gz().gm()))
+        if (Directory.Exists(GetSession().GetDataDirectory()))
         {
             // The files listed here are matched by the backup extension. The existence check above
             // tests the data extension.
-            string[] files = Directory.GetFiles(gz().gm(), string.Format(StringTable.GetString(-47446774), SettingsRepository.GetBackupExtension()));
+            string[] files = Directory.GetFiles(GetSession().GetDataDirectory(), string.Format(StringTable.GetString(-47446774), SettingsRepository.GetBackupExtension()));
             foreach (string file in files)
             {
                 try
@@ -399,9 +399,9 @@ internal sealed class PageBrowser : ModelBase
                     System.Data.DataRow row = table.NewRow();
                     row[StringTable.GetString(-47429482)] = id;
                     // A missing name or icon index falls back to the given default value.
-                    row[StringTable.GetString(-47433119)] = config.ek(StringTable.GetString(-47431104), StringTable.GetString(-47433119), StringTable.GetString(-47397691));
-                    row[StringTable.GetString(-47433336)] = config.ek(StringTable.GetString(-47431104), StringTable.GetString(-47433336), 0);
-                    config.el();
+                    row[StringTable.GetString(-47433119)] = config.GetValue(StringTable.GetString(-47431104), StringTable.GetString(-47433119), StringTable.GetString(-47397691));
+                    row[StringTable.GetString(-47433336)] = config.GetValue(StringTable.GetString(-47431104), StringTable.GetString(-47433336), 0);
+                    config.Close();
                     config = null;
                     table.Rows.Add(row);
                 }

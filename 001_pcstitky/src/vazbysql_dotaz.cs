@@ -26,14 +26,14 @@ internal sealed class ConfirmDialog : BaseForm
         InitializeComponent();
     }
 
-    protected override bool LoadState()
+    protected override bool LoadFromModel()
     {
-        if (!base.LoadState()) { return (false); }
+        if (!base.LoadFromModel()) { return (false); }
 
         ToolBar.Visible = false;
         // Note holds the file path shown under the question.
-        lbotazni.Text = string.Format("Uložit dotaz do souboru:\r\n{0}", ((NoteModel)this.et()).Note());
-        chboverit.Checked = ((NoteModel)this.et()).IsChecked();
+        lbotazni.Text = string.Format("Uložit dotaz do souboru:\r\n{0}", ((NoteModel)this.GetModel()).Note());
+        chboverit.Checked = ((NoteModel)this.GetModel()).IsChecked();
 
         return(true);
     }
@@ -42,11 +42,11 @@ internal sealed class ConfirmDialog : BaseForm
     /// Přesune zadané hodnoty pole do objektu.
     /// </summary>
     /// <returns></returns>
-    protected override bool SaveState()
+    protected override bool SaveToModel()
     {
-        if (!base.SaveState()) { return(false); }
+        if (!base.SaveToModel()) { return(false); }
 
-        ((NoteModel)this.et()).IsChecked(chboverit.Checked);
+        ((NoteModel)this.GetModel()).IsChecked(chboverit.Checked);
 
         return (true);
     }
@@ -56,12 +56,12 @@ internal sealed class ConfirmDialog : BaseForm
     {
         // Both Yes and No write the checkbox back to the model first. If that fails, the dialog
         // stays open.
-        if (!this.SaveState()) { return; }
+        if (!this.SaveToModel()) { return; }
         this.DialogResult = DialogResult.Yes;
     }
     private void btnneoverit_Click(object sender, EventArgs e)
     {
-        if (!this.SaveState()) { return; }
+        if (!this.SaveToModel()) { return; }
         this.DialogResult = DialogResult.No;
     }
     private void btnzrusit_Click(object sender, EventArgs e)
@@ -265,7 +265,7 @@ internal sealed class NoteModel : ModelBase
 
         using (ConfirmDialog dialog = new ConfirmDialog())
         {
-            dialog.et(this);
+            dialog.SetModel(this);
 
             DialogResult answer = dialog.ShowDialog();
 

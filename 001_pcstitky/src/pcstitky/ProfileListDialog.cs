@@ -27,10 +27,10 @@ namespace pcstitky
         /// Returns false without touching any control when the base initialization fails, so
         /// toolbar buttons and grid columns exist only after a successful base setup.
         /// </summary>
-        protected override bool OnInitialize()
+        protected override bool LoadFromModel()
         {
             bool result = false;
-            if (!base.OnInitialize()) return result;
+            if (!base.LoadFromModel()) return result;
 
             ExtraButton.Text = "Pouéÿt";
             CloseButton.Text = "Zruéit";
@@ -77,7 +77,7 @@ namespace pcstitky
             // The grid is bound straight to the store's own table, so rows added or removed by
             // ProfileStore show here without rebinding. The data must already be loaded, as
             // ShowEditor does before opening this dialog.
-            bindingSource.DataSource = ((ProfileStore)et()).GetDataSet().Tables["LButiketky"];
+            bindingSource.DataSource = ((ProfileStore)GetModel()).GetDataSet().Tables["LButiketky"];
             grid.dgwMain.DataSource = bindingSource;
 
             // Re-evaluates the button states whenever the grid's data changes.
@@ -87,7 +87,7 @@ namespace pcstitky
 
             // Sets the initial button states, for example disabling everything when the loaded
             // table is empty.
-            __n10c7783ccea3b2270bca8e4c();
+            UpdateControlStates();
 
             result = true;
             return result;
@@ -108,7 +108,7 @@ namespace pcstitky
             // settled before it is read below.
             ToolBar.Select(); //clear entered edit cells for selected area grid
 
-            if (!__n780e85dcaab3998c06430c3b()) return;
+            if (!SaveToModel()) return;
 
             Cursor = Cursors.WaitCursor;
             // Lets the wait cursor paint before the load blocks the UI thread.
@@ -118,26 +118,26 @@ namespace pcstitky
             // the list is empty.
             DataRow row = ((DataRowView)bindingSource.Current).Row;
 
-            ImportProfileForm laduj = new ImportProfileForm(((ProfileStore)et()).gz(), (ProfileStore)et());
+            ImportProfileForm laduj = new ImportProfileForm(((ProfileStore)GetModel()).GetSession(), (ProfileStore)GetModel());
             // There are two failure paths: akp failing gets one message, while akp succeeding and
             // rk failing gets another. The dialog stays open in both cases.
             if (laduj.akp(row["Soubor"].ToString()))
             {
                 if (!laduj.rk())
                 {
-                    ((ProfileStore)et()).gz().ail(String.Format(StringTable.GetString(-47418393), laduj.aim()));
+                    ((ProfileStore)GetModel()).GetSession().ShowError(String.Format(StringTable.GetString(-47418393), laduj.GetLastError()));
                     Cursor = Cursors.Default;
                     return;
                 }
             }
             else
             {
-                ((ProfileStore)et()).gz().ail(String.Format("Selhalo naètení öt°tków souboru:\n{0}\nKontaktujte autora aplikace.", laduj.aim()));
+                ((ProfileStore)GetModel()).GetSession().ShowError(String.Format("Selhalo naètení öt°tków souboru:\n{0}\nKontaktujte autora aplikace.", laduj.GetLastError()));
                 Cursor = Cursors.Default;
                 return;
             }
 
-            ((ProfileStore)et()).gz().aij("Öt°tky naèteny.");
+            ((ProfileStore)GetModel()).GetSession().ShowInfo("Öt°tky naèteny.");
             Cursor = Cursors.Default;
 
             // Setting DialogResult closes the modal dialog, and this happens only after a
@@ -147,12 +147,12 @@ namespace pcstitky
 
         private void GridScrollDataChanged(object sender, EventArgs e)
         {
-            __n10c7783ccea3b2270bca8e4c();
+            UpdateControlStates();
         }
 
-        protected override void __n10c7783ccea3b2270bca8e4c()
+        protected override void UpdateControlStates()
         {
-            base.__n10c7783ccea3b2270bca8e4c();
+            base.UpdateControlStates();
             
             if (bindingSource != null)
             {
@@ -181,10 +181,10 @@ namespace pcstitky
         {
             Cursor = Cursors.WaitCursor;
 
-            ImportProfileForm laduj = new ImportProfileForm(((ProfileStore)et()).gz(), (ProfileStore)et());
+            ImportProfileForm laduj = new ImportProfileForm(((ProfileStore)GetModel()).GetSession(), (ProfileStore)GetModel());
             if (laduj.rj()) //ukldej s nûzvem
             {
-                if (((ProfileStore)et()).SaveRecord((DataRow)null, laduj))
+                if (((ProfileStore)GetModel()).SaveRecord((DataRow)null, laduj))
                 {
                     // Repositions the grid on the newly added record, found by matching the "Id"
                     // column against the value just stored.
@@ -192,10 +192,10 @@ namespace pcstitky
                 }
                 else
                 {
-                    ((ProfileStore)et()).gz().ail(String.Format("Uloéenù pohledu na t°tky selhalo.\nKontaktujte autora aplikace.", ((ProfileStore)et()).aim()));
+                    ((ProfileStore)GetModel()).GetSession().ShowError(String.Format("Uloéenù pohledu na t°tky selhalo.\nKontaktujte autora aplikace.", ((ProfileStore)GetModel()).GetLastError()));
                 }
                 // The row count may have changed, so the button states are recomputed.
-                __n10c7783ccea3b2270bca8e4c();
+                UpdateControlStates();
             }
 
             Cursor = Cursors.Default;
@@ -214,14 +214,14 @@ namespace pcstitky
             Cursor = Cursors.WaitCursor;
 
             DataRow row = ((DataRowView)bindingSource.Current).Row;
-            ImportProfileForm laduj = new ImportProfileForm(((ProfileStore)et()).gz(), (ProfileStore)et());
+            ImportProfileForm laduj = new ImportProfileForm(((ProfileStore)GetModel()).GetSession(), (ProfileStore)GetModel());
             if (laduj.akn(row["Soubor"].ToString()))
             {
-                if (!((ProfileStore)et()).SaveRecord(row, laduj))
+                if (!((ProfileStore)GetModel()).SaveRecord(row, laduj))
                 {
-                    ((ProfileStore)et()).gz().ail(String.Format("Uloéenù pohledu na t°tky selhalo.\nKontaktujte autora aplikace.", ((ProfileStore)et()).aim()));
+                    ((ProfileStore)GetModel()).GetSession().ShowError(String.Format("Uloéenù pohledu na t°tky selhalo.\nKontaktujte autora aplikace.", ((ProfileStore)GetModel()).GetLastError()));
                 }
-                __n10c7783ccea3b2270bca8e4c();
+                UpdateControlStates();
             }
 
             Cursor = Cursors.Default;
@@ -235,7 +235,7 @@ namespace pcstitky
         private void DeleteProfile()
         {
             // Nothing is removed unless the user answers Yes.
-            if (((ProfileStore)et()).gz().gl("Smazat tento soubor t°tkæ s datovou strukturou",
+            if (((ProfileStore)GetModel()).GetSession().ShowMessage("Smazat tento soubor t°tkæ s datovou strukturou",
                                                    "Potvrzenâ",
                                                    MessageBoxButtons.YesNo,
                                                    MessageBoxIcon.Question) != DialogResult.Yes) return;
@@ -245,12 +245,12 @@ namespace pcstitky
             // Relies on the delete button being disabled when the list is empty, so Current is not
             // null here.
             DataRow row = ((DataRowView)bindingSource.Current).Row;
-            if (!((ProfileStore)et()).RemoveRecord(row))
+            if (!((ProfileStore)GetModel()).RemoveRecord(row))
             {
-                ((ProfileStore)et()).gz().ail(String.Format("SmazûnÝ pohledu na t°tky selhalo.\nKontaktujte autora aplikace.", ((ProfileStore)et()).aim()));
+                ((ProfileStore)GetModel()).GetSession().ShowError(String.Format("SmazûnÝ pohledu na t°tky selhalo.\nKontaktujte autora aplikace.", ((ProfileStore)GetModel()).GetLastError()));
             }
             // Deleting the last row disables accept, edit and delete.
-            __n10c7783ccea3b2270bca8e4c();
+            UpdateControlStates();
 
             Cursor = Cursors.Default;
         }

@@ -41,13 +41,13 @@ namespace pcstitky
             bool result = false;
             if (!LoadData())
             {
-                gz().ail(String.Format("Pokus o otev°enù naãten∞ch dat se nezda°il:\n{0}", aim()));
+                GetSession().ShowError(String.Format("Pokus o otev°enù naãten∞ch dat se nezda°il:\n{0}", GetLastError()));
                 return result;
             }
 
             using (ProfileListDialog atit = new ProfileListDialog())
             {
-                atit.et(this);
+                atit.SetModel(this);
                 atit.ShowDialog();
             }
 
@@ -69,7 +69,7 @@ namespace pcstitky
                 }
                 catch (Exception ex)
                 {
-                    gz(ex.Message);
+                    ReportError(ex.Message);
                     return result;
                 }
             }
@@ -88,7 +88,7 @@ namespace pcstitky
             }
             catch (Exception ex)
             {
-                gz(ex.Message);
+                ReportError(ex.Message);
                 return result;
             }
             result = true;
@@ -106,7 +106,7 @@ namespace pcstitky
             string s;
             if (!ladu.rg(out s))
             {
-                gz(ladu.aim());
+                ReportError(ladu.GetLastError());
                 return result;
             }
 
