@@ -37,6 +37,12 @@ internal sealed class AppSession
         MessageBox.Show(text, "PC štítky", MessageBoxButtons.OK, MessageBoxIcon.Information);
     }
 
+    /// <summary>Zobrazí průběžný stav v hlavním okně; wait nastaví čekací kurzor.</summary>
+    public void ShowStatus(string text, bool wait)
+    {
+        MainWindow.ShowStatus(text, wait);
+    }
+
     public DialogResult ShowMessage(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
     {
         return MessageBox.Show(text, caption, buttons, icon);

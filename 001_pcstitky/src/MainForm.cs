@@ -10,6 +10,7 @@ internal sealed class MainForm : Form
     private readonly AppSession session;
     private readonly ToolStrip toolBar = new ToolStrip();
     private readonly Panel hostPanel = new Panel();
+    private readonly ToolStripLabel statusLabel = new ToolStripLabel();
     private pcstitky.ReadmeHost readmeHost;
 
     public MainForm(AppSession session)
@@ -44,7 +45,17 @@ internal sealed class MainForm : Form
                 about.ShowDialog();
             }
         });
+        statusLabel.Alignment = ToolStripItemAlignment.Right;
+        statusLabel.ForeColor = Color.White;
+        toolBar.Items.Add(statusLabel);
         ShowIntro();
+    }
+
+    public void ShowStatus(string text, bool wait)
+    {
+        statusLabel.Text = text;
+        Cursor = wait ? Cursors.WaitCursor : Cursors.Default;
+        toolBar.Refresh();
     }
 
     private void AddCommand(string text, EventHandler click)

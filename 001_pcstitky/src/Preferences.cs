@@ -6,6 +6,11 @@ internal sealed class Preferences : ModelBase
     private PageKind obsazeni;
     private string uzivatel;
 
+    public Preferences(AppSession session)
+    {
+        SetSession(session);
+    }
+
     public PageKind SelectedMode()
     {
         return this.obsazeni;

@@ -320,8 +320,6 @@ internal sealed class SettingsRepository : ModelBase
         }
 
         result = ShowEditor();
-        // Always reports success once the load worked, whatever the dialog returned.
-        result = true;
 
         return result;
     }

@@ -149,7 +149,7 @@ partial class TableEditForm
         this.grdMain.InterlockingSignal = null;
         this.grdMain.Location = new System.Drawing.Point(3, 3);
         this.grdMain.Name = "grdMain";
-        this.grdMain.PrimaryGUIDKeyName = "nazev_pole_opc";
+        this.grdMain.PrimaryGUIDKeyName = "Id";
         this.grdMain.SelectionGridColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(32)))), ((int)(((byte)(96)))));
         this.grdMain.Size = new System.Drawing.Size(420, 310);
         this.grdMain.TabIndex = 1;

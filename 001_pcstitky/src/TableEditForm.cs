@@ -26,6 +26,11 @@ internal sealed partial class TableEditForm : BaseForm
 
    #endregion  global definitions
 
+   public TableEditForm()
+   {
+       InitializeComponent();
+   }
+
 
 
    #region implementation of form's virtual methods
@@ -69,7 +74,7 @@ internal sealed partial class TableEditForm : BaseForm
 
        // Only the field name column is shown; the other row columns stay in the bound table and
        // are still written by add and change.
-       grdMain.AddColumn("nazev_pole", "NÁZEV POLE", true, 105);
+       grdMain.AddColumn("Value", "NÁZEV POLE", true, 105);
        grdMain.dgwMain.Columns[0].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
 
 
@@ -147,7 +152,7 @@ internal sealed partial class TableEditForm : BaseForm
 		   // new table in the data set.
 		   if (!((SettingsRepository)GetModel()).SyncColumns())
 		   {
-			   ((SettingsRepository)GetModel()).GetSession().ShowInfo(string.Format(StringTable.GetString(-47439808), ((SettingsRepository)GetModel()).GetFileName()));
+			   ((SettingsRepository)GetModel()).GetSession().ShowInfo(string.Format(StringTable.GetString(-47439808), ((SettingsRepository)GetModel()).GetDataFilePath()));
 			   return (fsRet);
 		   }
        }
@@ -156,7 +161,7 @@ internal sealed partial class TableEditForm : BaseForm
 	   // Reached even when nothing was edited, so the name set above is still written.
 	   if (!((SettingsRepository)GetModel()).TrySave())
 	   {
-		   ((SettingsRepository)GetModel()).GetSession().ShowInfo(string.Format(StringTable.GetString(-47431719), ((SettingsRepository)GetModel()).GetFileName()));
+		   ((SettingsRepository)GetModel()).GetSession().ShowInfo(string.Format(StringTable.GetString(-47431719), ((SettingsRepository)GetModel()).GetDataFilePath()));
 		   return (fsRet);
 	   }
 
@@ -232,20 +237,20 @@ internal sealed partial class TableEditForm : BaseForm
 
             DataRow row = tableMain.NewRow();
 
-            row["nazev_pole_opc"] = bindData.GetId();
-            row["datove_pole_opc"] = bindData.GetTitle();
-            row["nazev_pole"] = bindData.GetNote();
-            row["id_pole_opc"] = (int)bindData.GetKind();
-            row["ptisk_pozic_opc"] = bindData.GetLevel();
-            row["kod_pole_etik"] = bindData.GetIsDefault();
-            row["prevod_adr_opc"] = bindData.GetRank();
-            row["xml_data_opc"] = bindData.GetIsLocked();
+            row["Id"] = bindData.GetId();
+            row["ColumnName"] = bindData.GetTitle();
+            row["Value"] = bindData.GetNote();
+            row["OperativeDataType"] = (int)bindData.GetKind();
+            row["PagesCountHeader"] = bindData.GetLevel();
+            row["Description"] = bindData.GetIsDefault();
+            row["Denotation"] = bindData.GetRank();
+            row["Hidden"] = bindData.GetIsLocked();
 
             tableMain.Rows.Add(row);
 
             // Reselects the new row by its id column, the same column the grid uses as its primary
             // key.
-            AppUtilities.BindingHelper.RefreshGridAndSelectItem(m_bindSourceMain, "nazev_pole_opc", bindData.GetId());
+            AppUtilities.BindingHelper.ListBoxSelect(m_bindSourceMain, "Id", bindData.GetId());
 
             m_dsTable = true;
 			this.UpdateControlStates();
@@ -325,14 +330,14 @@ internal sealed partial class TableEditForm : BaseForm
         {
             item.BeginEdit();
 
-            item["nazev_pole_opc"] = bindData.GetId();
-            item["datove_pole_opc"] = bindData.GetTitle();
-            item["nazev_pole"] = bindData.GetNote();
-            item["id_pole_opc"] = (int)bindData.GetKind();
-            item["ptisk_pozic_opc"] = bindData.GetLevel();
-            item["kod_pole_etik"] = bindData.GetIsDefault();
-            item["prevod_adr_opc"] = bindData.GetRank();
-            item["xml_data_opc"] = bindData.GetIsLocked();
+            item["Id"] = bindData.GetId();
+            item["ColumnName"] = bindData.GetTitle();
+            item["Value"] = bindData.GetNote();
+            item["OperativeDataType"] = (int)bindData.GetKind();
+            item["PagesCountHeader"] = bindData.GetLevel();
+            item["Description"] = bindData.GetIsDefault();
+            item["Denotation"] = bindData.GetRank();
+            item["Hidden"] = bindData.GetIsLocked();
 
             // AcceptChanges commits the edit and clears the row state, so the row reads as
             // unchanged until the whole table is saved.

@@ -82,12 +82,12 @@ internal sealed class EntryEditDialog : BaseForm
             return flag;
         }
         DataTable table = ((EntryRecord)GetModel()).GetTable();
-        string filterExpression = "[" + "completeName" + "] = '{0}' And [" + "UID" + "] <> '{1}'";
+        string filterExpression = "[" + "Value" + "] = '{0}' And [" + "Id" + "] <> '{1}'";
         // Single quotes are doubled because the name is embedded inside a quoted DataTable filter
         // literal; "O'Neil" becomes "O''Neil".
         string str2 = groupNameTextBox.Text.Replace("'", "''");
         Guid gd = ((EntryRecord)GetModel()).GetId();
-        // The filter matches rows whose completeName equals the entered name but whose UID
+        // The filter matches rows whose Value equals the entered name but whose Id
         // differs, so an unchanged record never collides with itself.
         if (table.Select(string.Format(filterExpression, str2, gd.ToString())).Length > 0)
         {
@@ -635,6 +635,14 @@ internal sealed class EntryRecord : ModelBase
     private int rank;
     private bool isLocked;
 
+    public EntryRecord(AppSession session, DataTable table, SettingsRepository sequence)
+    {
+        SetSession(session);
+        SetTable(table);
+        SetSequence(sequence);
+        InitializeDefaults();
+    }
+
     // Methods
     public bool GetIsEditable()
     {
@@ -762,14 +770,14 @@ internal sealed class EntryRecord : ModelBase
         // Loaded entries are marked non-editable, which disables the name and style controls in
         // the dialog.
         SetIsEditable(false);
-        SetId((Guid) row["UID"]);
-        SetTitle(row["icon"].ToString());
-        SetNote(row["strName"].ToString());
-        SetKind((ColumnKind) row["category"]);
-        SetLevel((int) row["parkingValue"]);
-        SetIsDefault((bool) row["doNotPark"]);
-        SetRank((int) row["orderLevel"]);
-        SetIsLocked((bool) row["mandatory"]);
+        SetId((Guid) row["Id"]);
+        SetTitle(row["ColumnName"].ToString());
+        SetNote(row["Value"].ToString());
+        SetKind((ColumnKind) row["OperativeDataType"]);
+        SetLevel((int) row["PagesCountHeader"]);
+        SetIsDefault((bool) row["Description"]);
+        SetRank((int) row["Denotation"]);
+        SetIsLocked((bool) row["Hidden"]);
         return ShowEditDialog();
     }
 

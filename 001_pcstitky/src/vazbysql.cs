@@ -45,7 +45,7 @@ internal sealed class PageListDialog : BaseForm
         ToolBar.Items.Add(btnnastaveni);
         // The preferences button exists in every case but is only shown when the model's settings
         // object allows it.
-        btnnastaveni.Visible = ((PageBrowser)this.GetModel()).GetSession().GetSettings().aad();
+        btnnastaveni.Visible = ((PageBrowser)this.GetModel()).GetSession().GetSettings().GetVisible();
 
         NaplnSeznam();
 
@@ -355,7 +355,7 @@ internal sealed class PageBrowser : ModelBase
                     name = StringTable.GetString(-47421732);
                     break;
                 case 3:
-                    kind = PageKind.Custom;
+                    kind = PageKind.Specification;
                     name = StringTable.GetString(-47421707);
                     break;
             }
