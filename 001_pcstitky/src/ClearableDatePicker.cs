@@ -16,6 +16,40 @@ sealed partial class ClearableDatePicker : DateTimePicker
 	{
 	}
 
+	/// <summary>
+	/// The date shown; DateTimePicker.MinimumDateTime (BindingHelper.GetEmptyDate()) is the empty
+	/// date and shows a blank box.
+	/// </summary>
+	public DateTime SelectedDate
+	{
+		get { return Value; }
+		set
+		{
+			Value = value;
+			if (value == DateTimePicker.MinimumDateTime)
+				ShowEmpty();
+		}
+	}
+
+	// An empty date blanks the text; the format in use is kept to be put back.
+	private void ShowEmpty()
+	{
+		if (_bResetFormat)
+			return;
+		_defaultFormat = Format;
+		_sDefaultFormat = CustomFormat;
+		_bResetFormat = true;
+		Format = DateTimePickerFormat.Custom;
+		CustomFormat = " ";
+	}
+
+	protected override void OnValueChanged(EventArgs eventargs)
+	{
+		if (Value == DateTimePicker.MinimumDateTime)
+			ShowEmpty();
+		base.OnValueChanged(eventargs);
+	}
+
 	public override string ToString()
 	{
 		return Value.ToString();

@@ -302,7 +302,7 @@ public sealed partial class DecimalTextBox : TextBox
 				case Keys.Decimal :
 				case Keys.OemPeriod :
 					// select char after decimal place
-					this.SelectionStart = (DecimalPlaces() > 0 ? DecimalPlaces() : 0);
+					this.SelectionStart = (DecimalPlaces() > 0 ? this.Text.Length - DecimalPlaces() : 0);
 					break;
 
 				default :
@@ -347,6 +347,307 @@ public sealed partial class DecimalTextBox : TextBox
 		this.SelectionLength = this.Text.Length;
 	}
 	#endregion Event Handlers
+
+	#region Value and text
+
+	private decimal _Value;
+	private int _DecimalPlaces = 2;
+	private bool _AllowEmpty = false;
+	private decimal _InitialValue = 0;
+	private string _EmptyText = string.Empty;
+	private string _Prefix = string.Empty;
+	private string _Format = string.Empty;
+
+	private void InitializeComponent()
+	{
+		components = new Container();
+	}
+
+	// The number held by the box; a change rewrites the text, an equal value leaves it alone.
+	private decimal Value
+	{
+		get { return _Value; }
+		set
+		{
+			if (value > _Maximum) value = _Maximum;
+			if (value < _Minimum) value = _Minimum;
+			value = Math.Round(value, _DecimalPlaces, MidpointRounding.AwayFromZero);
+			if (value == _Value)
+				return;
+			_Value = value;
+			_PreviousValue = value;
+			SetTextValue();
+		}
+	}
+
+	private int DecimalPlaces()
+	{
+		return _DecimalPlaces;
+	}
+
+	public decimal GetValue()
+	{
+		return Value;
+	}
+
+	public void SetValue(decimal value)
+	{
+		Value = value;
+	}
+
+	public void SetDecimalPlaces(int decimalPlaces)
+	{
+		_DecimalPlaces = decimalPlaces;
+		SetTextValue();
+	}
+
+	public void SetAllowEmpty(bool allowEmpty)
+	{
+		_AllowEmpty = allowEmpty;
+	}
+
+	public void SetPrefix(string prefix)
+	{
+		_Prefix = prefix ?? string.Empty;
+		SetTextValue();
+	}
+
+	// Text shown for an emptied box when empty is allowed.
+	public void SetEmptyText(string emptyText)
+	{
+		_EmptyText = emptyText ?? string.Empty;
+	}
+
+	public void SetMinimum(decimal minimum)
+	{
+		_Minimum = minimum;
+		if (_Value < _Minimum)
+			Value = _Minimum;
+	}
+
+	public void SetFormat(string format)
+	{
+		_Format = format ?? string.Empty;
+		SetTextValue();
+	}
+
+	// The text the box starts with; it is read like typed text.
+	public void SetDefaultText(string defaultText)
+	{
+		this.Text = defaultText;
+	}
+
+	public bool AllowNegative
+	{
+		get { return _AllowNegative; }
+		set { _AllowNegative = value; }
+	}
+
+	public string DecimalSeparator
+	{
+		get { return _formatInfo.NumberDecimalSeparator; }
+		set
+		{
+			_formatInfo.NumberDecimalSeparator = value;
+			_formatInfo.CurrencyDecimalSeparator = value;
+			SetTextValue();
+		}
+	}
+
+	public string GroupSeparator
+	{
+		get { return _formatInfo.NumberGroupSeparator; }
+		set
+		{
+			_formatInfo.NumberGroupSeparator = value;
+			_formatInfo.CurrencyGroupSeparator = value;
+			SetTextValue();
+		}
+	}
+
+	public string MinusSign
+	{
+		get { return _formatInfo.NegativeSign; }
+		set
+		{
+			_formatInfo.NegativeSign = value;
+			SetTextValue();
+		}
+	}
+
+	// The value an emptied box takes.
+	public decimal InitialValue
+	{
+		get { return _InitialValue; }
+		set { _InitialValue = value; }
+	}
+
+	private string FormatValue(decimal value)
+	{
+		if (!string.IsNullOrEmpty(_Format))
+			return _Prefix + value.ToString(_Format, _formatInfo);
+		_formatInfo.CurrencyDecimalDigits = _DecimalPlaces;
+		return _Prefix + value.ToString("C", _formatInfo);
+	}
+
+	// Writes the value to the text without parsing it back.
+	private void SetTextValue()
+	{
+		if (_formatInfo == null)
+			return;
+		_NoTextChanged = true;
+		this.Text = FormatValue(_Value);
+		_NoTextChanged = false;
+	}
+
+	// Reads the text typed or pasted into the box. Text that is no number (or is out of range)
+	// puts the previous value back; a valid number is rewritten in the box's own format with
+	// the caret kept at the same place relative to the decimal point.
+	private void ParseTextValue()
+	{
+		string text = this.Text;
+		if (_Prefix.Length > 0 && text.StartsWith(_Prefix))
+			text = text.Substring(_Prefix.Length);
+
+		if (text.Length == 0 || (_AllowEmpty && text == _EmptyText))
+		{
+			_Value = _InitialValue;
+			_PreviousValue = _Value;
+			if (_AllowEmpty)
+			{
+				if (this.Text != _EmptyText)
+					SetText(_EmptyText, 0);
+			}
+			else
+				SetText(FormatValue(_Value), 0);
+			return;
+		}
+
+		NumberStyles styles = NumberStyles.AllowLeadingWhite | NumberStyles.AllowTrailingWhite
+			| NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint;
+		if (!string.IsNullOrEmpty(_formatInfo.NumberGroupSeparator))
+			styles |= NumberStyles.AllowThousands;
+
+		// A lone minus sign, or a minus before a zero, waits for the digits.
+		if (_AllowNegative && text.StartsWith(_formatInfo.NegativeSign))
+		{
+			decimal zero;
+			if (text == _formatInfo.NegativeSign
+				|| (decimal.TryParse(text, styles, _formatInfo, out zero) && zero == 0))
+			{
+				// "-0.00" becomes "-.00", the state a minus typed over the 0 leaves
+				_Value = 0;
+				if (text.StartsWith(_formatInfo.NegativeSign + "0"))
+					SetText(_Prefix + _formatInfo.NegativeSign + text.Substring(_formatInfo.NegativeSign.Length + 1), _Prefix.Length + _formatInfo.NegativeSign.Length);
+				return;
+			}
+		}
+
+		decimal parsed;
+		if (!decimal.TryParse(text, styles, _formatInfo, out parsed)
+			|| parsed > _Maximum || parsed < _Minimum || (!_AllowNegative && parsed < 0))
+		{
+			_Value = _PreviousValue;
+			SetText(FormatValue(_Value), this.Text.Length);
+			return;
+		}
+
+		parsed = Math.Round(parsed, _DecimalPlaces, MidpointRounding.AwayFromZero);
+		_Value = parsed;
+		_PreviousValue = parsed;
+
+		string formatted = FormatValue(parsed);
+		if (formatted == this.Text)
+			return;
+
+		// caret at the same distance from the decimal point
+		int caret = this.SelectionStart;
+		int pointRaw = this.Text.IndexOf(_formatInfo.NumberDecimalSeparator);
+		if (pointRaw < 0) pointRaw = this.Text.Length;
+		int pointNew = formatted.IndexOf(_formatInfo.NumberDecimalSeparator);
+		if (pointNew < 0) pointNew = formatted.Length;
+		SetText(formatted, Math.Max(0, Math.Min(formatted.Length, caret + pointNew - pointRaw)));
+	}
+
+	private void SetText(string text, int caret)
+	{
+		_NoTextChanged = true;
+		this.Text = text;
+		_NoTextChanged = false;
+		this.SelectionLength = 0;
+		this.SelectionStart = Math.Min(caret, this.Text.Length);
+	}
+
+	// Replaces the selection (or inserts at the caret) and reads the new text.
+	private void SetValue(string text)
+	{
+		int start = this.SelectionStart;
+		string newText = this.Text.Remove(start, this.SelectionLength).Insert(start, text);
+		_NoTextChanged = true;
+		this.Text = newText;
+		_NoTextChanged = false;
+		this.SelectionStart = start + text.Length;
+		ParseTextValue();
+	}
+
+	// Backspace: a digit of the integer part is removed, a decimal digit becomes 0, and the
+	// caret steps over the decimal point.
+	private void RemoveDigit()
+	{
+		int caret = this.SelectionStart;
+		if (caret == 0)
+			return;
+		int point = DecimalPlaces() > 0 ? this.Text.Length - DecimalPlaces() - 1 : this.Text.Length;
+		if (caret - 1 == point)
+		{
+			this.SelectionStart = caret - 1;
+			return;
+		}
+		this.SelectionStart = caret - 1;
+		this.SelectionLength = 1;
+		if (caret - 1 > point)
+		{
+			SetValue("0");
+			this.SelectionStart = caret - 1;
+		}
+		else
+			SetValue(string.Empty);
+	}
+
+	// Delete: removes the digit after the caret; in the decimal part the digits after it move
+	// left and a 0 is added at the end.
+	private void AddDigit()
+	{
+		int caret = this.SelectionStart;
+		if (caret >= this.Text.Length)
+			return;
+		int point = DecimalPlaces() > 0 ? this.Text.Length - DecimalPlaces() - 1 : this.Text.Length;
+		if (caret == point)
+		{
+			this.SelectionStart = caret + 1;
+			return;
+		}
+		if (caret > point)
+		{
+			this.SelectionStart = caret;
+			this.SelectionLength = this.Text.Length - caret;
+			SetValue(this.Text.Substring(caret + 1) + "0");
+		}
+		else
+		{
+			this.SelectionLength = 1;
+			SetValue(string.Empty);
+		}
+		this.SelectionStart = Math.Min(caret, this.Text.Length);
+	}
+
+	private void PasteText()
+	{
+		if (Clipboard.ContainsText())
+			SetValue(Clipboard.GetText().Trim());
+	}
+
+	#endregion Value and text
 
 	#region OnMouseUp
 

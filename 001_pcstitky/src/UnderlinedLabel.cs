@@ -23,6 +23,18 @@ public sealed partial class UnderlinedLabel : Control
         this.Height = 16;
     }
 
+    public Color LineColor
+    {
+        get { return _lineColor; }
+        set { _lineColor = value; Invalidate(); }
+    }
+
+    public bool HeaderOnly
+    {
+        get { return _headerOnly; }
+        set { _headerOnly = value; Invalidate(); }
+    }
+
     protected override void OnPaint(PaintEventArgs e)
     {
         Graphics G = e.Graphics;
