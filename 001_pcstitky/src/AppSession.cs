@@ -10,6 +10,7 @@ internal sealed class AppSession
     private string printDataName;
     private bool clearAfterLoad;
     private int lastLabelCount;
+    private ApplicationSettings settings;
 
     /// <summary>Hlavní okno, jehož příkazy spouští tlačítka úvodního panelu.</summary>
     public MainForm MainWindow;
@@ -25,6 +26,13 @@ internal sealed class AppSession
     public string gt()
     {
         return printDataName;
+    }
+
+    public ApplicationSettings GetSettings()
+    {
+        if (settings == null)
+            settings = new ApplicationSettings(this);
+        return settings;
     }
 
     public void ShowError(string text)

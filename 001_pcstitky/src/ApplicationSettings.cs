@@ -186,7 +186,7 @@ internal sealed class ApplicationSettings : ModelBase
         SetMaxItems((int)config.GetValue("Doc", "LimitLines", 3));
         // The date goes through XmlConvert in Local mode both ways. When the key is missing, the
         // default comes from ks in the same format, so parsing it round-trips.
-        SetUpdatedAt(System.Xml.XmlConvert.ToDateTime((string)config.GetValue("Doc", "Date-To", System.Xml.XmlConvert.ToString(AppUtilities.BindingHelper.ks(), System.Xml.XmlDateTimeSerializationMode.Local)), System.Xml.XmlDateTimeSerializationMode.Local));
+        SetUpdatedAt(System.Xml.XmlConvert.ToDateTime((string)config.GetValue("Doc", "Date-To", System.Xml.XmlConvert.ToString(AppUtilities.BindingHelper.GetEmptyDate(), System.Xml.XmlDateTimeSerializationMode.Local)), System.Xml.XmlDateTimeSerializationMode.Local));
 
         // el runs only if every read above succeeded. A failing cast skips it and the exception
         // reaches the caller.

@@ -98,7 +98,7 @@ internal sealed class RowEditDialog : BaseForm
                 {
                     DateTime dtValue = ((ClearableDatePicker)oControl).dj().Date;
 
-                    if (dtValue == AppUtilities.BindingHelper.ks()) dtValue = DateTime.MinValue;
+                    if (dtValue == AppUtilities.BindingHelper.GetEmptyDate()) dtValue = DateTime.MinValue;
 
                     dr[sFieldName] = dtValue;
                 }
@@ -253,7 +253,7 @@ internal sealed class RowEditDialog : BaseForm
 
                         // DateTime.MinValue stands for no date; the picker is given its own empty
                         // value instead.
-                        if (dValue == DateTime.MinValue) dValue = AppUtilities.BindingHelper.ks();
+                        if (dValue == DateTime.MinValue) dValue = AppUtilities.BindingHelper.GetEmptyDate();
 
                         _with5.dj(dValue);
 

@@ -12,6 +12,7 @@ internal sealed class MainForm : Form
     private readonly Panel hostPanel = new Panel();
     private readonly ToolStripLabel statusLabel = new ToolStripLabel();
     private pcstitky.ReadmeHost readmeHost;
+    private Guid currentPageId;
 
     public MainForm(AppSession session)
     {
@@ -24,6 +25,20 @@ internal sealed class MainForm : Form
         hostPanel.Dock = DockStyle.Fill;
         Controls.Add(hostPanel);
         Controls.Add(toolBar);
+        AddCommand("Stránky", delegate
+        {
+            PageBrowser browser = new PageBrowser();
+            browser.SetSession(session);
+            if (browser.ShowPicker())
+                currentPageId = browser.SelectedPageId();
+        });
+        AddCommand("Nastavení", delegate { session.GetSettings().EditSettings(); });
+        AddCommand("Průvodce", delegate
+        {
+            WizardLauncher wizard = new WizardLauncher();
+            wizard.SetSession(session);
+            wizard.ShowWizard();
+        });
         AddCommand("Zadat text", delegate
         {
             TextSetting setting = new TextSetting();

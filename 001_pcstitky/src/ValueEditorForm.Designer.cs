@@ -68,7 +68,7 @@ partial class ValueEditorForm
 
             case ColumnKind.Date:
                 DateTime d = dateValue.SelectedDate.Date;
-                if (d == AppUtilities.BindingHelper.MinDate) d = DateTime.MinValue;
+                if (d == AppUtilities.BindingHelper.GetEmptyDate()) d = DateTime.MinValue;
                 ((EditorModel)GetModel()).Tag = d;
                 break;
         }

@@ -188,7 +188,7 @@ namespace pcstitky
                 {
                     // Repositions the grid on the newly added record, found by matching the "Id"
                     // column against the value just stored.
-                    AppUtilities.BindingHelper.ks(bindingSource, "Id", laduj.aki());
+                    AppUtilities.BindingHelper.ListBoxSelect(bindingSource, "Id", laduj.aki());
                 }
                 else
                 {
