@@ -68,3 +68,64 @@ public class DialogTests
         }
     }
 }
+
+public class SettingsAndGuideTests
+{
+    [Fact]
+    public void GeneralSettingsSaveToPfXmlOnOkAndCancelLeavesTheFile()
+    {
+        AppSession session = new AppSession();
+        string file = session.GetDataDirectory() + "pf.xml";
+        System.IO.File.Delete(file);
+        using (MainForm main = new MainForm(session))
+        {
+            Ui.OnDialog<GeneralSettingsForm>(d =>
+            {
+                CheckBox autoSave = Ui.Find<CheckBox>(d, c => c.Name == "chkNovaVerzeVsechny");
+                Assert.False(autoSave.Checked);
+                autoSave.Checked = true;
+                Ui.Click(d, "OK");
+            });
+            Ui.Click(main, "Nastavení");
+            Assert.Contains("<Indep-on-Ver>True</Indep-on-Ver>", System.IO.File.ReadAllText(file));
+
+            string saved = System.IO.File.ReadAllText(file);
+            Ui.OnDialog<GeneralSettingsForm>(d =>
+            {
+                CheckBox autoSave = Ui.Find<CheckBox>(d, c => c.Name == "chkNovaVerzeVsechny");
+                Assert.True(autoSave.Checked);
+                autoSave.Checked = false;
+                Ui.Click(d, "Zrušit");
+            });
+            Ui.Click(main, "Nastavení");
+            Assert.Equal(saved, System.IO.File.ReadAllText(file));
+        }
+    }
+
+    [Fact]
+    public void GuideGoesThroughItsFourPagesAndHidesNextOnTheLast()
+    {
+        AppSession session = new AppSession();
+        session.InitDataForPrint("kod", false);
+        using (MainForm main = new MainForm(session))
+        {
+            int pages = 0;
+            bool nextVisibleAtEnd = true;
+            Ui.OnDialog<WizardForm>(d =>
+            {
+                TabControl tabs = Ui.Find<TabControl>(d);
+                pages = tabs.TabPages.Count;
+                for (int i = 1; i < pages; i++)
+                    Ui.Click(d, "Pokračovat");
+                Assert.Equal(pages - 1, tabs.SelectedIndex);
+                foreach (ToolStripItem item in Ui.Find<ToolStrip>(d).Items)
+                    if (item.Text == "Pokračovat")
+                        nextVisibleAtEnd = item.Visible;
+                Ui.Click(d, "Nápověda");
+            });
+            Ui.Click(main, "Průvodce");
+            Assert.Equal(4, pages);
+            Assert.False(nextVisibleAtEnd);
+        }
+    }
+}

@@ -44,13 +44,24 @@ internal static class Ui
         }
     }
 
+    /// <summary>Answers the next message box with <paramref name="answer"/>; <paramref name="seen"/> gets its text.</summary>
+    public static void OnMessage(DialogResult answer, Action<string> seen = null)
+    {
+        OnDialog<Form>(box =>
+        {
+            if (seen != null)
+                seen((string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(box));
+            box.DialogResult = answer;
+        }, f => f.GetType().Name == "MessageBoxForm");
+    }
+
     /// <summary>Runs <paramref name="answer"/> on the next form of type T that is shown while a job runs.</summary>
-    public static void OnDialog<T>(Action<T> answer) where T : Form
+    public static void OnDialog<T>(Action<T> answer, Func<T, bool> match = null) where T : Form
     {
         Timer timer = new Timer { Interval = 50 };
         timer.Tick += delegate
         {
-            T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+            T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (match == null || match(f)));
             if (form == null)
                 return;
             timer.Stop();

@@ -4,6 +4,11 @@ using System.IO.Compression;
 
 internal sealed partial class SettingsDialog : BaseForm
 {
+    public SettingsDialog()
+    {
+        InitializeComponent();
+    }
+
     #region " Disposing "
 
     protected override void Dispose(bool disposing)
