@@ -95,8 +95,8 @@ internal sealed partial class ColumnPickerDialog
         // _bevelHead
         // 
         this.headBevel.BackColor = System.Drawing.Color.SteelBlue;
-        this.headBevel.BevelStyle = Bevel.BevelStyle.LowProfile;
-        this.headBevel.BevelType = Bevel.BevelType.Rectangle;
+        this.headBevel.BevelStyle = Bevel.BevelStyle.Lowered;
+        this.headBevel.BevelType = Bevel.BevelType.Box;
         this.headBevel.ForeColor = System.Drawing.Color.DarkSeaGreen;
         this.headBevel.HighlightColor = System.Drawing.Color.DarkSeaGreen;
         this.headBevel.Location = new System.Drawing.Point(19, 76);
@@ -155,7 +155,7 @@ internal sealed partial class ColumnPickerDialog
         // galmerixHeadForm541
         // 
         this.headLabel.BackColor = System.Drawing.Color.Transparent;
-        this.headLabel.dz(System.Drawing.Color.SteelBlue);
+        this.headLabel.LineColor = System.Drawing.Color.SteelBlue;
         this.headLabel.ForeColor = System.Drawing.Color.SteelBlue;
         this.headLabel.Location = new System.Drawing.Point(9, 9);
         this.headLabel.Margin = new System.Windows.Forms.Padding(3, 0, 3, 0);
@@ -164,7 +164,7 @@ internal sealed partial class ColumnPickerDialog
         this.headLabel.TabIndex = 6;
         this.headLabel.TabStop = false;
         this.headLabel.Text = "galmerixHeadForm541";
-        this.headLabel.dz(false);
+        this.headLabel.HeaderOnly = false;
         // 
         // _toolStripHead
         // 

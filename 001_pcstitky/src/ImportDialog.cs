@@ -37,6 +37,11 @@ internal sealed class ImportDialog : BaseForm
 	private DataGridViewButtonColumn pickColumn;
 	private Label introLabel;
 
+	public ImportDialog()
+	{
+		InitializeComponent();
+	}
+
 	protected override void OnAccept()
 	{
 		// Moving focus to the toolbar makes the active control finish its edit and validation
@@ -51,7 +56,7 @@ internal sealed class ImportDialog : BaseForm
 			this.Cursor = Cursors.WaitCursor;
 			// Lets the wait cursor appear before the import blocks the UI thread.
 			Application.DoEvents();
-			if (!((ImportProfileForm)this.GetModel()).RunImport())
+			if (!((ImportProfileForm)this.GetModel()).Import())
 			{
 				((ImportProfileForm)this.GetModel()).GetSession().ShowError(string.Format(StringTable.GetString(-47418393), ((ImportProfileForm)this.GetModel()).GetLastError()));
 				// The cursor is reset on both the failure and success paths; an exception from
@@ -94,14 +99,14 @@ internal sealed class ImportDialog : BaseForm
 		{
 			this.tabControl.SelectedTab = this.settingsPage;
 		}
-		this.codeTextBox.Text = ((ImportProfileForm)this.GetModel()).GetCode();
+		this.codeTextBox.Text = ((ImportProfileForm)this.GetModel()).GetName();
 		this.descriptionTextBox.Text = ((ImportProfileForm)this.GetModel()).GetDescription();
 		// Assumes the combo items are in the same order as the FileFormat values, so the enum
 		// value can serve as the list index; reordering either side breaks this mapping and the
 		// casts back to FileFormat when saving.
 		this.formatComboBox.SelectedIndex = (int)((ImportProfileForm)this.GetModel()).GetFormat();
 		this.fileSearchPanel.SetText(((ImportProfileForm)this.GetModel()).GetFileName());
-		foreach (DataRow dataRow in ((ImportProfileForm)this.GetModel()).GetColumns().Rows)
+		foreach (DataRow dataRow in ((ImportProfileForm)this.GetModel()).GetFieldTable().Rows)
 		{
 			string text = string.Empty;
 			// Target fields with no saved mapping show an empty source cell rather than being left
@@ -117,8 +122,8 @@ internal sealed class ImportDialog : BaseForm
 				text
 			});
 		}
-		this.firstOptionCheckBox.Checked = ((ImportProfileForm)this.GetModel()).GetFirstOption();
-		this.secondOptionCheckBox.Checked = ((ImportProfileForm)this.GetModel()).GetSecondOption();
+		this.firstOptionCheckBox.Checked = ((ImportProfileForm)this.GetModel()).GetClearExisting();
+		this.secondOptionCheckBox.Checked = ((ImportProfileForm)this.GetModel()).GetIgnoreErrors();
 		this.UpdateControlStates();
 		this.isLoading = false;
 		result = true;
@@ -155,7 +160,7 @@ internal sealed class ImportDialog : BaseForm
 					return result;
 				}
 			}
-			if (!((ImportProfileForm)this.GetModel()).IsCodeUnique(this.codeTextBox.Text))
+			if (!((ImportProfileForm)this.GetModel()).IsNameUnique(this.codeTextBox.Text))
 			{
 				((ImportProfileForm)this.GetModel()).GetSession().ShowError(string.Format(StringTable.GetString(-47419129), this.codeTextBox.Text));
 				return result;
@@ -168,7 +173,7 @@ internal sealed class ImportDialog : BaseForm
 			((ImportProfileForm)this.GetModel()).GetSession().ShowInfo(StringTable.GetString(-47419347));
 			return result;
 		}
-		((ImportProfileForm)this.GetModel()).SetCode(this.codeTextBox.Text);
+		((ImportProfileForm)this.GetModel()).SetName(this.codeTextBox.Text);
 		((ImportProfileForm)this.GetModel()).SetDescription(this.descriptionTextBox.Text);
 		((ImportProfileForm)this.GetModel()).SetFormat((FileFormat)this.formatComboBox.SelectedIndex);
 		((ImportProfileForm)this.GetModel()).SetFileName(this.fileSearchPanel.GetText());
@@ -198,8 +203,8 @@ internal sealed class ImportDialog : BaseForm
 			((ImportProfileForm)this.GetModel()).GetSession().ShowInfo(StringTable.GetString(-47444050));
 			return result;
 		}
-		((ImportProfileForm)this.GetModel()).SetFirstOption(this.firstOptionCheckBox.Checked);
-		((ImportProfileForm)this.GetModel()).SetSecondOption(this.secondOptionCheckBox.Checked);
+		((ImportProfileForm)this.GetModel()).SetClearExisting(this.firstOptionCheckBox.Checked);
+		((ImportProfileForm)this.GetModel()).SetIgnoreErrors(this.secondOptionCheckBox.Checked);
 		result = true;
 		return result;
 	}
@@ -318,7 +323,7 @@ internal sealed class ImportDialog : BaseForm
 
 	private void ShowHelp()
 	{
-		Help.ShowHelp(this, ((ImportProfileForm)this.GetModel()).GetSession().GetHelpFile(), StringTable.GetString(-47444954));
+		Help.ShowHelp(this, new ProductDetails().GetHelpFile(), StringTable.GetString(-47444954));
 	}
 
 	protected override void Dispose(bool disposing)
@@ -414,12 +419,12 @@ internal sealed class ImportDialog : BaseForm
 		this.fileSearchPanel.MaximumSize = new Size(2722, 27);
 		this.fileSearchPanel.SetMaxLength(32767);
 		this.fileSearchPanel.Name = StringTable.GetString(-47445028);
-		this.fileSearchPanel.SetShowButton(true);
+		this.fileSearchPanel.SetButtonVisible(true);
 		this.fileSearchPanel.SetButtonImage((Image)componentResourceManager.GetObject(StringTable.GetString(-47445051)));
 		this.fileSearchPanel.Size = new Size(559, 23);
 		this.fileSearchPanel.TabIndex = 15;
-		this.fileSearchPanel.SetHint(null);
-		this.fileSearchPanel.AddButtonClickHandler(this.FileSearchPanel_ButtonClick);
+		this.fileSearchPanel.SetToolTipText(null);
+		this.fileSearchPanel.AddButtonClick(this.FileSearchPanel_ButtonClick);
 		this.formatComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
 		this.formatComboBox.FormattingEnabled = true;
 		this.formatComboBox.Items.AddRange(new object[]

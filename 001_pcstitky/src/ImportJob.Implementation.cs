@@ -14,6 +14,16 @@ internal sealed class ImportJob
     /// Vlastník (AppSession).
     /// </summary>
     private AppSession messageSink;
+
+    public ImportJob(AppSession sink, FileFormat fmt, string filePath, string sourceName, ImportFlags kind)
+    {
+        MessageSink(sink);
+        Format(fmt);
+        FilePath(filePath);
+        SourceName(sourceName);
+        Kind(kind);
+    }
+
     public AppSession MessageSink() { return messageSink; }
     public void MessageSink(AppSession value) { messageSink = value; }
 

@@ -1,3 +1,5 @@
+using pcstitky;
+
 internal sealed class ImportProfileForm : ModelBase
 {
 	private ProfileStore store;
@@ -21,6 +23,44 @@ internal sealed class ImportProfileForm : ModelBase
 	private bool clearExisting;
 
 	private bool ignoreErrors;
+	private bool runMode;
+
+	public ImportProfileForm(AppSession session, ProfileStore store)
+	{
+		SetSession(session);
+		SetStore(store);
+		InitializeNew();
+	}
+
+	/// <summary>
+	/// True when the dialog runs the import after confirming the profile.
+	/// </summary>
+	public bool IsRunMode()
+	{
+		return runMode;
+	}
+
+	/// <summary>
+	/// Date shown with the stored profile in the list.
+	/// </summary>
+	public string akj()
+	{
+		return System.DateTime.Now.ToString();
+	}
+
+	public string GetFileFilter(FileFormat value)
+	{
+		switch (value)
+		{
+		case FileFormat.Excel:
+			return "Soubory Excel (*.xls;*.xlsx)|*.xls;*.xlsx|Všechny soubory (*.*)|*.*";
+		case FileFormat.Csv:
+			return "Soubory CSV (*.csv;*.txt)|*.csv;*.txt|Všechny soubory (*.*)|*.*";
+		case FileFormat.Xml:
+			return "Soubory XML (*.xml)|*.xml|Všechny soubory (*.*)|*.*";
+		}
+		return "Všechny soubory (*.*)|*.*";
+	}
 
 	public ProfileStore GetStore()
 	{
@@ -281,7 +321,7 @@ internal sealed class ImportProfileForm : ModelBase
 	private bool ImportXml()
 	{
 		bool result = false;
-		string source = string.Format(StringTable.GetString(-47446703), GetFileName(), GetSession().GetProductName());
+		string source = string.Format(StringTable.GetString(-47446703), GetFileName(), new ProductDetails().GetProductName());
 		if (!System.IO.File.Exists(GetFileName()))
 		{
 			ReportError(string.Format(StringTable.GetString(-47446834), GetFileName()));
@@ -314,8 +354,8 @@ internal sealed class ImportProfileForm : ModelBase
 		{
 			// Clearing happens only after the file has loaded and its root and item nodes were
 			// found, so a missing or unreadable file leaves the existing records in place.
-			GetStore().GetContext().GetSettings().GetDataSet().Tables[StringTable.GetString(-47429689)].Rows.Clear();
-			GetStore().GetContext().GetSettings().GetDataSet().Tables[StringTable.GetString(-47429689)].AcceptChanges();
+			GetStore().GetContext().DataStore().GetDataSet().Tables[StringTable.GetString(-47429689)].Rows.Clear();
+			GetStore().GetContext().DataStore().GetDataSet().Tables[StringTable.GetString(-47429689)].AcceptChanges();
 		}
 		string columnName = string.Empty;
 		System.Xml.XmlNode valueNode;
@@ -327,7 +367,7 @@ internal sealed class ImportProfileForm : ModelBase
 			// Keeps the window responsive during a long import; it also lets other UI events run
 			// while rows are half added.
 			System.Windows.Forms.Application.DoEvents();
-			record = GetStore().GetContext().GetSettings().AddNewRow();
+			record = GetStore().GetContext().DataStore().AddNewRow();
 			// Rows added before a later conversion error stay in the table, because each one is
 			// accepted as soon as it is filled; returning false does not undo them.
 			record.BeginEdit();
@@ -504,8 +544,8 @@ internal sealed class ImportProfileForm : ModelBase
 		// was found, so a failed mapping keeps the existing records.
 		if (GetClearExisting())
 		{
-			GetStore().GetContext().GetSettings().GetDataSet().Tables[StringTable.GetString(-47429689)].Rows.Clear();
-			GetStore().GetContext().GetSettings().GetDataSet().Tables[StringTable.GetString(-47429689)].AcceptChanges();
+			GetStore().GetContext().DataStore().GetDataSet().Tables[StringTable.GetString(-47429689)].Rows.Clear();
+			GetStore().GetContext().DataStore().GetDataSet().Tables[StringTable.GetString(-47429689)].AcceptChanges();
 		}
 		// Row 1 holds the headers that MapColumns matched, so data starts at row 2; a sheet with
 		// only a header row imports nothing and still returns true.
@@ -520,7 +560,7 @@ internal sealed class ImportProfileForm : ModelBase
 		int field;
 		while (row <= rowCount)
 		{
-			record = GetStore().GetContext().GetSettings().AddNewRow();
+			record = GetStore().GetContext().DataStore().AddNewRow();
 			record.BeginEdit();
 			for (field = 0; field < record.Table.Columns.Count; field++)
 			{
@@ -650,7 +690,7 @@ internal sealed class ImportProfileForm : ModelBase
 			}
 			else
 			{
-				fields = GetStore().GetContext().GetSettings().GetDataSet().Tables[StringTable.GetString(-47429632)].Select(string.Format(StringTable.GetString(-47429585), EscapeFilterValue(key)));
+				fields = GetStore().GetContext().DataStore().GetDataSet().Tables[StringTable.GetString(-47429632)].Select(string.Format(StringTable.GetString(-47429585), EscapeFilterValue(key)));
 				// A mapped key that no longer exists as a field is dropped quietly instead of
 				// failing the import.
 				if (fields.Length < 1)
@@ -694,7 +734,7 @@ internal sealed class ImportProfileForm : ModelBase
 		// An empty path loads defaults: a new Guid, empty strings, format 0, an empty map,
 		// clearing on and ignoring errors off.
 		Load(string.Empty);
-		SetFieldTable(GetStore().GetContext().GetSettings().GetDataSet().Tables[StringTable.GetString(-47429632)].Copy());
+		SetFieldTable(GetStore().GetContext().DataStore().GetDataSet().Tables[StringTable.GetString(-47429632)].Copy());
 		System.Data.DataRow row = GetFieldTable().NewRow();
 		row[StringTable.GetString(-47429482)] = System.Guid.NewGuid();
 		row[StringTable.GetString(-47429491)] = StringTable.GetString(-47429620);

@@ -60,7 +60,10 @@ internal sealed partial class XmlConfig
         _document = new XmlDocument();
         try
         {
-            if (!string.IsNullOrEmpty(_documentName) && System.IO.File.Exists(_documentName))
+            // A profile stored in the profile list is its XML text rather than a file name.
+            if (!string.IsNullOrEmpty(_documentName) && _documentName.TrimStart().StartsWith("<"))
+                _document.LoadXml(_documentName);
+            else if (!string.IsNullOrEmpty(_documentName) && System.IO.File.Exists(_documentName))
                 _document.Load(_documentName);
         }
         catch (Exception ex)

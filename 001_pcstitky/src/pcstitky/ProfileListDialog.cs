@@ -23,6 +23,12 @@ namespace pcstitky
         private Panel infoPanel;
         private Label infoLabel;
         private PictureBox infoPicture;
+
+        public ProfileListDialog()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// Returns false without touching any control when the base initialization fails, so
         /// toolbar buttons and grid columns exist only after a successful base setup.
@@ -121,9 +127,9 @@ namespace pcstitky
             ImportProfileForm laduj = new ImportProfileForm(((ProfileStore)GetModel()).GetSession(), (ProfileStore)GetModel());
             // There are two failure paths: akp failing gets one message, while akp succeeding and
             // rk failing gets another. The dialog stays open in both cases.
-            if (laduj.akp(row["Soubor"].ToString()))
+            if (laduj.Load(row["Soubor"].ToString()))
             {
-                if (!laduj.rk())
+                if (!laduj.Import())
                 {
                     ((ProfileStore)GetModel()).GetSession().ShowError(String.Format(StringTable.GetString(-47418393), laduj.GetLastError()));
                     Cursor = Cursors.Default;
@@ -182,17 +188,17 @@ namespace pcstitky
             Cursor = Cursors.WaitCursor;
 
             ImportProfileForm laduj = new ImportProfileForm(((ProfileStore)GetModel()).GetSession(), (ProfileStore)GetModel());
-            if (laduj.rj()) //ukldej s nûzvem
+            if (laduj.Edit()) //ukldej s nûzvem
             {
                 if (((ProfileStore)GetModel()).SaveRecord((DataRow)null, laduj))
                 {
                     // Repositions the grid on the newly added record, found by matching the "Id"
                     // column against the value just stored.
-                    AppUtilities.BindingHelper.ListBoxSelect(bindingSource, "Id", laduj.aki());
+                    AppUtilities.BindingHelper.ListBoxSelect(bindingSource, "Id", laduj.GetId());
                 }
                 else
                 {
-                    ((ProfileStore)GetModel()).GetSession().ShowError(String.Format("Uloéenù pohledu na t°tky selhalo.\nKontaktujte autora aplikace.", ((ProfileStore)GetModel()).GetLastError()));
+                    ((ProfileStore)GetModel()).GetSession().ShowError(String.Format("Uloéenù pohledu na t°tky selhalo.\n{0}\nKontaktujte autora aplikace.", ((ProfileStore)GetModel()).GetLastError()));
                 }
                 // The row count may have changed, so the button states are recomputed.
                 UpdateControlStates();
@@ -215,11 +221,11 @@ namespace pcstitky
 
             DataRow row = ((DataRowView)bindingSource.Current).Row;
             ImportProfileForm laduj = new ImportProfileForm(((ProfileStore)GetModel()).GetSession(), (ProfileStore)GetModel());
-            if (laduj.akn(row["Soubor"].ToString()))
+            if (laduj.Edit(row["Soubor"].ToString()))
             {
                 if (!((ProfileStore)GetModel()).SaveRecord(row, laduj))
                 {
-                    ((ProfileStore)GetModel()).GetSession().ShowError(String.Format("Uloéenù pohledu na t°tky selhalo.\nKontaktujte autora aplikace.", ((ProfileStore)GetModel()).GetLastError()));
+                    ((ProfileStore)GetModel()).GetSession().ShowError(String.Format("Uloéenù pohledu na t°tky selhalo.\n{0}\nKontaktujte autora aplikace.", ((ProfileStore)GetModel()).GetLastError()));
                 }
                 UpdateControlStates();
             }
@@ -247,7 +253,7 @@ namespace pcstitky
             DataRow row = ((DataRowView)bindingSource.Current).Row;
             if (!((ProfileStore)GetModel()).RemoveRecord(row))
             {
-                ((ProfileStore)GetModel()).GetSession().ShowError(String.Format("SmazûnÝ pohledu na t°tky selhalo.\nKontaktujte autora aplikace.", ((ProfileStore)GetModel()).GetLastError()));
+                ((ProfileStore)GetModel()).GetSession().ShowError(String.Format("SmazûnÝ pohledu na t°tky selhalo.\n{0}\nKontaktujte autora aplikace.", ((ProfileStore)GetModel()).GetLastError()));
             }
             // Deleting the last row disables accept, edit and delete.
             UpdateControlStates();

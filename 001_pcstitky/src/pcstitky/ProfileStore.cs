@@ -13,6 +13,14 @@ namespace pcstitky
     {
         private DataManager context;
         private DataSet dataSet;
+
+        public ProfileStore(AppSession session, DataManager context)
+        {
+            SetSession(session);
+            SetContext(context);
+            InitializeDataSet();
+        }
+
         public DataManager GetContext()
         {
             return this.context;
@@ -60,12 +68,12 @@ namespace pcstitky
             bool result = false;
             // A missing file is not an error: the table stays as it is and the method returns
             // true.
-            if (File.Exists(GetContext().DataStore().zj()))
+            if (File.Exists(GetContext().DataStore().GetTempFilePath()))
             {
                 try
                 {
                     // ReadXml adds the file's rows to whatever the table already holds.
-                    GetDataSet().ReadXml(GetContext().DataStore().zj());
+                    GetDataSet().ReadXml(GetContext().DataStore().GetTempFilePath());
                 }
                 catch (Exception ex)
                 {
@@ -84,7 +92,7 @@ namespace pcstitky
             {
                 // WriteSchema stores the column types with the data, so "Id" reads back as a Guid
                 // rather than a string.
-                GetDataSet().WriteXml(GetContext().DataStore().zj(), XmlWriteMode.WriteSchema);
+                GetDataSet().WriteXml(GetContext().DataStore().GetTempFilePath(), XmlWriteMode.WriteSchema);
             }
             catch (Exception ex)
             {
@@ -104,7 +112,7 @@ namespace pcstitky
             bool result = false;
 
             string s;
-            if (!ladu.rg(out s))
+            if (!ladu.Save(out s))
             {
                 ReportError(ladu.GetLastError());
                 return result;
@@ -123,9 +131,9 @@ namespace pcstitky
             {
                 row.BeginEdit();
             }
-            row["Id"]        = ladu.aki();
+            row["Id"]        = ladu.GetId();
             row["Datum"]     = ladu.akj();
-            row["Poznamka"]  = ladu.rh();
+            row["Poznamka"]  = ladu.GetFileName();
             row["Soubor"]    = s;
             if (isnewrow)
             {
