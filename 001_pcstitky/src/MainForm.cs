@@ -1,5 +1,7 @@
 using System;
+using System.Data;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 
 /// <summary>
@@ -11,6 +13,7 @@ internal sealed class MainForm : Form
     private readonly ToolStrip toolBar = new ToolStrip();
     private readonly Panel hostPanel = new Panel();
     private pcstitky.ReadmeHost readmeHost;
+    private PrintCard.PrintCardReport printCard;
 
     public MainForm(AppSession session)
     {
@@ -23,6 +26,7 @@ internal sealed class MainForm : Form
         hostPanel.Dock = DockStyle.Fill;
         Controls.Add(hostPanel);
         Controls.Add(toolBar);
+        toolBar.Items.Add("Tisk štítků", null, delegate { PrintLabels(EmptyPrintTable()); });
         ShowIntro();
     }
 
@@ -33,5 +37,32 @@ internal sealed class MainForm : Form
         readmeHost = new pcstitky.ReadmeHost();
         readmeHost.SetReadme(session);
         readmeHost.ShowInControl(hostPanel);
+    }
+
+    /// <summary>
+    /// Tisk štítků (PrintCard) nad tiskovou tabulkou FR_Query_1; výchozí štítek a tiskárna
+    /// zůstávají po dobu běhu programu.
+    /// </summary>
+    public void PrintLabels(DataTable printTable)
+    {
+        DataSet data = new DataSet();
+        data.Tables.Add(printTable);
+        if (printCard == null)
+        {
+            printCard = new PrintCard.PrintCardReport(data, "FR_", session.GetDataDirectory(), 1, string.Empty,
+                File.GetLastWriteTime(typeof(MainForm).Assembly.Location));
+            printCard.ProgramName = Text;
+            printCard.ProgramVersion = Application.ProductVersion;
+        }
+        printCard.ReportDataset = data;
+        printCard.Show();
+    }
+
+    /// <summary>Prázdná tisková tabulka ve tvaru, který tisk štítků čte.</summary>
+    private static DataTable EmptyPrintTable()
+    {
+        DataTable table = new DataTable("FR_Query_1");
+        table.Columns.Add("MODULE_IDENTIFIER", typeof(Guid));
+        return table;
     }
 }

@@ -476,13 +476,13 @@ internal sealed class LabelPrintForm : Form
 
   private void FDataBand_AfterData1(object sender, EventArgs e)
   {
-    if ((Guid)FReport.GetColumnValue("MODULE_IDENTIFIER") == Guid.Empty)
+    if ((Guid)FReport.GetColumnValue("FR_Query_1.MODULE_IDENTIFIER") == Guid.Empty)
       FDataBand.Visible = false;
   }
 
   private void FDataBand_AfterData2(object sender, EventArgs e)
   {
-    if ((Guid)FReport.GetColumnValue("MODULE_IDENTIFIER") == Guid.Empty)
+    if ((Guid)FReport.GetColumnValue("FR_Query_1.MODULE_IDENTIFIER") == Guid.Empty)
     {
       FDataBand.Visible = false;
       // A single-column layout lays labels top to bottom, so a placeholder row is hidden and the
@@ -551,7 +551,7 @@ internal sealed class LabelPrintForm : Form
 
     // Saving from the designer writes the template back to the label record found by report name.
     // The grid size is then recomputed so the preview matches the edited layout.
-    FLabel.Open(e.Report.ReportInfo.Name);
+    FLabel.Open(FLabel.ID);
     FLabel.LabelDescription = e.Report.ReportInfo.Description;
     FLabel.ReportSc = e.Report.SaveToString();
 
@@ -589,7 +589,7 @@ internal sealed class LabelPrintForm : Form
     if (FDataBand == null)
       return;
 
-    AFPageCols = FDataBand.Columns.Count;
+    AFPageCols = Math.Max(1, FDataBand.Columns.Count);
 
     // A band height of 0 would divide by zero, so the page then keeps a single row.
     if (FDataBand.Height > 0)
@@ -875,7 +875,7 @@ internal sealed class LabelPrintForm : Form
 
     String FTempTitle =  Language.StrTempID;
 
-    String FObjectName = String.Format("{0}{1}", FOwner.ProgramTempPath, Guid.NewGuid());
+    String FObjectName = String.Format("{0}{1}", PrintCard.Common.Utils.IncludeTrailingPathDelimiter(FOwner.ProgramTempPath), Guid.NewGuid());
 
     if (FLabelTemporary.CheckID())
       FLabelTemporary.Save(FObjectName, FOwner.ProgramVersion, FOwner.ProgramName);

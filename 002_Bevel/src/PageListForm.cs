@@ -7,6 +7,11 @@ sealed partial class PageListForm : Form {
     private PrintCardController session;
     private BindingSource bindingSource;
 
+    public PageListForm(PrintCardController controller) {
+        InitializeComponent();
+        Session(controller);
+    }
+
     public PrintCardController Session() {
         return session;
     }
@@ -104,9 +109,9 @@ sealed partial class PageListForm : Form {
             return;
         }
         ConnectionLookup fCGrouping = new ConnectionLookup(Session().GetReport().LabelConnection, Session().GetReport().ModulePrefix);
-        fCGrouping.bw(Convert.ToInt32(dataRowView[StringTable.GetString(1223265142)]));
+        fCGrouping.Open(Convert.ToInt32(dataRowView[StringTable.GetString(1223265142)]));
         // The record is only removed and the list reloaded when the lookup for this id succeeds.
-        if (fCGrouping.om()) {
+        if (fCGrouping.CheckID()) {
             fCGrouping.bx();
             Reload(-1);
         }
@@ -127,9 +132,9 @@ sealed partial class PageListForm : Form {
             if (saveFileDialog.ShowDialog() == DialogResult.OK) {
                 ConnectionLookup fCGrouping = new ConnectionLookup(Session().GetReport().LabelConnection, Session().GetReport().ModulePrefix);
                 DataRowView dataRowView = (DataRowView)bindingSource.Current;
-                fCGrouping.bw(Convert.ToInt32(dataRowView[StringTable.GetString(1223265142)]));
-                if (fCGrouping.om()) {
-                    fCGrouping.bw(saveFileDialog.FileName, Session().GetReport().ProgramVersion, Session().GetReport().ProgramName);
+                fCGrouping.Open(Convert.ToInt32(dataRowView[StringTable.GetString(1223265142)]));
+                if (fCGrouping.CheckID()) {
+                    fCGrouping.Save(saveFileDialog.FileName, Session().GetReport().ProgramVersion, Session().GetReport().ProgramName);
                 }
             }
         }
@@ -144,7 +149,7 @@ sealed partial class PageListForm : Form {
                 int num = 0;
                 // Only a zero result reloads the list, moving the selection to the id the import
                 // returned in num.
-                if (fCGrouping.bw(openFileDialog.FileName, out num, Session().GetReport().ServiceMode) == 0) {
+                if (fCGrouping.Open(openFileDialog.FileName, out num, Session().GetReport().ServiceMode) == 0) {
                     Reload(num);
                 }
             }

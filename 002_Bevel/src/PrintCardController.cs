@@ -5,6 +5,11 @@ using System.Data;
 /// </summary>
 internal sealed class PrintCardController
 {
+	public PrintCardController(PrintCard.PrintCardReport report)
+	{
+		this.SetReport(report);
+	}
+
 	/// <summary>
 	/// Всплывающее окно выбора строки
 	/// </summary>

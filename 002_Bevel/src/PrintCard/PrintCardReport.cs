@@ -1,5 +1,5 @@
 using Bevel;
-using Common;
+using PrintCard.Common;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -61,7 +61,7 @@ namespace PrintCard
             {
                 // ProgramPath already ends with a delimiter, so the subfolder name is appended
                 // directly.
-                this.LabelsPath = this.ProgramPath + @"PrintCardLabels\";
+                this.LabelsPath = this.ProgramPath + "PrintCardLabels" + Path.DirectorySeparatorChar;
             }
             else this.LabelsPath = LabelsPath;
             
@@ -101,7 +101,7 @@ namespace PrintCard
            // The progress popup is closed before the modal dialog opens; on every earlier return
            // it stays open, so the caller must call Progress.Close itself.
            Progress.Close();
-		   using (ExportEtalon eksportni = new ExportEtalon(this, this.regAppID, this.agendaICO, this.programBuildDate ))
+		   using (LabelPrintForm eksportni = new LabelPrintForm(this, this.regAppID, this.agendaICO, this.programBuildDate ))
 		   {
 		       eksportni.ShowDialog();
 		   }
@@ -116,10 +116,12 @@ namespace PrintCard
 			
 			// LabelsPath always ends with a delimiter (see its setter), so appending the file name
 			// gives a full path, e.g. "C:\App\PrintCardLabels\" + "PrintCardLabels.db".
+			Directory.CreateDirectory(this.LabelsPath);
 			this.LabelConnection = new SQLiteConnection(ChangeStrings.MakeConnectionString(this.LabelsPath + this.LabelsDBName, false));
 			// An exception from Open is not caught here and reaches the caller of Show; the
 			// connection stays assigned to LabelConnection after the dialog closes.
 			this.LabelConnection.Open();
+			new ConnectionLookup(this.LabelConnection, this.ModulePrefix).CreateSchema();
 			hodnota = 0;
 			return hodnota;
 		}
@@ -385,6 +387,11 @@ namespace PrintCard
 		private System.Windows.Forms.LinkLabel linkLabel2;
 		private System.Windows.Forms.Label label1;
 		private System.ComponentModel.IContainer components;
+
+		public ProgressForm()
+		{
+			InitializeComponent();
+		}
 
 		/// <summary>Sets focus to other forms.</summary>
 		public void SetOnTop()

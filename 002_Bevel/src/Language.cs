@@ -1,0 +1,50 @@
+/// <summary>Texts of the label-printing dialog and its messages.</summary>
+internal static class Language
+{
+	public const string StrProgramTitle = "Tisk štítků";
+	public const string StrFormCaptionFmt = "{0} {1}";
+	public const string StrPrintBtn = "&Tisk";
+	public const string StrPreviewBtn = "&Náhled";
+	public const string StrCloseBtn = "&Zavřít";
+	public const string StrHelpBtn = "Nápo&věda";
+	public const string StrRegisterBtn = "&Registrace";
+	public const string StrChooseLabelBtn = "&Vybrat";
+	public const string StrPrinter = "Tiskárna";
+	public const string StrPages = "Tisknout stránky od - do:";
+	public const string StrCopies = "Počet kopií:";
+	public const string StrLabel = "Štítek";
+	public const string StrPreview = "Začít tisk od pozice";
+	public const string StrOptions = "Volby";
+	public const string StrCloseAfterPrintOrPreview = "Zavřít okno po tisku nebo náhledu";
+	public const string StrSetLastLabelAsDefault = "Naposledy vybraný štítek nastavit jako výchozí";
+	public const string StrPrinterMenuHint = "Volby tiskárny";
+	public const string StrLabelMenuHint = "Volby štítku";
+	public const string StrStorePrinterAsDefault = "Uložit tiskárnu jako výchozí pro tisk štítků";
+	public const string StrStoreLabelAsDefault = "Uložit štítek jako výchozí";
+	public const string StrEditLabelCopy = "Upravit kopii štítku...";
+	public const string StrDesignLabel = "Návrh štítku...";
+	public const string StrPrinterNameWasStored = "Tiskárna {0} byla uložena jako výchozí.";
+	public const string StrLabelWasStored = "Štítek {0} byl uložen jako výchozí.";
+	public const string StrInformation = "Informace";
+	public const string StrQuestion = "Dotaz";
+	public const string StrError = "Chyba";
+	public const string StrLabelHasNoBarcodes = "Není vybrán žádný štítek.";
+	public const string StrLabelIsProtected = "Štítek je chráněn proti změnám.";
+	public const string StrActionNotAllowed = "Tato akce není ve zkušební verzi povolena.";
+	public const string StrActionNotAuthorized = "Akce není oprávněna.";
+	public const string StrActionRestrictions = "Šablonu štítku lze uložit jen příkazem Uložit.";
+	public const string StrAvailableDataPrinting = "Program není registrován, tisknou se jen dostupná data.";
+	public const string StrAvailableDataPrintingExtra = "Některé znaky budou v tištěných údajích nahrazeny mezerou.";
+	public const string StrAvailableDataPrintingPrintQuestion = "Pokračovat v tisku?";
+	public const string StrQuestionLabelEdit = "Vytvořit kopii štítku a otevřít ji k úpravám?";
+	public const string StrQuestionLabelStore = "Uložit kopii štítku jako výchozí?";
+	public const string StrQuestionActivateProgramm = "Program je již aktivován. Aktivovat znovu?";
+	public const string StrReportsPreparingError = "Štítky se nepodařilo připravit.";
+	public const string StrReportsPreparingErrorFmt = "Štítky se nepodařilo připravit:{0}";
+	public const string StrReportPageNotFoundFmt = "Šablona štítku neobsahuje stránku {0}.";
+	public const string StrReportObjectNotFoundFmt = "Šablona štítku neobsahuje objekt {0}.";
+	public const string StrTempID = "Kopii štítku se nepodařilo vytvořit.";
+	public const string StrLicense = "PCL";
+	public const string StrRegistrationFileName = "PrintCardRegistration";
+	public const string StrModuleFileName = "PrintCardModule";
+}
