@@ -549,7 +549,7 @@ internal sealed class LabelPrintForm : Form
       return;
     }
 
-    // Saving from the designer writes the template back to the label record found by report name.
+    // Saving from the designer writes the template back to the open label record (by its id).
     // The grid size is then recomputed so the preview matches the edited layout.
     FLabel.Open(FLabel.ID);
     FLabel.LabelDescription = e.Report.ReportInfo.Description;
