@@ -1,5 +1,7 @@
 using System;
+using System.Data;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 
 /// <summary>
@@ -13,6 +15,7 @@ internal sealed class MainForm : Form
     private readonly ToolStripLabel statusLabel = new ToolStripLabel();
     private pcstitky.ReadmeHost readmeHost;
     private Guid currentPageId;
+    private PrintCard.PrintCardReport printCard;
 
     public MainForm(AppSession session)
     {
@@ -63,6 +66,7 @@ internal sealed class MainForm : Form
         statusLabel.Alignment = ToolStripItemAlignment.Right;
         statusLabel.ForeColor = Color.White;
         toolBar.Items.Add(statusLabel);
+        AddCommand("Tisk štítků", delegate { PrintLabels(EmptyPrintTable()); });
         ShowIntro();
     }
 
@@ -89,5 +93,32 @@ internal sealed class MainForm : Form
         readmeHost = new pcstitky.ReadmeHost();
         readmeHost.SetReadme(session);
         readmeHost.ShowInControl(hostPanel);
+    }
+
+    /// <summary>
+    /// Tisk štítků (PrintCard) nad tiskovou tabulkou FR_Query_1; výchozí štítek a tiskárna
+    /// zůstávají po dobu běhu programu.
+    /// </summary>
+    public void PrintLabels(DataTable printTable)
+    {
+        DataSet data = new DataSet();
+        data.Tables.Add(printTable);
+        if (printCard == null)
+        {
+            printCard = new PrintCard.PrintCardReport(data, "FR_", session.GetDataDirectory(), 1, string.Empty,
+                File.GetLastWriteTime(typeof(MainForm).Assembly.Location));
+            printCard.ProgramName = Text;
+            printCard.ProgramVersion = Application.ProductVersion;
+        }
+        printCard.ReportDataset = data;
+        printCard.Show();
+    }
+
+    /// <summary>Prázdná tisková tabulka ve tvaru, který tisk štítků čte.</summary>
+    private static DataTable EmptyPrintTable()
+    {
+        DataTable table = new DataTable("FR_Query_1");
+        table.Columns.Add("MODULE_IDENTIFIER", typeof(Guid));
+        return table;
     }
 }
