@@ -34,12 +34,12 @@ partial class ValueEditorForm
         dateValue.SelectedDate = DateTime.Now.Date;
 
         bindingSource = new BindingSource();
-        bindingSource.DataSource = ((EditorModel)GetModel()).Table;
+        bindingSource.DataSource = ((EditorModel)GetModel()).Table();
         comboBoxFields.DataSource = bindingSource;
         comboBoxFields.DisplayMember = "Display";
 
-        if (!string.IsNullOrEmpty(((EditorModel)GetModel()).Label))
-            AppUtilities.BindingHelper.ListBoxSelect(bindingSource, "Name", ((EditorModel)GetModel()).Label);
+        if (!string.IsNullOrEmpty(((EditorModel)GetModel()).Label()))
+            AppUtilities.BindingHelper.ListBoxSelect(bindingSource, "Name", ((EditorModel)GetModel()).Label());
         bindingSource.PositionChanged += new EventHandler(bindingSource_PositionChanged);
         loadingInBackground = false;
         ret = true;
@@ -53,23 +53,23 @@ partial class ValueEditorForm
 
         DataRow dsRow = ((DataRowView)bindingSource.Current).Row;
 
-        ((EditorModel)GetModel()).Label = dsRow["Name"].ToString();
+        ((EditorModel)GetModel()).Label(dsRow["Name"].ToString());
         switch ((ColumnKind)dsRow["FieldType"]) {
             case ColumnKind.Text:
-                ((EditorModel)GetModel()).Tag = textBoxValue.Text;
+                ((EditorModel)GetModel()).Tag(textBoxValue.Text);
                 break;
 
             case ColumnKind.Integer:
             case ColumnKind.DecimalNumbers:
                 if ((ColumnKind)dsRow["FieldType"] == ColumnKind.Integer)
-                    ((EditorModel)GetModel()).Tag = (int)numericValue.NumericValue;
-                else ((EditorModel)GetModel()).Tag = numericValue.NumericValue;
+                    ((EditorModel)GetModel()).Tag((int)numericValue.GetValue());
+                else ((EditorModel)GetModel()).Tag(numericValue.GetValue());
                 break;
 
             case ColumnKind.Date:
                 DateTime d = dateValue.SelectedDate.Date;
                 if (d == AppUtilities.BindingHelper.GetEmptyDate()) d = DateTime.MinValue;
-                ((EditorModel)GetModel()).Tag = d;
+                ((EditorModel)GetModel()).Tag(d);
                 break;
         }
 
@@ -149,7 +149,7 @@ partial class ValueEditorForm
         // numericValue
         // 
         this.numericValue.AllowNegative = true;
-        this.numericValue.DecimalPlaces = 2;
+        this.numericValue.SetDecimalPlaces(2);
         this.numericValue.DecimalSeparator = StringTable.GetString(-47427598);
         this.numericValue.GroupSeparator = StringTable.GetString(-47427606);
         this.numericValue.InitialValue = new decimal(new int[] {
@@ -159,13 +159,13 @@ partial class ValueEditorForm
         131072});
         this.numericValue.Location = new System.Drawing.Point(265, 32);
         this.numericValue.MinusSign = StringTable.GetString(-47398005);
-        this.numericValue.NullText = StringTable.GetString(-47397961);
+        this.numericValue.SetEmptyText(StringTable.GetString(-47397961));
         this.numericValue.Name = "numericValue";
-        this.numericValue.NumericValue = new decimal(new int[] {
+        this.numericValue.SetValue(new decimal(new int[] {
         0,
         0,
         0,
-        131072});
+        131072}));
         this.numericValue.Size = new System.Drawing.Size(100, 23);
         this.numericValue.TabIndex = 8;
         this.numericValue.Text = StringTable.GetString(-47397935);

@@ -40,8 +40,8 @@ internal sealed partial class ValueEditorForm : BaseForm
             case ColumnKind.DecimalNumbers:
                 // Integer fields show no decimals; decimal fields take their places from the row.
                 if ((ColumnKind)dsRow["FieldType"] == ColumnKind.Integer)
-                    numericValue.DecimalPlaces = 0;
-                else numericValue.DecimalPlaces = (int)dsRow[StringTable.GetString(-47429418)];
+                    numericValue.SetDecimalPlaces(0);
+                else numericValue.SetDecimalPlaces((int)dsRow[StringTable.GetString(-47429418)]);
                 numericValue.Visible = true;
                 numericValue.Select();
                 break;

@@ -25,4 +25,31 @@ internal sealed partial class ValueSet
         FirstRecordOnly = false;
     }
     #endregion Constructors
+
+    #region Properties
+
+    public string PhysicalName
+    {
+        set { _MyDBFieldPhysicalName = value; }
+    }
+
+    public string Alias
+    {
+        set { _MyDBAlias = value; }
+    }
+
+    public bool FirstRecordOnly
+    {
+        set { _FirstRecordOnly = value; }
+    }
+
+    /// <summary>
+    /// The alias as stored; an empty alias means the physical name is used alone.
+    /// </summary>
+    public string FormatDBAlias(string alias)
+    {
+        _UseDBAlias = !string.IsNullOrEmpty(alias);
+        return alias;
+    }
+    #endregion
 }
