@@ -36,6 +36,7 @@ partial class SourceSelectorForm
 
     protected override bool SaveToModel() {
         if (!base.SaveToModel()) return false;
+        if (bindingSource.Current == null) return false;
 
         ((SourceParameter)GetModel()).SetSelectedKey(((DataRowView)bindingSource.Current).Row["Name"].ToString());
         ((SourceParameter)GetModel()).SetUseDefaultSource(radioButtonOR.Checked);

@@ -50,6 +50,7 @@ partial class ValueEditorForm
     protected override bool SaveToModel() {
         bool ret = false;
         if (!base.SaveToModel()) return ret;
+        if (bindingSource.Current == null) return ret;
 
         DataRow dsRow = ((DataRowView)bindingSource.Current).Row;
 

@@ -17,16 +17,16 @@ internal sealed partial class ValueEditorForm : BaseForm
     protected override void UpdateControlStates() {
         base.UpdateControlStates();
 
-        // Assumes the binding source has a current row; an empty field table would make Current
-        // null and fail here.
-        DataRow dsRow = ((DataRowView)bindingSource.Current).Row;
-
         // Every editor is hidden first so only the one matching the field type stays visible,
         // since all three sit at the same spot.
         textBoxValue.Visible = false;
         numericValue.Visible = false;
         dateValue.Visible = false;
         labelInfo.Visible = false;
+
+        // An empty field table has no current row: no editor is shown and OK refuses.
+        if (bindingSource.Current == null) return;
+        DataRow dsRow = ((DataRowView)bindingSource.Current).Row;
 
         switch ((ColumnKind)dsRow["FieldType"]) {
             case ColumnKind.Text:
