@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 
@@ -11,6 +12,7 @@ internal sealed class AppSession
     private bool clearAfterLoad;
     private int lastLabelCount;
     private ApplicationSettings settings;
+    private readonly List<string> tempFiles = new List<string>();
 
     /// <summary>Hlavní okno, jehož příkazy spouští tlačítka úvodního panelu.</summary>
     public MainForm MainWindow;
@@ -64,6 +66,44 @@ internal sealed class AppSession
         string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "pcstitky");
         Directory.CreateDirectory(dir);
         return dir + Path.DirectorySeparatorChar;
+    }
+
+    /// <summary>
+    /// Pracovní adresář pro dočasné soubory, vytvoří se když chybí; končí oddělovačem.
+    /// </summary>
+    public string GetTempDirectory()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "pcstitky");
+        Directory.CreateDirectory(dir);
+        return dir + Path.DirectorySeparatorChar;
+    }
+
+    /// <summary>Dočasné soubory, které se smažou při zavření hlavního okna.</summary>
+    public ICollection<string> GetTempFiles()
+    {
+        return tempFiles;
+    }
+
+    /// <summary>True: po načtení stránky se vyprázdní tabulka záznamů (viz InitDataForPrint).</summary>
+    public bool aig()
+    {
+        return clearAfterLoad;
+    }
+
+    /// <summary>Vytvoří adresář, když chybí; false a text chyby, když to nejde.</summary>
+    public bool gl(string directory, out string error)
+    {
+        error = string.Empty;
+        try
+        {
+            Directory.CreateDirectory(directory);
+            return true;
+        }
+        catch (Exception ex)
+        {
+            error = ex.Message;
+            return false;
+        }
     }
 
     /// <summary>Adresář programu (s Prvni.rtf), bez koncového oddělovače.</summary>

@@ -21,6 +21,11 @@ internal sealed class FilePathDialog : BaseForm
     private System.Windows.Forms.Label label3;
     private SearchPanel oFilePathTextBox;
 
+    public FilePathDialog()
+    {
+        InitializeComponent();
+    }
+
     protected override void OnAccept()
     {
         // Moving focus to the tool bar first makes the path box finish any pending edit before it
@@ -44,7 +49,7 @@ internal sealed class FilePathDialog : BaseForm
 
         ExtraButton.Text = StringTable.GetString(-47425145);
 
-        oFilePathTextBox.cq(((FileLibrary)GetModel()).GetPath());
+        oFilePathTextBox.SetText(((FileLibrary)GetModel()).GetPath());
 
         UpdateControlStates();
 
@@ -60,19 +65,19 @@ internal sealed class FilePathDialog : BaseForm
             return functionReturnValue;
 
         // A blank or whitespace-only path is refused before the file check.
-        if (string.IsNullOrEmpty(oFilePathTextBox.cq().Trim()))
+        if (string.IsNullOrEmpty(oFilePathTextBox.GetText().Trim()))
         {
             ((FileLibrary)GetModel()).GetSession().ShowInfo(StringTable.GetString(-47394828));
             return functionReturnValue;
         }
 
-        if (!System.IO.File.Exists(oFilePathTextBox.cq()))
+        if (!System.IO.File.Exists(oFilePathTextBox.GetText()))
         {
-            ((FileLibrary)GetModel()).GetSession().ShowError(string.Format(StringTable.GetString(-47395133), oFilePathTextBox.cq()));
+            ((FileLibrary)GetModel()).GetSession().ShowError(string.Format(StringTable.GetString(-47395133), oFilePathTextBox.GetText()));
             return functionReturnValue;
         }
 
-        ((FileLibrary)GetModel()).SetPath(oFilePathTextBox.cq());
+        ((FileLibrary)GetModel()).SetPath(oFilePathTextBox.GetText());
 
         functionReturnValue = true;
         return functionReturnValue;
@@ -100,7 +105,7 @@ internal sealed class FilePathDialog : BaseForm
 
             if ((oDialog.ShowDialog() == DialogResult.OK))
             {
-                oFilePathTextBox.cq(oDialog.FileName);
+                oFilePathTextBox.SetText(oDialog.FileName);
             }
         }
 
@@ -178,18 +183,18 @@ internal sealed class FilePathDialog : BaseForm
         //
         //oFilePathTextBox
         //
-        oFilePathTextBox.cq(string.Empty);
-        oFilePathTextBox.cq(false);
+        oFilePathTextBox.SetText(string.Empty);
+        oFilePathTextBox.SetReadOnly(false);
         oFilePathTextBox.Location = new System.Drawing.Point(8, 32);
         oFilePathTextBox.MaximumSize = new System.Drawing.Size(2333, 23);
-        oFilePathTextBox.cq(32767);
+        oFilePathTextBox.SetMaxLength(32767);
         oFilePathTextBox.Name = "oFilePathTextBox";
-        oFilePathTextBox.cr(true);
-        oFilePathTextBox.cq((System.Drawing.Image)resources.GetObject("oFilePathTextBox.PathCaptionImage"));
+        oFilePathTextBox.SetButtonVisible(true);
+        oFilePathTextBox.SetButtonImage((System.Drawing.Image)resources.GetObject("oFilePathTextBox.PathCaptionImage"));
         oFilePathTextBox.Size = new System.Drawing.Size(460, 23);
         oFilePathTextBox.TabIndex = 7;
-        oFilePathTextBox.cr((string)null);
-        oFilePathTextBox.cq(new System.EventHandler(OnBrowseClick));
+        oFilePathTextBox.SetToolTipText((string)null);
+        oFilePathTextBox.AddButtonClick(new System.EventHandler(OnBrowseClick));
         //
         //FilePathDialog
         //
@@ -223,6 +228,11 @@ internal sealed class ChoiceDialog : BaseForm
     private System.Windows.Forms.RadioButton selectedRowsRadio;
     private System.Windows.Forms.RadioButton currentRowRadio;
     private System.Windows.Forms.RadioButton allRowsRadio;
+
+    public ChoiceDialog()
+    {
+        InitializeComponent();
+    }
 
     protected override bool LoadFromModel()
     {

@@ -34,6 +34,11 @@ internal sealed class RowEditDialog : BaseForm
     private System.Windows.Forms.Panel spacerPanel;
 	#endregion " Windows Form Designer generated code "
 
+    public RowEditDialog()
+    {
+        InitializeComponent();
+    }
+
 
 	#region " base implementation "
 
@@ -76,27 +81,27 @@ internal sealed class RowEditDialog : BaseForm
             if (oControl.Name.StartsWith("fld_"))
             {
                 string sFieldName = oControl.Name.Substring(4);
-                // The input's Tag holds the definition's D5601 Guid, so each input finds its own
+                // The input's Tag holds the definition's Id Guid, so each input finds its own
                 // definition row; Select throws if no row matches, because of the [0] index.
-                DataRow drK = ((RecordEditor)GetModel()).GetTable().Select(string.Format("D5601 = '{0}'", ((Guid)oControl.Tag).ToString()))[0];
+                DataRow drK = ((RecordEditor)GetModel()).GetTable().Select(string.Format("Id = '{0}'", ((Guid)oControl.Tag).ToString()))[0];
 
-                if ((ColumnKind)drK["D5606"] == ColumnKind.Text)
+                if ((ColumnKind)drK["OperativeDataType"] == ColumnKind.Text)
                 {
                     dr[sFieldName] = ((TextBox)oControl).Text;
                 }
-                else if ((ColumnKind)drK["D5606"] == ColumnKind.Int)
+                else if ((ColumnKind)drK["OperativeDataType"] == ColumnKind.Int)
                 {
                     // Int fields share DecimalTextBox with Decimal ones; the value is cast to int
                     // here, which drops any fraction.
-                    dr[sFieldName] = (int)((DecimalTextBox)oControl).ahb();
+                    dr[sFieldName] = (int)((DecimalTextBox)oControl).GetValue();
                 }
-                else if ((ColumnKind)drK["D5606"] == ColumnKind.Decimal)
+                else if ((ColumnKind)drK["OperativeDataType"] == ColumnKind.Decimal)
                 {
-                    dr[sFieldName] = ((DecimalTextBox)oControl).ahb();
+                    dr[sFieldName] = ((DecimalTextBox)oControl).GetValue();
                 }
-                else if ((ColumnKind)drK["D5606"] == ColumnKind.DateTime)
+                else if ((ColumnKind)drK["OperativeDataType"] == ColumnKind.DateTime)
                 {
-                    DateTime dtValue = ((ClearableDatePicker)oControl).dj().Date;
+                    DateTime dtValue = ((ClearableDatePicker)oControl).SelectedDate.Date;
 
                     if (dtValue == AppUtilities.BindingHelper.GetEmptyDate()) dtValue = DateTime.MinValue;
 
@@ -108,12 +113,12 @@ internal sealed class RowEditDialog : BaseForm
 
         dr.AcceptChanges();
 
-        // A negative D5622 is forced to 1 after the field values are committed, in a separate
+        // A negative PrintFileId is forced to 1 after the field values are committed, in a separate
         // edit.
-        if ((int)dr["D5622"] < 0)
+        if ((int)dr["PrintFileId"] < 0)
         {
             dr.BeginEdit();
-            dr["D5622"] = 1;
+            dr["PrintFileId"] = 1;
             dr.AcceptChanges();
         }
 
@@ -125,7 +130,7 @@ internal sealed class RowEditDialog : BaseForm
 
 
     /// <summary>
-    /// Adds, per definition row in D5604 order, a label row, an input row and a 10 px gap row, so
+    /// Adds, per definition row in Denotation order, a label row, an input row and a 10 px gap row, so
     /// each field takes three table rows.
     /// </summary>
     private void BuildFields()
@@ -141,12 +146,12 @@ internal sealed class RowEditDialog : BaseForm
         // dialog is shown.
         string sFieldName = ((DataGridView)((RecordEditor)GetModel()).GetOwner().aio().dgwMain).Columns[((DataGridView)((RecordEditor)GetModel()).GetOwner().aio().dgwMain).CurrentCell.ColumnIndex].DataPropertyName;
 
-        foreach (DataRow drK in ((RecordEditor)GetModel()).GetTable().Select(string.Empty, "D5604 ASC"))
+        foreach (DataRow drK in ((RecordEditor)GetModel()).GetTable().Select(string.Empty, "Denotation ASC"))
         {
             Label oNewLabel = new Label();
             oNewLabel.AutoSize = true;
-            oNewLabel.Name = string.Format("lbl_{0}", drK["D5607"].ToString());
-            oNewLabel.Text = drK["D5697"].ToString();
+            oNewLabel.Name = string.Format("lbl_{0}", drK["ColumnName"].ToString());
+            oNewLabel.Text = drK["Value"].ToString();
             oNewLabel.ForeColor = Color.Gray;
             oNewLabel.Font = new System.Drawing.Font(ToolBar.Font, FontStyle.Bold);
             oNewLabel.Margin = new System.Windows.Forms.Padding(13, 0, 0, 0);
@@ -161,18 +166,18 @@ internal sealed class RowEditDialog : BaseForm
 
             Control oControl;
 
-            switch ((ColumnKind)drK["D5606"])
+            switch ((ColumnKind)drK["OperativeDataType"])
             {
                 case ColumnKind.Text:
                     {
                         oControl = new TextBox();
                         var _with3 = (TextBox)oControl;
-                        _with3.Tag = ((Guid)drK["D5601"]);
-                        _with3.Name = string.Format("fld_{0}", drK["D5607"].ToString());
+                        _with3.Tag = ((Guid)drK["Id"]);
+                        _with3.Name = string.Format("fld_{0}", drK["ColumnName"].ToString());
                         _with3.Dock = DockStyle.Fill;
                         _with3.Margin = new System.Windows.Forms.Padding(16, 0, 0, 0);
 
-                        if ((bool)drK["L5698"])
+                        if ((bool)drK["Description"])
                         {
                             //Multiline
                             _with3.Multiline = true;
@@ -182,9 +187,9 @@ internal sealed class RowEditDialog : BaseForm
                             _with3.ScrollBars = ScrollBars.Vertical;
                             fRestructured = true;
                         }
-                        _with3.Text = ((RecordEditor)GetModel()).GetCurrentRow()[drK["D5607"].ToString()].ToString();
+                        _with3.Text = ((RecordEditor)GetModel()).GetCurrentRow()[drK["ColumnName"].ToString()].ToString();
 
-                        if (sFieldName == drK["D5607"].ToString())
+                        if (sFieldName == drK["ColumnName"].ToString())
                         {
                             sbControl = oControl;
                         }
@@ -203,27 +208,27 @@ internal sealed class RowEditDialog : BaseForm
                     {
                         oControl = new DecimalTextBox();
                         var _with4 = (DecimalTextBox)oControl;
-                        _with4.Tag = ((Guid)drK["D5601"]);
-                        _with4.Name = string.Format("fld_{0}", drK["D5607"].ToString());
+                        _with4.Tag = ((Guid)drK["Id"]);
+                        _with4.Name = string.Format("fld_{0}", drK["ColumnName"].ToString());
                         _with4.Dock = DockStyle.None;
                         _with4.Width = 100;
                         _with4.Margin = new System.Windows.Forms.Padding(16, 0, 0, 0);
 
-                        if ((ColumnKind)drK["D5606"] == ColumnKind.Int)
+                        if ((ColumnKind)drK["OperativeDataType"] == ColumnKind.Int)
                         {
-                            // Int fields show 0 decimals; the first cz call sets decimals and the
-                            // second sets the value.
-                            _with4.cz(0);
-                            _with4.cz((decimal)(int)((RecordEditor)GetModel()).GetCurrentRow()[drK["D5607"].ToString()]);
+                            // Int fields show 0 decimals; SetDecimalPlaces sets the decimals and
+                            // SetValue the value.
+                            _with4.SetDecimalPlaces(0);
+                            _with4.SetValue((decimal)(int)((RecordEditor)GetModel()).GetCurrentRow()[drK["ColumnName"].ToString()]);
                         }
                         else
                         {
-                            // Decimal fields take their number of decimals from D5631.
-                            _with4.cz((int)drK["D5631"]);
-                            _with4.cz((decimal)((RecordEditor)GetModel()).GetCurrentRow()[drK["D5607"].ToString()]);
+                            // Decimal fields take their number of decimals from PagesCountHeader.
+                            _with4.SetDecimalPlaces((int)drK["PagesCountHeader"]);
+                            _with4.SetValue((decimal)((RecordEditor)GetModel()).GetCurrentRow()[drK["ColumnName"].ToString()]);
                         }
 
-                        if (sFieldName == drK["D5607"].ToString())
+                        if (sFieldName == drK["ColumnName"].ToString())
                         {
                             sbControl = oControl;
                         }
@@ -241,23 +246,23 @@ internal sealed class RowEditDialog : BaseForm
                     {
                         oControl = new ClearableDatePicker();
                         var _with5 = (ClearableDatePicker)oControl;
-                        _with5.Tag = ((Guid)drK["D5601"]);
-                        _with5.Name = string.Format("fld_{0}", drK["D5607"].ToString());
+                        _with5.Tag = ((Guid)drK["Id"]);
+                        _with5.Name = string.Format("fld_{0}", drK["ColumnName"].ToString());
                         _with5.Dock = DockStyle.None;
                         _with5.Width = 100;
                         _with5.Margin = new System.Windows.Forms.Padding(16, 0, 0, 0);
 
                         _with5.Format = DateTimePickerFormat.Short;
 
-                        DateTime dValue = ((DateTime)((RecordEditor)GetModel()).GetCurrentRow()[drK["D5607"].ToString()]);
+                        DateTime dValue = ((DateTime)((RecordEditor)GetModel()).GetCurrentRow()[drK["ColumnName"].ToString()]);
 
                         // DateTime.MinValue stands for no date; the picker is given its own empty
                         // value instead.
                         if (dValue == DateTime.MinValue) dValue = AppUtilities.BindingHelper.GetEmptyDate();
 
-                        _with5.dj(dValue);
+                        _with5.SelectedDate = dValue;
 
-                        if (sFieldName == drK["D5607"].ToString())
+                        if (sFieldName == drK["ColumnName"].ToString())
                         {
                             sbControl = oControl;
                         }

@@ -13,6 +13,7 @@ internal sealed class MainForm : Form
     private readonly ToolStripLabel statusLabel = new ToolStripLabel();
     private pcstitky.ReadmeHost readmeHost;
     private Guid currentPageId;
+    private ChildFormHost records;
 
     public MainForm(AppSession session)
     {
@@ -30,7 +31,10 @@ internal sealed class MainForm : Form
             PageBrowser browser = new PageBrowser();
             browser.SetSession(session);
             if (browser.ShowPicker())
+            {
                 currentPageId = browser.SelectedPageId();
+                OpenRecords(currentPageId);
+            }
         });
         AddCommand("Nastavení", delegate { session.GetSettings().EditSettings(); });
         AddCommand("Průvodce", delegate
@@ -63,6 +67,38 @@ internal sealed class MainForm : Form
         statusLabel.Alignment = ToolStripItemAlignment.Right;
         statusLabel.ForeColor = Color.White;
         toolBar.Items.Add(statusLabel);
+        ShowIntro();
+        FormClosed += delegate
+        {
+            foreach (string file in session.GetTempFiles())
+                System.IO.File.Delete(file);
+        };
+    }
+
+    /// <summary>
+    /// Záznamy stránky v hostitelském panelu místo úvodu.
+    /// </summary>
+    public bool OpenRecords(Guid pageId)
+    {
+        if (records != null && !records.CloseChild())
+            return false;
+        if (readmeHost != null)
+            readmeHost.CloseReadme();
+        readmeHost = null;
+        records = new ChildFormHost();
+        records.MessageService(session);
+        records.DataStore(new SettingsRepository(session));
+        return records.OpenChild(hostPanel, pageId);
+    }
+
+    /// <summary>
+    /// Zavře záznamy (když je lze zavřít) a vrátí úvod.
+    /// </summary>
+    public void CloseRecords()
+    {
+        if (records == null || !records.CloseChild())
+            return;
+        records = null;
         ShowIntro();
     }
 

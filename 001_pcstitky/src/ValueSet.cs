@@ -25,4 +25,47 @@ internal sealed partial class ValueSet
         FirstRecordOnly = false;
     }
     #endregion Constructors
+
+    #region Members used by FileLibrary
+
+    private string PhysicalName
+    {
+        set { _MyDBFieldPhysicalName = value; }
+    }
+
+    /// <summary>The alias counts as used only when it is not empty.</summary>
+    private string Alias
+    {
+        set
+        {
+            _MyDBAlias = value;
+            _UseDBAlias = !string.IsNullOrEmpty(value);
+        }
+    }
+
+    private bool FirstRecordOnly
+    {
+        set { _FirstRecordOnly = value; }
+    }
+
+    private static string FormatDBAlias(string DBAlias)
+    {
+        return DBAlias == null ? string.Empty : DBAlias.Trim();
+    }
+
+    /// <summary>
+    /// True when the set is complete: a physical name and an alias.
+    /// </summary>
+    public bool aho()
+    {
+        return !string.IsNullOrEmpty(_MyDBFieldPhysicalName) && _UseDBAlias;
+    }
+
+    /// <summary>The physical name, as the error message shows it.</summary>
+    public string ds()
+    {
+        return _MyDBFieldPhysicalName;
+    }
+
+    #endregion Members used by FileLibrary
 }

@@ -1,0 +1,161 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+
+/// <summary>
+/// Záznamy načtené stránky v hlavním okně: mřížka nad tabulkou HeaderColumns se sloupci podle
+/// definic polí (PrintTableaddColumns) a příkazy, které působí na aktuální nebo vybrané řádky.
+/// </summary>
+internal sealed class ChildForm : HostedForm
+{
+    private readonly ToolStrip toolBar = new ToolStrip();
+    private readonly Label headerLabel = new Label();
+    private readonly ToolStripTextBox searchBox = new ToolStripTextBox();
+    private readonly ToolStripButton wholeTextButton = new ToolStripButton("Celý text");
+    private readonly BindingSource records = new BindingSource();
+    private readonly ChoiceOption scope = new ChoiceOption();
+    private readonly FileLibrary templates = new FileLibrary();
+    private EntryExport export;
+
+    public ChildForm()
+    {
+        Text = "Záznamy";
+        toolBar.BackColor = Color.SteelBlue;
+        toolBar.GripStyle = ToolStripGripStyle.Hidden;
+        AddCommand("Upravit řádek", EditRow);
+        AddCommand("Rozsah", delegate { scope.EditChoice(); });
+        AddCommand("Kopírovat hodnotu", CopyValue);
+        searchBox.ToolTipText = "Hledaný text";
+        toolBar.Items.Add(searchBox);
+        wholeTextButton.CheckOnClick = true;
+        wholeTextButton.ForeColor = Color.White;
+        toolBar.Items.Add(wholeTextButton);
+        AddCommand("Seřadit", Sort);
+        AddCommand("Export", Export);
+        AddCommand("Šablona", delegate { templates.EditPath(); });
+        AddCommand("Zavřít", delegate { GetManager().MessageService().MainWindow.CloseRecords(); });
+        headerLabel.Dock = DockStyle.Top;
+        headerLabel.Height = 24;
+        headerLabel.ForeColor = Color.SteelBlue;
+        headerLabel.Font = new Font("Tahoma", 9F, FontStyle.Bold);
+        aio().Dock = DockStyle.Fill;
+        aio().AllowSelectRows = true;
+        Controls.Add(aio());
+        Controls.Add(headerLabel);
+        Controls.Add(toolBar);
+    }
+
+    private void AddCommand(string text, EventHandler click)
+    {
+        ToolStripButton button = new ToolStripButton(text);
+        button.ForeColor = Color.White;
+        button.Font = new Font("Tahoma", 9F, FontStyle.Bold);
+        // A command that fails shows its error and leaves the view open.
+        button.Click += delegate (object sender, EventArgs e)
+        {
+            try
+            {
+                click(sender, e);
+            }
+            catch (Exception ex)
+            {
+                GetManager().MessageService().ShowError(ex.Message);
+            }
+        };
+        toolBar.Items.Add(button);
+    }
+
+    /// <summary>
+    /// Naváže mřížku na záznamy stránky; po nepovedeném načtení zůstane prázdná.
+    /// </summary>
+    public override void aip()
+    {
+        WindowState = FormWindowState.Normal;
+        Dock = DockStyle.Fill;
+        AppSession session = GetManager().MessageService();
+        scope.SetSession(session);
+        templates.SetSession(session);
+        export = new EntryExport(GetManager());
+        DataSet data = GetManager().DataStore().GetDataSet();
+        if (!data.Tables.Contains("HeaderColumns"))
+            return;
+        scope.SetCaption(GetManager().DataStore().GetName());
+        headerLabel.Text = string.Format("{0} ({1})", GetManager().DataStore().GetName(), GetManager().GetModeName());
+        foreach (DataRow definition in data.Tables["PrintTableaddColumns"].Rows)
+            aio().AddColumn(definition["ColumnName"].ToString(), definition["Value"].ToString(), true, (int)definition["Denotation"]);
+        records.DataSource = data.Tables["HeaderColumns"];
+        aio().dgwMain.DataSource = records;
+    }
+
+    /// <summary>Záznamy se drží jen v paměti stránky, zavřít lze vždy.</summary>
+    public bool aiq()
+    {
+        return true;
+    }
+
+    private DataRow CurrentRow()
+    {
+        return records.Current == null ? null : ((DataRowView)records.Current).Row;
+    }
+
+    /// <summary>
+    /// Řádky, na které působí další příkaz, podle rozsahu zvoleného v ChoiceDialog.
+    /// </summary>
+    public DataRow[] ChosenRows()
+    {
+        List<DataRow> rows = new List<DataRow>();
+        foreach (DataGridViewRow row in aio().dgwMain.Rows)
+        {
+            if (scope.GetChoice() == ChoiceKind.AllRows
+                || (scope.GetChoice() == ChoiceKind.CurrentRow && row.Index == records.Position)
+                || (scope.GetChoice() == ChoiceKind.SelectedRows && row.Selected))
+                rows.Add(((DataRowView)row.DataBoundItem).Row);
+        }
+        return rows.ToArray();
+    }
+
+    private void EditRow(object sender, EventArgs e)
+    {
+        if (CurrentRow() == null)
+            return;
+        RecordEditor editor = new RecordEditor();
+        editor.SetSession(GetManager().MessageService());
+        editor.SetOwner(this);
+        editor.SetCurrentRow(CurrentRow());
+        editor.SetTable(GetManager().DataStore().GetDataSet().Tables["PrintTableaddColumns"]);
+        if (editor.ShowEditDialog())
+            aio().dgwMain.Refresh();
+    }
+
+    /// <summary>
+    /// Hodnotu aktuální buňky zapíše do téhož sloupce ve všech řádcích zvoleného rozsahu.
+    /// </summary>
+    private void CopyValue(object sender, EventArgs e)
+    {
+        DataGridViewCell cell = aio().dgwMain.CurrentCell;
+        if (cell == null)
+            return;
+        string columnName = aio().dgwMain.Columns[cell.ColumnIndex].DataPropertyName;
+        GetManager().SetColumnValue(ChosenRows(), columnName, CurrentRow()[columnName]);
+        aio().dgwMain.Refresh();
+    }
+
+    private void Sort(object sender, EventArgs e)
+    {
+        headerLabel.Text = string.Format("{0} ({1}) {2}", GetManager().DataStore().GetName(), GetManager().GetModeName(),
+            GetManager().FormatDisplayValue(searchBox.Text));
+        GetManager().ReloadSorted(searchBox.Text, wholeTextButton.Checked);
+    }
+
+    private void Export(object sender, EventArgs e)
+    {
+        export.SetRows(ChosenRows());
+        using (ExportDialog dialog = new ExportDialog())
+        {
+            dialog.SetModel(export);
+            dialog.ShowDialog();
+        }
+    }
+}
