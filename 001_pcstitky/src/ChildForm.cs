@@ -31,6 +31,7 @@ internal sealed class ChildForm : HostedForm
         toolBar.Items.Add(searchBox);
         wholeTextButton.CheckOnClick = true;
         wholeTextButton.ForeColor = Color.White;
+        wholeTextButton.Font = new Font("Tahoma", 9F, FontStyle.Bold);
         toolBar.Items.Add(wholeTextButton);
         AddCommand("Seřadit", Sort);
         AddCommand("Export", Export);
