@@ -26,30 +26,46 @@ internal sealed partial class ValueSet
     }
     #endregion Constructors
 
-    #region Properties
+    #region Members used by FileLibrary
 
-    public string PhysicalName
+    private string PhysicalName
     {
         set { _MyDBFieldPhysicalName = value; }
     }
 
-    public string Alias
+    /// <summary>The alias counts as used only when it is not empty.</summary>
+    private string Alias
     {
-        set { _MyDBAlias = value; }
+        set
+        {
+            _MyDBAlias = value;
+            _UseDBAlias = !string.IsNullOrEmpty(value);
+        }
     }
 
-    public bool FirstRecordOnly
+    private bool FirstRecordOnly
     {
         set { _FirstRecordOnly = value; }
     }
 
-    /// <summary>
-    /// The alias as stored; an empty alias means the physical name is used alone.
-    /// </summary>
-    public string FormatDBAlias(string alias)
+    private static string FormatDBAlias(string DBAlias)
     {
-        _UseDBAlias = !string.IsNullOrEmpty(alias);
-        return alias;
+        return DBAlias == null ? string.Empty : DBAlias.Trim();
     }
-    #endregion
+
+    /// <summary>
+    /// True when the set is complete: a physical name and an alias.
+    /// </summary>
+    public bool aho()
+    {
+        return !string.IsNullOrEmpty(_MyDBFieldPhysicalName) && _UseDBAlias;
+    }
+
+    /// <summary>The physical name, as the error message shows it.</summary>
+    public string ds()
+    {
+        return _MyDBFieldPhysicalName;
+    }
+
+    #endregion Members used by FileLibrary
 }
