@@ -240,4 +240,32 @@ public class RecordViewTests
         }
         File.Delete(template);
     }
+
+    [Fact]
+    public void ConditionsStartOnTheSetupsFieldsAndProfilesOnTheOpenRecords()
+    {
+        AppSession session = new AppSession();
+        using (MainForm main = new MainForm(session))
+        {
+            ChildForm view = Open(main, session);
+            string[] fields = null;
+            Ui.OnDialog<SourceSelectorForm>(d =>
+            {
+                fields = Ui.Find<ComboBox>(d).Items.Cast<object>().Select(i => Ui.Find<ComboBox>(d).GetItemText(i)).ToArray();
+                Ui.Click(d, "Zrušit");
+            });
+            Ui.Click(view, "Zobrazit podle polí");
+            Assert.Contains("Počet", fields);
+            Assert.Contains("Datum", fields);
+
+            int profiles = -1;
+            Ui.OnDialog<pcstitky.ProfileListDialog>(d =>
+            {
+                profiles = Ui.Find<DataGridView>(d).Rows.Count;
+                Ui.Click(d, "Zruéit");
+            });
+            Ui.Click(main, "Načtení štítků");
+            Assert.Equal(0, profiles);
+        }
+    }
 }

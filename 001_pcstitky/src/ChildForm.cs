@@ -36,6 +36,33 @@ internal sealed class ChildForm : HostedForm
         AddCommand("Seřadit", Sort);
         AddCommand("Export", Export);
         AddCommand("Šablona", delegate { templates.EditPath(); });
+        AddCommand("Pole = hodnota", delegate
+        {
+            EditorModel condition = new EditorModel();
+            condition.Source(this);
+            condition.Table(FieldList());
+            condition.EditSettings();
+        });
+        AddCommand("Zobrazit podle polí", delegate
+        {
+            SourceParameter condition = new SourceParameter();
+            condition.SetQuery(this);
+            condition.SetItems(FieldList());
+            condition.ShowSelectionDialog();
+        });
+        AddCommand("Zadat text", delegate
+        {
+            TextSetting setting = new TextSetting();
+            setting.SetSession(GetManager().MessageService());
+            setting.Edit();
+        });
+        AddCommand("Uložit dotaz", delegate
+        {
+            NoteModel note = new NoteModel();
+            note.SetSession(GetManager().MessageService());
+            note.Note(GetManager().DataStore().GetDataFilePath());
+            note.EditNote();
+        });
         AddCommand("Zavřít", delegate { GetManager().MessageService().MainWindow.CloseRecords(); });
         headerLabel.Dock = DockStyle.Top;
         headerLabel.Height = 24;
@@ -148,6 +175,18 @@ internal sealed class ChildForm : HostedForm
         headerLabel.Text = string.Format("{0} ({1}) {2}", GetManager().DataStore().GetName(), GetManager().GetModeName(),
             GetManager().FormatDisplayValue(searchBox.Text));
         GetManager().ReloadSorted(searchBox.Text, wholeTextButton.Checked);
+    }
+
+    /// <summary>
+    /// Definice polí stránky ve tvaru, který čtou ValueEditorForm a SourceSelectorForm.
+    /// </summary>
+    private DataTable FieldList()
+    {
+        DataTable fields = GetManager().DataStore().GetDataSet().Tables["PrintTableaddColumns"].Copy();
+        fields.Columns.Add("Name", typeof(string), "ColumnName");
+        fields.Columns.Add("Display", typeof(string), "Value");
+        fields.Columns.Add("FieldType", typeof(int), "OperativeDataType");
+        return fields;
     }
 
     private void Export(object sender, EventArgs e)

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 
 /// <summary>
@@ -46,19 +47,6 @@ internal sealed class MainForm : Form
             wizard.SetSession(session);
             wizard.ShowWizard();
         });
-        AddCommand("Zadat text", delegate
-        {
-            TextSetting setting = new TextSetting();
-            setting.SetSession(session);
-            setting.Edit();
-        });
-        AddCommand("Uložit dotaz", delegate
-        {
-            NoteModel note = new NoteModel();
-            note.SetSession(session);
-            note.Note(session.GetDataDirectory() + "dotaz.xml");
-            note.EditNote();
-        });
         AddCommand("O programu", delegate
         {
             using (AboutForm about = new AboutForm())
@@ -70,7 +58,18 @@ internal sealed class MainForm : Form
         statusLabel.Alignment = ToolStripItemAlignment.Right;
         statusLabel.ForeColor = Color.White;
         toolBar.Items.Add(statusLabel);
-        AddCommand("Tisk štítků", delegate { PrintLabels(EmptyPrintTable()); });
+        AddCommand("Načtení štítků", delegate
+        {
+            if (records != null)
+                new pcstitky.ProfileStore(session, records).ShowEditor();
+        });
+        AddCommand("Tisk štítků", delegate
+        {
+            ChildForm view = hostPanel.Controls.OfType<ChildForm>().FirstOrDefault();
+            DataTable table = view == null ? null : records.BuildTable(view.ChosenRows());
+            if (table != null)
+                PrintLabels(table);
+        });
         ShowIntro();
         FormClosed += delegate
         {
@@ -148,13 +147,5 @@ internal sealed class MainForm : Form
         }
         printCard.ReportDataset = data;
         printCard.Show();
-    }
-
-    /// <summary>Prázdná tisková tabulka ve tvaru, který tisk štítků čte.</summary>
-    private static DataTable EmptyPrintTable()
-    {
-        DataTable table = new DataTable("FR_Query_1");
-        table.Columns.Add("MODULE_IDENTIFIER", typeof(Guid));
-        return table;
     }
 }
