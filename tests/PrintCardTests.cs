@@ -113,7 +113,7 @@ public class PrintCardTests
         PrintCard.PrintCardReport report = NewReport();
         Run(report, form =>
         {
-            Ui.OnMessageBox(DialogResult.Yes, question => Ui.OnMessageBox(DialogResult.No));
+            Ui.OnMessage(DialogResult.Yes, question => Ui.OnMessage(DialogResult.No));
             MenuItem(form, "EditLabelToolStripMenuItem").PerformClick();
         });
         Assert.Equal(1, report.DefaultLabelID);
@@ -135,13 +135,13 @@ public class PrintCardTests
         string printerMessage = null;
         Run(report, form =>
         {
-            Ui.OnMessageBox(DialogResult.Yes, question => Ui.OnMessageBox(DialogResult.No));
+            Ui.OnMessage(DialogResult.Yes, question => Ui.OnMessage(DialogResult.No));
             MenuItem(form, "EditLabelToolStripMenuItem").PerformClick();
-            Ui.OnMessageBox(DialogResult.OK);
+            Ui.OnMessage(DialogResult.OK);
             MenuItem(form, "StoreLabelToolStripMenuItem").PerformClick();
             ContextMenuStrip printerMenu = (ContextMenuStrip)typeof(LabelPrintForm).GetField("StrokePrinterNameMenuStrip",
                 System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
-            Ui.OnMessageBox(DialogResult.OK, text => printerMessage = text);
+            Ui.OnMessage(DialogResult.OK, text => printerMessage = text);
             printerMenu.Items[0].PerformClick();
         });
         Assert.Equal(2, report.DefaultLabelID);
@@ -157,7 +157,7 @@ public class PrintCardTests
         string description = null;
         Run(report, form =>
         {
-            Ui.OnMessageBox(DialogResult.OK, protectedNotice => Ui.OnDialog<DesignerForm>(designer =>
+            Ui.OnMessage(DialogResult.OK, protectedNotice => Ui.OnDialog<DesignerForm>(designer =>
             {
                 designer.TemplateText.Text = designer.TemplateText.Text
                     .Replace("Jeden štítek na řádek", "Tři štítky na řádek")
@@ -187,7 +187,7 @@ public class PrintCardTests
             Ui.OnDialog<LicenseManager.ActivationForm>(activation =>
             {
                 activation.KeyTextBox.Text = "1234-5678-9012";
-                Ui.OnMessageBox(DialogResult.OK, text => refusal = text);
+                Ui.OnMessage(DialogResult.OK, text => refusal = text);
                 activation.ActivateButton.PerformClick();
                 activation.Close();
             });
@@ -205,7 +205,7 @@ public class PrintCardTests
         Directory.CreateDirectory(Path.GetDirectoryName(file));
         File.WriteAllText(file, DateTime.Today.AddDays(-31).ToString("yyyy-MM-dd"));
         LicenseManager licence = new LicenseManager(1, 30, "PC štítky", "1.0", "", "", file);
-        Ui.OnMessageBox(DialogResult.OK);
+        Ui.OnMessage(DialogResult.OK);
         Assert.False(licence.CheckOrWriteDateOfEstimatedInstallation(false));
         Assert.Equal(1, licence.RegisterMode);
     }

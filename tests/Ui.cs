@@ -80,30 +80,4 @@ internal static class Ui
         };
         timer.Start();
     }
-
-    /// <summary>Answers the next message box shown while a job runs; <paramref name="seen"/> gets its text.</summary>
-    public static void OnMessageBox(DialogResult answer, Action<string> seen = null)
-    {
-        OnDialog<Form>(f => f.GetType().Name == "MessageBoxForm", box =>
-        {
-            if (seen != null)
-                seen((string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(box));
-            box.DialogResult = answer;
-        });
-    }
-
-    private static void OnDialog<T>(Func<T, bool> match, Action<T> answer) where T : Form
-    {
-        Timer timer = new Timer { Interval = 50 };
-        timer.Tick += delegate
-        {
-            T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && match(f));
-            if (form == null)
-                return;
-            timer.Stop();
-            timer.Dispose();
-            answer(form);
-        };
-        timer.Start();
-    }
 }
