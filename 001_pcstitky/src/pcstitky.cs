@@ -121,11 +121,12 @@ internal sealed class EntryEditDialog : BaseForm
         for (int i = 0; i < str.Length; i++)
         {
             char ch = str[i];
-            // Only the listed characters are accepted; any other character, including '_', ends
-            // validation with an error.
+            // Only the listed characters are accepted; any other character ends validation with an
+            // error.
             switch (ch)
             {
                 case ' ':
+                case '_':
                 case '%':
                 case '(':
                 case ')':
