@@ -15,7 +15,6 @@ internal sealed class MainForm : Form
     private readonly Panel hostPanel = new Panel();
     private readonly ToolStripLabel statusLabel = new ToolStripLabel();
     private pcstitky.ReadmeHost readmeHost;
-    private Guid currentPageId;
     private PrintCard.PrintCardReport printCard;
     private ChildFormHost records;
 
@@ -35,10 +34,7 @@ internal sealed class MainForm : Form
             PageBrowser browser = new PageBrowser();
             browser.SetSession(session);
             if (browser.ShowPicker())
-            {
-                currentPageId = browser.SelectedPageId();
-                OpenRecords(currentPageId);
-            }
+                OpenRecords(browser.SelectedPageId());
         });
         AddCommand("Nastavení", delegate { session.GetSettings().EditSettings(); });
         AddCommand("Průvodce", delegate
