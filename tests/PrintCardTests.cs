@@ -180,12 +180,13 @@ public class PrintCardTests
     [Fact]
     public void ActivationRefusesTheKeyAndTheDialogStaysInTrial()
     {
-        string refusal = null;
+        string refusal = null, shown = null;
         bool stillOpen = false;
         Run(NewReport(), form =>
         {
             Ui.OnDialog<LicenseManager.ActivationForm>(activation =>
             {
+                shown = Ui.Find<Label>(activation).Text;
                 activation.KeyTextBox.Text = "1234-5678-9012";
                 Ui.OnMessage(DialogResult.OK, text => refusal = text);
                 activation.ActivateButton.PerformClick();
@@ -196,6 +197,9 @@ public class PrintCardTests
         });
         Assert.Equal("Aktivační klíč nelze přijmout.", refusal);
         Assert.True(stillOpen);
+        string registration = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData),
+            Language.StrRegistrationFileName + "1");
+        Assert.Contains("(" + DateTime.Parse(File.ReadAllText(registration).Trim()).ToShortDateString() + ")", shown);
     }
 
     [Fact]

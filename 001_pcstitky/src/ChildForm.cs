@@ -28,6 +28,8 @@ internal sealed class ChildForm : HostedForm
         AddCommand("Rozsah", delegate { scope.EditChoice(); });
         AddCommand("Kopírovat hodnotu", CopyValue);
         searchBox.ToolTipText = "Hledaný text";
+        searchBox.AutoSize = false;
+        searchBox.Width = 150;
         toolBar.Items.Add(searchBox);
         wholeTextButton.CheckOnClick = true;
         wholeTextButton.ForeColor = Color.White;

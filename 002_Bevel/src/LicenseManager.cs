@@ -53,8 +53,7 @@ internal sealed class LicenseManager
 		{
 			if (!File.Exists(registrationFile))
 				File.WriteAllText(registrationFile, DateTime.Today.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
-			if (!DateTime.TryParseExact(File.ReadAllText(registrationFile).Trim(), "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out firstRun))
-				firstRun = DateTime.MinValue;
+			firstRun = ReadDateOfFirstRun();
 		}
 		catch (Exception ex)
 		{
@@ -77,9 +76,19 @@ internal sealed class LicenseManager
 	/// <summary>Shows the activation form; returns true only after an activation, which never happens.</summary>
 	public bool ShowActivateForm()
 	{
+		RegisterDate = ReadDateOfFirstRun();
 		using (ActivationForm form = new ActivationForm(this))
 			form.ShowDialog();
 		return RegisterMode == 2;
+	}
+
+	/// <summary>The date of the first run that the registration file holds; MinValue when there is none.</summary>
+	private DateTime ReadDateOfFirstRun()
+	{
+		DateTime firstRun;
+		if (!File.Exists(registrationFile) || !DateTime.TryParseExact(File.ReadAllText(registrationFile).Trim(), "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out firstRun))
+			return DateTime.MinValue;
+		return firstRun;
 	}
 
 	/// <summary>Activation dialog: order information and a key field; every key is refused.</summary>
@@ -101,7 +110,8 @@ internal sealed class LicenseManager
 			info.Location = new Point(12, 12);
 			info.Size = new Size(396, 100);
 			info.Text = "Registrační číslo: " + licence.registrationNumber + Environment.NewLine +
-				"Zkušební doba: " + licence.days + " dní od prvního spuštění (" + licence.RegisterDate.ToShortDateString() + ")" + Environment.NewLine +
+				"Zkušební doba: " + licence.days + " dní od prvního spuštění" +
+				(licence.RegisterDate == DateTime.MinValue ? "" : " (" + licence.RegisterDate.ToShortDateString() + ")") + Environment.NewLine +
 				"Objednávky: " + licence.orderEmail + " " + licence.orderWWW + Environment.NewLine + Environment.NewLine +
 				(licence.HideManualReg ? "" : "Aktivační klíč:");
 			KeyTextBox.Location = new Point(12, 115);
