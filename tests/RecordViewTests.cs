@@ -78,7 +78,7 @@ public class RecordViewTests
             Assert.Equal("K2", Cell(view, 1, "CompCode").Value);
             Assert.Equal("Počet", view.aio().dgwMain.Columns["Pocet"].HeaderText);
             Assert.Null(Ui.Find<RichTextBox>(main));
-            Assert.True(Ui.All<ToolStrip>(view).First().Items.OfType<ToolStripTextBox>().Single().Width >= 100);
+            Assert.True(Ui.All<ToolStrip>(view).First().Items.OfType<ToolStripTextBox>().Single().Bounds.Width >= 100);
 
             Ui.Click(view, "Zavřít");
             Assert.Null(Ui.Find<ChildForm>(main));

@@ -28,8 +28,7 @@ internal sealed class ChildForm : HostedForm
         AddCommand("Rozsah", delegate { scope.EditChoice(); });
         AddCommand("Kopírovat hodnotu", CopyValue);
         searchBox.ToolTipText = "Hledaný text";
-        searchBox.AutoSize = false;
-        searchBox.Width = 150;
+        searchBox.TextBox.MinimumSize = new Size(150, 0);
         toolBar.Items.Add(searchBox);
         wholeTextButton.CheckOnClick = true;
         wholeTextButton.ForeColor = Color.White;
