@@ -83,6 +83,7 @@ public class ImportTests
 
         pcstitky.ProfileStore reloaded = new pcstitky.ProfileStore(session, context);
         Assert.True(reloaded.LoadData());
+        Assert.True(reloaded.LoadData());
         Assert.Equal(1, reloaded.GetDataSet().Tables["LButiketky"].Rows.Count);
     }
 }

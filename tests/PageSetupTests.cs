@@ -81,11 +81,11 @@ public class PageSetupTests
             Ui.Click(d, "OK");
             Application.DoEvents();
             Assert.True(d.Visible);
-            name.Text = "Nové pole";
+            name.Text = "Nové_pole";
             Ui.Click(d, "OK");
         });
         Assert.True(entry.CreateEntry());
-        Assert.Equal("Nové pole", entry.GetNote());
+        Assert.Equal("Nové_pole", entry.GetNote());
         Assert.StartsWith("_padc", entry.GetTitle());
 
         EntryRecord loaded = new EntryRecord(session, fields, repository);

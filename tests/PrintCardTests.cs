@@ -30,8 +30,8 @@ public class PrintCardTests
         };
     }
 
-    /// <summary>Shows the label dialog, runs the job in it, closes it; rethrows what the job threw.</summary>
-    private static void Run(PrintCard.PrintCardReport report, Action<LabelPrintForm> job)
+    /// <summary>Shows the label dialog, runs the job in it, closes it; rethrows what the job threw, else gives Show's result.</summary>
+    private static int Run(PrintCard.PrintCardReport report, Action<LabelPrintForm> job)
     {
         Exception failure = null;
         // A message box the job does not answer within 3 s fails the test instead of hanging it.
@@ -54,10 +54,11 @@ public class PrintCardTests
             catch (Exception ex) { failure = ex; }
             form.Close();
         });
-        report.Show();
+        int result = report.Show();
         watchdog.Dispose();
         if (failure != null)
             throw new Exception("job failed", failure);
+        return result;
     }
 
     private static void Click(Control form, string name)
@@ -98,13 +99,20 @@ public class PrintCardTests
     public void PreviewShowsThePreparedLabels()
     {
         string shown = null;
-        Run(NewReport(), form =>
+        PrintCard.PrintCardReport report = NewReport();
+        Assert.Equal(0, Run(report, form =>
         {
             Ui.OnDialog<PreviewForm>(preview => { shown = preview.PagesText.Text; preview.Close(); });
             Click(form, "TestBtn");
-        });
+        }));
         Assert.Contains("Svoboda", shown);
         Assert.Contains("Page 1", shown);
+
+        // The main window keeps one report: a second Show releases the connection of the first.
+        System.Data.SQLite.SQLiteConnection first = report.LabelConnection;
+        Run(report, form => { });
+        Assert.Throws<ObjectDisposedException>(() => first.State);
+        Assert.Equal(ConnectionState.Open, report.LabelConnection.State);
     }
 
     [Fact]

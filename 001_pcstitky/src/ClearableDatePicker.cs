@@ -75,6 +75,8 @@ sealed partial class ClearableDatePicker : DateTimePicker
 		{
 			// Delete stores the lowest date the picker allows, which stands for an empty date.
 			Value = DateTimePicker.MinimumDateTime;
+			// Shown blank also when the value was already the empty date and did not change.
+			ShowEmpty();
 		}
 		else if (_bResetFormat)
 		{

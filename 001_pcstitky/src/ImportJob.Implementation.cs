@@ -111,6 +111,8 @@ internal sealed class ImportJob
         if (!CheckSource())
         {
             MessageSink().ShowError(ErrorMessage());
+            if (Format() == FileFormat.ClipaboardLineSeparatedWithTabs)
+                MessageSink().GetTempFiles().Add(FilePath());
             return bRet;
         }
 

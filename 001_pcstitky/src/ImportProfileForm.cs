@@ -201,26 +201,36 @@ internal sealed class ImportProfileForm : ModelBase
 	{
 		bool result = false;
 		XmlConfig config = new XmlConfig(path, false);
-		// A profile without a stored id gets a new Guid, so every new profile is distinct for the
-		// name check.
-		SetId(new System.Guid(config.GetValue(StringTable.GetString(-47431104), StringTable.GetString(-47429482), System.Guid.NewGuid().ToString())));
-		SetName(config.GetValue(StringTable.GetString(-47431104), StringTable.GetString(-47446361), string.Empty));
-		SetDescription(config.GetValue(StringTable.GetString(-47431104), StringTable.GetString(-47446314), string.Empty));
-		SetFileName(config.GetValue(StringTable.GetString(-47431104), StringTable.GetString(-47446331), string.Empty));
-		SetFormat((FileFormat)config.GetValue(StringTable.GetString(-47431104), StringTable.GetString(-47446288), 0));
-		SetColumnMap(new System.Collections.Generic.Dictionary<string, string>());
-		int count = config.GetValue(StringTable.GetString(-47431104), StringTable.GetString(-47446503), 0);
-		int index = 0;
-		while (index < count)
+		// A stored id that is no Guid or a repeated column key fails the load with its message.
+		try
 		{
-			// Each entry is stored as a numbered key/value pair up to the saved count; a duplicate
-			// key throws from Dictionary.Add.
-			GetColumnMap().Add(config.GetValue(StringTable.GetString(-47431104), string.Format(StringTable.GetString(-47446527), index.ToString()), string.Empty), config.GetValue(StringTable.GetString(-47431104), string.Format(StringTable.GetString(-47446488), index.ToString()), string.Empty));
-			index++;
+			// A profile without a stored id gets a new Guid, so every new profile is distinct for the
+			// name check.
+			SetId(new System.Guid(config.GetValue(StringTable.GetString(-47431104), StringTable.GetString(-47429482), System.Guid.NewGuid().ToString())));
+			SetName(config.GetValue(StringTable.GetString(-47431104), StringTable.GetString(-47446361), string.Empty));
+			SetDescription(config.GetValue(StringTable.GetString(-47431104), StringTable.GetString(-47446314), string.Empty));
+			SetFileName(config.GetValue(StringTable.GetString(-47431104), StringTable.GetString(-47446331), string.Empty));
+			SetFormat((FileFormat)config.GetValue(StringTable.GetString(-47431104), StringTable.GetString(-47446288), 0));
+			SetColumnMap(new System.Collections.Generic.Dictionary<string, string>());
+			int count = config.GetValue(StringTable.GetString(-47431104), StringTable.GetString(-47446503), 0);
+			int index = 0;
+			while (index < count)
+			{
+				// Each entry is stored as a numbered key/value pair up to the saved count; a duplicate
+				// key throws from Dictionary.Add.
+				GetColumnMap().Add(config.GetValue(StringTable.GetString(-47431104), string.Format(StringTable.GetString(-47446527), index.ToString()), string.Empty), config.GetValue(StringTable.GetString(-47431104), string.Format(StringTable.GetString(-47446488), index.ToString()), string.Empty));
+				index++;
+			}
+			// Clearing existing records defaults to true when the setting is absent.
+			SetClearExisting(config.GetValue(StringTable.GetString(-47431104), StringTable.GetString(-47446449), true));
+			SetIgnoreErrors(config.GetValue(StringTable.GetString(-47431104), StringTable.GetString(-47446414), false));
 		}
-		// Clearing existing records defaults to true when the setting is absent.
-		SetClearExisting(config.GetValue(StringTable.GetString(-47431104), StringTable.GetString(-47446449), true));
-		SetIgnoreErrors(config.GetValue(StringTable.GetString(-47431104), StringTable.GetString(-47446414), false));
+		catch (System.Exception ex)
+		{
+			ReportError(ex.Message);
+			config.Close();
+			return result;
+		}
 		config.Close();
 		config = null;
 		result = true;

@@ -46,19 +46,21 @@ public sealed partial class UnderlinedLabel : Control
 
         if (this._headerOnly)
         {
-            G.DrawString(Text, f, new SolidBrush(Color.Black), 0, yPos);
+            G.DrawString(Text, f, Brushes.Black, 0, yPos);
             // In header mode a full-width rule is drawn 4 pixels above the bottom edge.
-            G.DrawLine(new Pen(Color.FromArgb(127, 157, 185)), 0, this.Height - 4, this.Width, this.Height - 4);
+            using (Pen pen = new Pen(Color.FromArgb(127, 157, 185)))
+                G.DrawLine(pen, 0, this.Height - 4, this.Width, this.Height - 4);
         }
 
         else
         {
-            G.DrawString(Text, f, new SolidBrush(LineColor), 0, yPos);
+            using (SolidBrush brush = new SolidBrush(LineColor))
+                G.DrawString(Text, f, brush, 0, yPos);
 
             // The two lines form an etched divider that starts where the measured text ends and
             // runs to the right edge. The shadow line lies one pixel above the highlight line.
-            G.DrawLine(new Pen(SystemColors.ButtonShadow), new Point(s.Width, Height / 2 - 2), new Point(Width - 1, Height / 2 - 2));
-            G.DrawLine(new Pen(SystemColors.ButtonHighlight), new Point(s.Width, Height / 2 - 1), new Point(Width - 1, Height / 2 - 1));
+            G.DrawLine(SystemPens.ButtonShadow, new Point(s.Width, Height / 2 - 2), new Point(Width - 1, Height / 2 - 2));
+            G.DrawLine(SystemPens.ButtonHighlight, new Point(s.Width, Height / 2 - 1), new Point(Width - 1, Height / 2 - 1));
         }
 
         // The bold font is created again on every paint, so it is disposed here each time.

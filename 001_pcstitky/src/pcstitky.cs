@@ -463,18 +463,20 @@ internal sealed class ExportDialog : BaseForm
 	private void BrowseTargetPath()
     {
         base.Cursor = Cursors.WaitCursor;
-        SaveFileDialog dialog = new SaveFileDialog();
-        dialog.Title = "Zvolte umístění a název souboru";
-        // The previous path seeds the dialog's start directory; an empty box leaves the default.
-        if (!string.IsNullOrEmpty(targetPathBox.GetText()))
+        using (SaveFileDialog dialog = new SaveFileDialog())
         {
-            dialog.InitialDirectory = AppUtilities.BindingHelper.GetDirectoryName(targetPathBox.GetText());
-        }
-        dialog.Filter = "Aplikační soubory (TPS5)|*.TPS5|Všechny soubory (*.*)|*.*";
-        dialog.FilterIndex = 0;
-        if (dialog.ShowDialog() == DialogResult.OK)
-        {
-            targetPathBox.SetText(dialog.FileName);
+            dialog.Title = "Zvolte umístění a název souboru";
+            // The previous path seeds the dialog's start directory; an empty box leaves the default.
+            if (!string.IsNullOrEmpty(targetPathBox.GetText()))
+            {
+                dialog.InitialDirectory = AppUtilities.BindingHelper.GetDirectoryName(targetPathBox.GetText());
+            }
+            dialog.Filter = "Aplikační soubory (TPS5)|*.TPS5|Všechny soubory (*.*)|*.*";
+            dialog.FilterIndex = 0;
+            if (dialog.ShowDialog() == DialogResult.OK)
+            {
+                targetPathBox.SetText(dialog.FileName);
+            }
         }
         base.Cursor = Cursors.Default;
     }

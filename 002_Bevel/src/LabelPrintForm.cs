@@ -368,6 +368,7 @@ internal sealed class LabelPrintForm : Form
     // the data band reads FR_Query_1 when it prepares.
     ReportPreparingAddition(APrint);
 
+    if (FReport != null) FReport.Dispose();
     FReport = null;
     FReport = new Report();
     FReport.FileName = "PrintCardPreviewDocument";

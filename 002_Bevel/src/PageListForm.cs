@@ -29,9 +29,12 @@ sealed partial class PageListForm : Form {
     }
 
     private void Accept(bool show) {
-        // Assumes a current row exists; with an empty table bindingSource.Current is null and the
-        // cast throws.
+        // An empty list has no current row: the dialog closes as cancelled.
         DataRowView dataRowView = (DataRowView)bindingSource.Current;
+        if (dataRowView == null) {
+            DialogResult = DialogResult.Cancel;
+            return;
+        }
         Session().SetSelectedIndex(Convert.ToInt32(dataRowView[StringTable.GetString(1223265142)]));
         // Show passes true and OK passes false; both close the dialog with OK after the selected
         // id is stored.
@@ -71,8 +74,12 @@ sealed partial class PageListForm : Form {
 
     private void UpdateDetails() {
         // Total trimming is the vertical value times the horizontal one, e.g. 3 and 4 give 12.
-        // Null or DBNull in either column makes Convert.ToInt32 return 0, so the total shows 0.
-        int num = Convert.ToInt32(((DataRowView)bindingSource.Current)[StringTable.GetString(1223264943)]) * Convert.ToInt32(((DataRowView)bindingSource.Current)[StringTable.GetString(1223264956)]);
+        // Null or DBNull in either column reads as null and Convert.ToInt32 returns 0, so the total
+        // shows 0. An empty list has no current row and leaves the details as they are.
+        if (bindingSource.Current == null) {
+            return;
+        }
+        int num = Convert.ToInt32(((DataRowView)bindingSource.Current)[StringTable.GetString(1223264943)] as int?) * Convert.ToInt32(((DataRowView)bindingSource.Current)[StringTable.GetString(1223264956)] as int?);
         lbTrimmingTotal.Text = num.ToString();
         string value = ((DataRowView)bindingSource.Current)[StringTable.GetString(1223264909)].ToString();
         lbCardError.Text = string.IsNullOrEmpty(value) ? StringTable.GetString(1223273654) : StringTable.GetString(1223273647);
@@ -97,6 +104,9 @@ sealed partial class PageListForm : Form {
 
     private void DeleteCurrent() {
         DataRowView dataRowView = (DataRowView)bindingSource.Current;
+        if (dataRowView == null) {
+            return;
+        }
         // A non-empty value in this column triggers the notice; outside service mode the delete
         // stops there, in service mode it continues to the confirmation.
         if (!string.IsNullOrEmpty(dataRowView[StringTable.GetString(1223273656)].ToString())) {
@@ -132,6 +142,9 @@ sealed partial class PageListForm : Form {
             if (saveFileDialog.ShowDialog() == DialogResult.OK) {
                 ConnectionLookup fCGrouping = new ConnectionLookup(Session().GetReport().LabelConnection, Session().GetReport().ModulePrefix);
                 DataRowView dataRowView = (DataRowView)bindingSource.Current;
+                if (dataRowView == null) {
+                    return;
+                }
                 fCGrouping.Open(Convert.ToInt32(dataRowView[StringTable.GetString(1223265142)]));
                 if (fCGrouping.CheckID()) {
                     fCGrouping.Save(saveFileDialog.FileName, Session().GetReport().ProgramVersion, Session().GetReport().ProgramName);

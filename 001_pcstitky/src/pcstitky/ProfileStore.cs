@@ -72,7 +72,9 @@ namespace pcstitky
             {
                 try
                 {
-                    // ReadXml adds the file's rows to whatever the table already holds.
+                    // ReadXml adds the file's rows to whatever the table already holds, so the rows
+                    // of an earlier load are dropped first.
+                    GetDataSet().Clear();
                     GetDataSet().ReadXml(GetContext().DataStore().GetTempFilePath());
                 }
                 catch (Exception ex)

@@ -41,8 +41,8 @@ namespace pcstitky
         {
             bool result = false;
 
-            // Every call builds a new form. CloseReadme closes and disposes only the most recent
-            // one.
+            // Every call builds a new form; the one shown before is closed and disposed first.
+            CloseReadme();
             readmeForm = new ReadmeForm();
             readmeForm.SetHost(this);
             readmeForm.WindowState = System.Windows.Forms.FormWindowState.Maximized;

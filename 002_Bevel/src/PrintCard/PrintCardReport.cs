@@ -105,8 +105,8 @@ namespace PrintCard
 		   {
 		       eksportni.ShowDialog();
 		   }
-		   // Returns -1 on success as well as on every failure, so callers cannot tell the outcome
-		   // from the value.
+		   // 0 once the dialog has been shown; every failure above returns -1.
+		   hodnota = 0;
 		   return hodnota;
 		}
 		
@@ -117,6 +117,8 @@ namespace PrintCard
 			// LabelsPath always ends with a delimiter (see its setter), so appending the file name
 			// gives a full path, e.g. "C:\App\PrintCardLabels\" + "PrintCardLabels.db".
 			Directory.CreateDirectory(this.LabelsPath);
+			// The connection of an earlier Show is released before a new one takes its place.
+			if (this.LabelConnection != null) this.LabelConnection.Dispose();
 			this.LabelConnection = new SQLiteConnection(ChangeStrings.MakeConnectionString(this.LabelsPath + this.LabelsDBName, false));
 			// An exception from Open is not caught here and reaches the caller of Show; the
 			// connection stays assigned to LabelConnection after the dialog closes.
