@@ -47,13 +47,13 @@ public class RecordViewTests
 
     private static DataGridViewCell Cell(ChildForm view, int row, string column)
     {
-        DataGridView grid = view.aio().dgwMain;
+        DataGridView grid = view.GetGrid().dgwMain;
         return grid.Rows[row].Cells[grid.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == column).Index];
     }
 
     private static DataRow Row(ChildForm view, int row)
     {
-        return ((DataRowView)view.aio().dgwMain.Rows[row].DataBoundItem).Row;
+        return ((DataRowView)view.GetGrid().dgwMain.Rows[row].DataBoundItem).Row;
     }
 
     private static void ChooseScope(ChildForm view, Func<RadioButton, bool> radio)
@@ -74,9 +74,9 @@ public class RecordViewTests
         using (MainForm main = new MainForm(session))
         {
             ChildForm view = Open(main, session);
-            Assert.Equal(3, view.aio().dgwMain.Rows.Count);
+            Assert.Equal(3, view.GetGrid().dgwMain.Rows.Count);
             Assert.Equal("K2", Cell(view, 1, "CompCode").Value);
-            Assert.Equal("Počet", view.aio().dgwMain.Columns["Pocet"].HeaderText);
+            Assert.Equal("Počet", view.GetGrid().dgwMain.Columns["Pocet"].HeaderText);
             Assert.Null(Ui.Find<RichTextBox>(main));
             Assert.True(Ui.All<ToolStrip>(view).First().Items.OfType<ToolStripTextBox>().Single().Bounds.Width >= 100);
 
@@ -88,7 +88,7 @@ public class RecordViewTests
             Ui.OnMessage(DialogResult.OK, text => error = text);
             main.OpenRecords(Guid.NewGuid());
             Assert.Equal(StringTable.GetString(-47426687), error);
-            Assert.Equal(0, Ui.Find<ChildForm>(main).aio().dgwMain.Rows.Count);
+            Assert.Equal(0, Ui.Find<ChildForm>(main).GetGrid().dgwMain.Rows.Count);
         }
     }
 
@@ -99,7 +99,7 @@ public class RecordViewTests
         using (MainForm main = new MainForm(session))
         {
             ChildForm view = Open(main, session);
-            view.aio().dgwMain.CurrentCell = Cell(view, 1, "Cena");
+            view.GetGrid().dgwMain.CurrentCell = Cell(view, 1, "Cena");
             DateTime date = new DateTime(2024, 5, 6);
             Ui.OnDialog<RowEditDialog>(d =>
             {
@@ -130,12 +130,12 @@ public class RecordViewTests
             Assert.Equal(3, view.ChosenRows().Length);
 
             ChooseScope(view, r => r.Name == StringTable.GetString(-47396435));
-            view.aio().dgwMain.CurrentCell = Cell(view, 2, "CompCode");
+            view.GetGrid().dgwMain.CurrentCell = Cell(view, 2, "CompCode");
             Assert.Equal(new[] { Row(view, 2) }, view.ChosenRows());
 
             ChooseScope(view, r => r.Name == "RadioButton2");
-            view.aio().dgwMain.CurrentCell = Cell(view, 0, "CompCode");
-            view.aio().dgwMain.Rows[1].Selected = true;
+            view.GetGrid().dgwMain.CurrentCell = Cell(view, 0, "CompCode");
+            view.GetGrid().dgwMain.Rows[1].Selected = true;
             Assert.Equal(new[] { Row(view, 0), Row(view, 1) }, view.ChosenRows());
         }
     }
@@ -149,8 +149,8 @@ public class RecordViewTests
             ChildForm view = Open(main, session);
             Assert.NotNull(Ui.Find<Label>(view, l => l.Text == "Zkouška (" + StringTable.GetString(-47426558) + ")"));
             ChooseScope(view, r => r.Name == "RadioButton2");
-            view.aio().dgwMain.CurrentCell = Cell(view, 0, "CompCode");
-            view.aio().dgwMain.Rows[2].Selected = true;
+            view.GetGrid().dgwMain.CurrentCell = Cell(view, 0, "CompCode");
+            view.GetGrid().dgwMain.Rows[2].Selected = true;
             Ui.Click(view, "Kopírovat hodnotu");
             Assert.Equal(new object[] { "K1", "K2", "K1" }, Enumerable.Range(0, 3).Select(i => Row(view, i)["CompCode"]).ToArray());
             Assert.Equal(DataRowState.Unchanged, Row(view, 2).RowState);

@@ -25,7 +25,7 @@ internal sealed class AppSession
     }
 
     /// <summary>Kód dat pro tisk, předaný při startu.</summary>
-    public string gt()
+    public string GetPrintDataName()
     {
         return printDataName;
     }
@@ -85,13 +85,13 @@ internal sealed class AppSession
     }
 
     /// <summary>True: po načtení stránky se vyprázdní tabulka záznamů (viz InitDataForPrint).</summary>
-    public bool aig()
+    public bool GetClearAfterLoad()
     {
         return clearAfterLoad;
     }
 
     /// <summary>Vytvoří adresář, když chybí; false a text chyby, když to nejde.</summary>
-    public bool gl(string directory, out string error)
+    public bool TryCreateDirectory(string directory, out string error)
     {
         error = string.Empty;
         try
@@ -107,23 +107,18 @@ internal sealed class AppSession
     }
 
     /// <summary>Adresář programu (s Prvni.rtf), bez koncového oddělovače.</summary>
-    public string aia()
+    public string GetProgramDirectory()
     {
         return Path.GetDirectoryName(typeof(AppSession).Assembly.Location);
     }
 
     /// <summary>Počet štítků naposledy vybraných pro tisk.</summary>
-    public int gs()
+    public int GetLastLabelCount()
     {
         return lastLabelCount;
     }
 
-    public MethodInvoker ahw()
-    {
-        return delegate { MainWindow.ShowIntro(); };
-    }
-
-    public MethodInvoker gl()
+    public MethodInvoker ShowIntroAction()
     {
         return delegate { MainWindow.ShowIntro(); };
     }

@@ -24,7 +24,7 @@ namespace AppUtilities
         /// <summary>
         /// The file name (with extension) of a path.
         /// </summary>
-        public static string kv(string path)
+        public static string GetFileName(string path)
         {
             return Path.GetFileName(path);
         }
@@ -37,7 +37,7 @@ namespace AppUtilities
         /// <summary>
         /// Adds a column of the given type with its caption.
         /// </summary>
-        public static void ks(DataTable table, string name, Type type, string caption)
+        public static void AddColumn(DataTable table, string name, Type type, string caption)
         {
             DataColumn column = table.Columns.Add(name, type);
             column.Caption = caption;
@@ -46,7 +46,7 @@ namespace AppUtilities
         /// <summary>
         /// Empties a directory (files and subdirectories); false when something cannot be deleted.
         /// </summary>
-        public static bool aiy(string directory)
+        public static bool ClearDirectory(string directory)
         {
             try
             {

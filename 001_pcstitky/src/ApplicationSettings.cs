@@ -28,7 +28,7 @@ internal sealed class ApplicationSettings : ModelBase
     {
         SetSession(session);
 
-        // The settings live in pf.xml in the directory returned by gm, the same directory as the
+        // The settings live in pf.xml in the directory returned by GetDataDirectory, the same directory as the
         // document files.
         settingsPath = GetSession().GetDataDirectory() + "pf.xml";
     }
@@ -185,10 +185,10 @@ internal sealed class ApplicationSettings : ModelBase
         SetReadOnly((bool)config.GetValue("Doc", "CzForm-Com", true));
         SetMaxItems((int)config.GetValue("Doc", "LimitLines", 3));
         // The date goes through XmlConvert in Local mode both ways. When the key is missing, the
-        // default comes from ks in the same format, so parsing it round-trips.
+        // default comes from GetEmptyDate in the same format, so parsing it round-trips.
         SetUpdatedAt(System.Xml.XmlConvert.ToDateTime((string)config.GetValue("Doc", "Date-To", System.Xml.XmlConvert.ToString(AppUtilities.BindingHelper.GetEmptyDate(), System.Xml.XmlDateTimeSerializationMode.Local)), System.Xml.XmlDateTimeSerializationMode.Local));
 
-        // el runs only if every read above succeeded. A failing cast skips it and the exception
+        // Close runs only if every read above succeeded. A failing cast skips it and the exception
         // reaches the caller.
         config.Close();
         config = null;

@@ -69,9 +69,9 @@ internal sealed class ChildForm : HostedForm
         headerLabel.Height = 24;
         headerLabel.ForeColor = Color.SteelBlue;
         headerLabel.Font = new Font("Tahoma", 9F, FontStyle.Bold);
-        aio().Dock = DockStyle.Fill;
-        aio().AllowSelectRows = true;
-        Controls.Add(aio());
+        GetGrid().Dock = DockStyle.Fill;
+        GetGrid().AllowSelectRows = true;
+        Controls.Add(GetGrid());
         Controls.Add(headerLabel);
         Controls.Add(toolBar);
     }
@@ -99,7 +99,7 @@ internal sealed class ChildForm : HostedForm
     /// <summary>
     /// Naváže mřížku na záznamy stránky; po nepovedeném načtení zůstane prázdná.
     /// </summary>
-    public override void aip()
+    public override void PrepareView()
     {
         WindowState = FormWindowState.Normal;
         Dock = DockStyle.Fill;
@@ -113,13 +113,13 @@ internal sealed class ChildForm : HostedForm
         scope.SetCaption(GetManager().DataStore().GetName());
         headerLabel.Text = string.Format("{0} ({1})", GetManager().DataStore().GetName(), GetManager().GetModeName());
         foreach (DataRow definition in data.Tables["PrintTableaddColumns"].Rows)
-            aio().AddColumn(definition["ColumnName"].ToString(), definition["Value"].ToString(), true, (int)definition["Denotation"]);
+            GetGrid().AddColumn(definition["ColumnName"].ToString(), definition["Value"].ToString(), true, (int)definition["Denotation"]);
         records.DataSource = data.Tables["HeaderColumns"];
-        aio().dgwMain.DataSource = records;
+        GetGrid().dgwMain.DataSource = records;
     }
 
     /// <summary>Záznamy se drží jen v paměti stránky, zavřít lze vždy.</summary>
-    public bool aiq()
+    public bool CanClose()
     {
         return true;
     }
@@ -135,7 +135,7 @@ internal sealed class ChildForm : HostedForm
     public DataRow[] ChosenRows()
     {
         List<DataRow> rows = new List<DataRow>();
-        foreach (DataGridViewRow row in aio().dgwMain.Rows)
+        foreach (DataGridViewRow row in GetGrid().dgwMain.Rows)
         {
             if (scope.GetChoice() == ChoiceKind.AllRows
                 || (scope.GetChoice() == ChoiceKind.CurrentRow && row.Index == records.Position)
@@ -155,7 +155,7 @@ internal sealed class ChildForm : HostedForm
         editor.SetCurrentRow(CurrentRow());
         editor.SetTable(GetManager().DataStore().GetDataSet().Tables["PrintTableaddColumns"]);
         if (editor.ShowEditDialog())
-            aio().dgwMain.Refresh();
+            GetGrid().dgwMain.Refresh();
     }
 
     /// <summary>
@@ -163,12 +163,12 @@ internal sealed class ChildForm : HostedForm
     /// </summary>
     private void CopyValue(object sender, EventArgs e)
     {
-        DataGridViewCell cell = aio().dgwMain.CurrentCell;
+        DataGridViewCell cell = GetGrid().dgwMain.CurrentCell;
         if (cell == null)
             return;
-        string columnName = aio().dgwMain.Columns[cell.ColumnIndex].DataPropertyName;
+        string columnName = GetGrid().dgwMain.Columns[cell.ColumnIndex].DataPropertyName;
         GetManager().SetColumnValue(ChosenRows(), columnName, CurrentRow()[columnName]);
-        aio().dgwMain.Refresh();
+        GetGrid().dgwMain.Refresh();
     }
 
     private void Sort(object sender, EventArgs e)

@@ -40,7 +40,7 @@ internal sealed class ChildFormHost : DataManager, DocumentSource
         if (this.queryDlg != null)
         {
             // If the form refuses to close, it stays open and the reference is kept.
-            if (!this.queryDlg.aiq())
+            if (!this.queryDlg.CanClose())
                 return result;
             else
             {

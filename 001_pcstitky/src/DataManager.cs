@@ -55,7 +55,7 @@ internal class DataManager
 
         // AcceptChanges after Clear drops the removed rows completely, so they are not left as
         // pending deletions.
-        if (this.MessageService().aig())
+        if (this.MessageService().GetClearAfterLoad())
         {
             this.DataStore().GetDataSet().Tables[StringTable.GetString(-47429689)].Rows.Clear();
             this.DataStore().GetDataSet().Tables[StringTable.GetString(-47429689)].AcceptChanges();
@@ -78,15 +78,15 @@ internal class DataManager
         int limit = 100;
         bool overLimit = false;
 
-        AppUtilities.BindingHelper.ks(table, StringTable.GetString(-47429482), typeof(Guid), StringTable.GetString(-47429482));
-        AppUtilities.BindingHelper.ks(table, StringTable.GetString(-47425931), typeof(Guid), StringTable.GetString(-47425931));
-        AppUtilities.BindingHelper.ks(table, StringTable.GetString(-47425946), typeof(int), StringTable.GetString(-47426150));
+        AppUtilities.BindingHelper.AddColumn(table, StringTable.GetString(-47429482), typeof(Guid), StringTable.GetString(-47429482));
+        AppUtilities.BindingHelper.AddColumn(table, StringTable.GetString(-47425931), typeof(Guid), StringTable.GetString(-47425931));
+        AppUtilities.BindingHelper.AddColumn(table, StringTable.GetString(-47425946), typeof(int), StringTable.GetString(-47426150));
 
         // One column is added for each definition row, so copied rows must carry every defined
         // column name.
         foreach (DataRow definition in this.DataStore().GetDataSet().Tables[StringTable.GetString(-47429632)].Rows)
         {
-            AppUtilities.BindingHelper.ks(table, definition[StringTable.GetString(-47429491)].ToString(),
+            AppUtilities.BindingHelper.AddColumn(table, definition[StringTable.GetString(-47429491)].ToString(),
                 this.DataStore().GetColumnType((ColumnKind)definition[StringTable.GetString(-47429462)]),
                 definition[StringTable.GetString(-47429443)].ToString());
         }
@@ -144,7 +144,7 @@ internal class DataManager
     {
         DialogResult result = DialogResult.None;
 
-        queryDlg.iz(ps);
+        queryDlg.SetManager(ps);
 
         queryDlg.WindowState = FormWindowState.Maximized;
         // This must be set before Parent. WinForms throws if a top-level form is added to another
@@ -154,7 +154,7 @@ internal class DataManager
         queryDlg.FormBorderStyle = FormBorderStyle.None;
         queryDlg.Dock = DockStyle.None;
 
-        queryDlg.aip();
+        queryDlg.PrepareView();
 
         queryDlg.Show();
 

@@ -446,7 +446,7 @@ internal sealed class FileLibrary : ModelBase
     }
 
     /// <summary>
-    /// Returns false with the error stored through gz when the target check fails, the ValueSet
+    /// Returns false with the error stored through ReportError when the target check fails, the ValueSet
     /// check fails or the expected file is missing.
     /// </summary>
     public bool ValidateTarget(string sTarget)
@@ -454,7 +454,7 @@ internal sealed class FileLibrary : ModelBase
         bool functionReturnValue = false;
         string sError = string.Empty;
 
-        if (!GetSession().gl(sTarget, out sError))
+        if (!GetSession().TryCreateDirectory(sTarget, out sError))
         {
             ReportError(sError);
             return functionReturnValue;
@@ -462,9 +462,9 @@ internal sealed class FileLibrary : ModelBase
 
         ValueSet oValueSet = new ValueSet(GetPath(), sTarget);
 
-        if (!oValueSet.aho())
+        if (!oValueSet.IsComplete())
         {
-            ReportError(string.Format(StringTable.GetString(-47395604), oValueSet.ds()));
+            ReportError(string.Format(StringTable.GetString(-47395604), oValueSet.GetPhysicalName()));
             return functionReturnValue;
         }
 
@@ -479,8 +479,8 @@ internal sealed class FileLibrary : ModelBase
     }
 
     /// <summary>
-    /// Moves every matching file from the gm folder into a target folder built from gn, creating it
-    /// if absent or clearing it through aiy if present.
+    /// Moves every matching file from the GetDataDirectory folder into a target folder built from GetTempDirectory, creating it
+    /// if absent or clearing it through ClearDirectory if present.
     /// </summary>
     public bool MoveAllFiles()
     {
@@ -490,13 +490,13 @@ internal sealed class FileLibrary : ModelBase
 
         if (System.IO.Directory.Exists(sTargetDir))
         {
-            if (!AppUtilities.BindingHelper.aiy(sTargetDir))
+            if (!AppUtilities.BindingHelper.ClearDirectory(sTargetDir))
             {
                 ReportError(string.Format(StringTable.GetString(-47396030), sTargetDir));
                 return functionReturnValue;
             }
         }
-        else if (!GetSession().gl(sTargetDir, out sError))
+        else if (!GetSession().TryCreateDirectory(sTargetDir, out sError))
         {
             ReportError(sError);
             return functionReturnValue;
@@ -508,7 +508,7 @@ internal sealed class FileLibrary : ModelBase
         // target folder.
         foreach (string sFile in System.IO.Directory.GetFiles(GetSession().GetDataDirectory(), StringTable.GetString(-47419970)))
         {
-            sTargetFile = string.Format(StringTable.GetString(-47419980), sTargetDir, AppUtilities.BindingHelper.kv(sFile));
+            sTargetFile = string.Format(StringTable.GetString(-47419980), sTargetDir, AppUtilities.BindingHelper.GetFileName(sFile));
 
             try
             {
@@ -526,7 +526,7 @@ internal sealed class FileLibrary : ModelBase
     }
 
     /// <summary>
-    /// Moves matching files from sSourceDir into the gm folder, then deletes sSourceDir with all
+    /// Moves matching files from sSourceDir into the GetDataDirectory folder, then deletes sSourceDir with all
     /// that is left in it.
     /// </summary>
     public bool MoveFilesAndDelete(string sSourceDir)
@@ -536,7 +536,7 @@ internal sealed class FileLibrary : ModelBase
 
         foreach (string sFile in System.IO.Directory.GetFiles(sSourceDir, StringTable.GetString(-47419970)))
         {
-            sTargetFile = string.Format(StringTable.GetString(-47419980), GetSession().GetDataDirectory(), AppUtilities.BindingHelper.kv(sFile));
+            sTargetFile = string.Format(StringTable.GetString(-47419980), GetSession().GetDataDirectory(), AppUtilities.BindingHelper.GetFileName(sFile));
 
             try
             {

@@ -15,7 +15,7 @@ internal sealed class GeneralSettingsForm : BaseForm
     }
 
     /// <summary>
-    /// Fills the two checkboxes from the ApplicationSettings passed in through et. That object must
+    /// Fills the two checkboxes from the ApplicationSettings passed in through SetModel. That object must
     /// be an ApplicationSettings, or the cast throws.
     /// </summary>
     protected override bool LoadFromModel()

@@ -9,7 +9,7 @@ internal class HostedForm : Form
     private DataManager manager;
     private readonly lcdgv.LCGrid grid = new lcdgv.LCGrid();
 
-    public void iz(DataManager value)
+    public void SetManager(DataManager value)
     {
         manager = value;
     }
@@ -22,14 +22,14 @@ internal class HostedForm : Form
     /// <summary>
     /// Připraví formulář po vložení do panelu, před zobrazením.
     /// </summary>
-    public virtual void aip()
+    public virtual void PrepareView()
     {
     }
 
     /// <summary>
     /// Mřížka záznamů (RowEditDialog z ní bere sloupec aktuální buňky).
     /// </summary>
-    public lcdgv.LCGrid aio()
+    public lcdgv.LCGrid GetGrid()
     {
         return grid;
     }

@@ -168,9 +168,9 @@ internal sealed class ImportJob
             // passes to FlexCel when reading it back.
             File.WriteAllText(FilePath(), Clipboard.GetText(), Encoding.Default);
         }
-        catch (Exception e254)
+        catch (Exception ex)
         {
-            ErrorMessage(string.Format(StringTable.GetString(-47417757), e254.Message));
+            ErrorMessage(string.Format(StringTable.GetString(-47417757), ex.Message));
             return bRet;
         }
 
@@ -227,11 +227,11 @@ internal sealed class ImportJob
                 {
                     xls.Open(FilePath());
                 }
-                catch (Exception e254)
+                catch (Exception ex)
                 {
                     ErrorMessage(string.Format(StringTable.GetString(-47416091),
                             FilePath(),
-                            e254.Message));
+                            ex.Message));
                     return bRet;
                 }
                 break;
@@ -243,11 +243,11 @@ internal sealed class ImportJob
                     xls.Open(FilePath(), TFileFormats.Text, ';',
                             1, 1, null, Encoding.Default, true);
                 }
-                catch (Exception e254)
+                catch (Exception ex)
                 {
                     ErrorMessage(string.Format(StringTable.GetString(-47416091),
                             FilePath(),
-                            e254.Message));
+                            ex.Message));
                     return bRet;
                 }
                 break;
@@ -259,11 +259,11 @@ internal sealed class ImportJob
                     xls.Open(FilePath(), TFileFormats.Text, '\t',
                             1, 1, null, Encoding.Default, true);
                 }
-                catch (Exception e254)
+                catch (Exception ex)
                 {
                     ErrorMessage(string.Format(StringTable.GetString(-47418092),
                             FilePath(),
-                            e254.Message));
+                            ex.Message));
                     return bRet;
                 }
                 break;

@@ -43,7 +43,7 @@ internal sealed class ImportProfileForm : ModelBase
 	/// <summary>
 	/// Date shown with the stored profile in the list.
 	/// </summary>
-	public string akj()
+	public string GetDateText()
 	{
 		return System.DateTime.Now.ToString();
 	}

@@ -144,7 +144,7 @@ internal sealed class RowEditDialog : BaseForm
 
         // Column name of the grid's current cell; the input for that column gets focus once the
         // dialog is shown.
-        string sFieldName = ((DataGridView)((RecordEditor)GetModel()).GetOwner().aio().dgwMain).Columns[((DataGridView)((RecordEditor)GetModel()).GetOwner().aio().dgwMain).CurrentCell.ColumnIndex].DataPropertyName;
+        string sFieldName = ((DataGridView)((RecordEditor)GetModel()).GetOwner().GetGrid().dgwMain).Columns[((DataGridView)((RecordEditor)GetModel()).GetOwner().GetGrid().dgwMain).CurrentCell.ColumnIndex].DataPropertyName;
 
         foreach (DataRow drK in ((RecordEditor)GetModel()).GetTable().Select(string.Empty, "Denotation ASC"))
         {

@@ -122,7 +122,7 @@ internal sealed class MainForm : Form
         if (readmeHost != null)
             readmeHost.CloseReadme();
         readmeHost = new pcstitky.ReadmeHost();
-        readmeHost.SetReadme(session);
+        readmeHost.SetSession(session);
         readmeHost.ShowInControl(hostPanel);
     }
 

@@ -168,7 +168,7 @@ internal sealed class SettingsRepository : ModelBase
 
     /// <summary>
     /// True only for the three fixed template ids. TryDelete refuses these, and TryLoad passes the
-    /// result to gz.
+    /// result to SetReadOnlyMode.
     /// </summary>
     public bool IsDefaultId()
     {
@@ -224,7 +224,7 @@ internal sealed class SettingsRepository : ModelBase
             ReportError(ex.Message);
             return result;
         }
-        // The bool passed to gz depends on the auto-save option. Auto-save forces false; otherwise
+        // The bool passed to SetReadOnlyMode depends on the auto-save option. Auto-save forces false; otherwise
         // it is whether this is a built-in default document.
         if (GetSession().GetSettings().GetAutoSave())
         {

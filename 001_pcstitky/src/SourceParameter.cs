@@ -47,9 +47,9 @@ internal sealed partial class SourceParameter : ModelBase
         bool ret = false;
 
         // The form reads and writes this instance, so its key and option change only on save.
-        using (SourceSelectorForm designtor = new SourceSelectorForm()) {
-            designtor.SetModel(this);
-            if (designtor.ShowDialog() == DialogResult.OK) ret = true;
+        using (SourceSelectorForm selectorForm = new SourceSelectorForm()) {
+            selectorForm.SetModel(this);
+            if (selectorForm.ShowDialog() == DialogResult.OK) ret = true;
         }
 
         return ret;

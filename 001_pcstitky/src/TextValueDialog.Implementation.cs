@@ -20,7 +20,7 @@ internal sealed partial class TextValueDialog : BaseForm
         {
             return bRet;
         }
-        // The model passed to et must be a TextSetting or this cast throws.
+        // The model passed to SetModel must be a TextSetting or this cast throws.
         textBox.Text = ((TextSetting)GetModel()).Value();
         bRet = true;
         return bRet;

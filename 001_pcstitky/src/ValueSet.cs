@@ -56,13 +56,13 @@ internal sealed partial class ValueSet
     /// <summary>
     /// True when the set is complete: a physical name and an alias.
     /// </summary>
-    public bool aho()
+    public bool IsComplete()
     {
         return !string.IsNullOrEmpty(_MyDBFieldPhysicalName) && _UseDBAlias;
     }
 
     /// <summary>The physical name, as the error message shows it.</summary>
-    public string ds()
+    public string GetPhysicalName()
     {
         return _MyDBFieldPhysicalName;
     }

@@ -98,8 +98,8 @@ internal sealed class WizardForm : BaseForm {
         this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
         System.Diagnostics.ProcessStartInfo startInfo = new System.Diagnostics.ProcessStartInfo();
         startInfo.UseShellExecute = true;
-        // Casts the object given to et back to WizardLauncher; any other type throws here.
-        startInfo.FileName = string.Format("{0}?kod={1}&varianta={2}", websiteLink.Text, ((WizardLauncher)GetModel()).GetSession().gt(), ((WizardLauncher)GetModel()).GetSession().gs());
+        // Casts the object given to SetModel back to WizardLauncher; any other type throws here.
+        startInfo.FileName = string.Format("{0}?kod={1}&varianta={2}", websiteLink.Text, ((WizardLauncher)GetModel()).GetSession().GetPrintDataName(), ((WizardLauncher)GetModel()).GetSession().GetLastLabelCount());
         // If this throws, the cursor is left as the wait cursor.
         System.Diagnostics.Process.Start(startInfo);
         this.Cursor = System.Windows.Forms.Cursors.Default;

@@ -390,7 +390,7 @@ internal sealed class PageBrowser : ModelBase
             {
                 try
                 {
-                    string fileName = AppUtilities.BindingHelper.kv(file);
+                    string fileName = AppUtilities.BindingHelper.GetFileName(file);
                     // The id is the file name up to the first separator. A name without the
                     // separator makes IndexOf return -1, Substring throws, and the catch below
                     // skips the file.

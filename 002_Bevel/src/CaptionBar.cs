@@ -11,7 +11,7 @@ internal sealed class CaptionBar : Control
 	}
 
 	/// <summary>Sets the caption text.</summary>
-	public void ae(string caption)
+	public void SetCaption(string caption)
 	{
 		Text = caption;
 		Invalidate();

@@ -126,7 +126,7 @@ internal sealed class ConnectionLookup
 	}
 
 	/// <summary>Deletes the loaded record.</summary>
-	public void bx()
+	public void Delete()
 	{
 		using (SQLiteCommand cmd = Command("DELETE FROM Labels WHERE ID = @id"))
 		{

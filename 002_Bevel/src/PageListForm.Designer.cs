@@ -388,7 +388,7 @@ sealed partial class PageListForm {
         // 
         // captionState
         // 
-        this.captionState.ae("Состояние");
+        this.captionState.SetCaption("Состояние");
         this.captionState.Location = new System.Drawing.Point(0, 0);
         this.captionState.Name = "bevelLabel2";
         this.captionState.Size = new System.Drawing.Size(123, 18);
@@ -397,7 +397,7 @@ sealed partial class PageListForm {
         // logPreview
         // 
         this.logPreview.BackColor = System.Drawing.SystemColors.Control;
-        this.logPreview.aq(StringTable.GetString(1223270416));
+        this.logPreview.SetText(StringTable.GetString(1223270416));
         this.logPreview.Location = new System.Drawing.Point(0, 22);
         this.logPreview.Name = "logControl1";
         this.logPreview.Size = new System.Drawing.Size(123, 142);
@@ -405,7 +405,7 @@ sealed partial class PageListForm {
         // 
         // captionLog
         // 
-        this.captionLog.ae("Журнал");
+        this.captionLog.SetCaption("Журнал");
         this.captionLog.Location = new System.Drawing.Point(0, 0);
         this.captionLog.Name = "bevelLabel1";
         this.captionLog.Size = new System.Drawing.Size(123, 18);
@@ -413,7 +413,7 @@ sealed partial class PageListForm {
         // 
         // captionTrimming
         // 
-        this.captionTrimming.ae("Обрезка (мм)");
+        this.captionTrimming.SetCaption("Обрезка (мм)");
         this.captionTrimming.Location = new System.Drawing.Point(0, 0);
         this.captionTrimming.Name = "bevelLabel3";
         this.captionTrimming.Size = new System.Drawing.Size(123, 18);
@@ -421,7 +421,7 @@ sealed partial class PageListForm {
         // 
         // captionNote
         // 
-        this.captionNote.ae("Служебное примечание");
+        this.captionNote.SetCaption("Служебное примечание");
         this.captionNote.Location = new System.Drawing.Point(0, 0);
         this.captionNote.Name = "bevelLabel4";
         this.captionNote.Size = new System.Drawing.Size(384, 18);

@@ -84,7 +84,7 @@ sealed partial class PageListForm : Form {
         string value = ((DataRowView)bindingSource.Current)[StringTable.GetString(1223264909)].ToString();
         lbCardError.Text = string.IsNullOrEmpty(value) ? StringTable.GetString(1223273654) : StringTable.GetString(1223273647);
         string msg = ((DataRowView)bindingSource.Current)[StringTable.GetString(1223264924)].ToString();
-        logPreview.aq(msg);
+        logPreview.SetText(msg);
     }
 
     private void Reload(int selectedId) {
@@ -122,7 +122,7 @@ sealed partial class PageListForm : Form {
         fCGrouping.Open(Convert.ToInt32(dataRowView[StringTable.GetString(1223265142)]));
         // The record is only removed and the list reloaded when the lookup for this id succeeds.
         if (fCGrouping.CheckID()) {
-            fCGrouping.bx();
+            fCGrouping.Delete();
             Reload(-1);
         }
     }

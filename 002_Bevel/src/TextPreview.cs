@@ -11,7 +11,7 @@ internal sealed class TextPreview : Control
 	}
 
 	/// <summary>Sets the shown text.</summary>
-	public void aq(string text)
+	public void SetText(string text)
 	{
 		Text = text;
 		Invalidate();

@@ -125,8 +125,8 @@ namespace pcstitky
             DataRow row = ((DataRowView)bindingSource.Current).Row;
 
             ImportProfileForm laduj = new ImportProfileForm(((ProfileStore)GetModel()).GetSession(), (ProfileStore)GetModel());
-            // There are two failure paths: akp failing gets one message, while akp succeeding and
-            // rk failing gets another. The dialog stays open in both cases.
+            // There are two failure paths: Load failing gets one message, while Load succeeding and
+            // Import failing gets another. The dialog stays open in both cases.
             if (laduj.Load(row["Soubor"].ToString()))
             {
                 if (!laduj.Import())
@@ -180,7 +180,7 @@ namespace pcstitky
         }
 
         /// <summary>
-        /// Nothing is saved if the user cancels the rj prompt. On success the grid moves to the new
+        /// Nothing is saved if the user cancels the Edit prompt. On success the grid moves to the new
         /// row by its Id.
         /// </summary>
         private void AddProfile()
@@ -213,7 +213,7 @@ namespace pcstitky
         }
 
         /// <summary>
-        /// Edits the current row in place. If akn returns false, nothing is written.
+        /// Edits the current row in place. If Edit returns false, nothing is written.
         /// </summary>
         private void EditProfile()
         {

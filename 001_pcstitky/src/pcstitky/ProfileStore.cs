@@ -53,10 +53,10 @@ namespace pcstitky
                 return result;
             }
 
-            using (ProfileListDialog atit = new ProfileListDialog())
+            using (ProfileListDialog listDialog = new ProfileListDialog())
             {
-                atit.SetModel(this);
-                atit.ShowDialog();
+                listDialog.SetModel(this);
+                listDialog.ShowDialog();
             }
 
             result = true;
@@ -106,7 +106,7 @@ namespace pcstitky
         }
 
         /// <summary>
-        /// A null row creates a new record; otherwise the given row is overwritten. If rg fails,
+        /// A null row creates a new record; otherwise the given row is overwritten. If Save fails,
         /// neither the table nor the file is touched.
         /// </summary>
         public bool SaveRecord(DataRow row, ImportProfileForm ladu)
@@ -134,7 +134,7 @@ namespace pcstitky
                 row.BeginEdit();
             }
             row["Id"]        = ladu.GetId();
-            row["Datum"]     = ladu.akj();
+            row["Datum"]     = ladu.GetDateText();
             row["Poznamka"]  = ladu.GetFileName();
             row["Soubor"]    = s;
             if (isnewrow)

@@ -42,10 +42,10 @@ namespace pcstitky
                 Parent.SizeChanged += ParentSizeChanged;
             }
 
-            naposledyVybraneRTB.Text = "Naposledy pro tisk vybrány tyto ötítky: " + GetHost().GetReadme().gs() + " stitku(ku)";
-            // Expects Prvni.rtf in the folder returned by aia(). ReadAllText throws if that file
+            naposledyVybraneRTB.Text = "Naposledy pro tisk vybrány tyto ötítky: " + GetHost().GetSession().GetLastLabelCount() + " stitku(ku)";
+            // Expects Prvni.rtf in the folder returned by GetProgramDirectory(). ReadAllText throws if that file
             // is missing.
-            rtb.Rtf = System.IO.File.ReadAllText(GetHost().GetReadme().aia() + "\\Prvni.rtf");
+            rtb.Rtf = System.IO.File.ReadAllText(GetHost().GetSession().GetProgramDirectory() + "\\Prvni.rtf");
         }
 
         private void ParentSizeChanged(object sender, EventArgs ev)
@@ -64,9 +64,9 @@ namespace pcstitky
         private void RunFirstAction()
         {
             this.Cursor = Cursors.WaitCursor;
-            // ahw() returns a delegate, which is invoked immediately while the wait cursor is
+            // ShowIntroAction() returns a delegate, which is invoked immediately while the wait cursor is
             // shown.
-            GetHost().GetReadme().ahw()();
+            GetHost().GetSession().ShowIntroAction()();
             this.Cursor = Cursors.Default;
         }
 
@@ -78,8 +78,8 @@ namespace pcstitky
         private void RunSecondAction()
         {
             this.Cursor = Cursors.WaitCursor;
-            // gl() likewise returns a delegate that is run at once.
-            GetHost().GetReadme().gl()();
+            // ShowIntroAction() likewise returns a delegate that is run at once.
+            GetHost().GetSession().ShowIntroAction()();
             this.Cursor = Cursors.Default;
         }
 

@@ -9,14 +9,14 @@ namespace pcstitky
     internal sealed class ReadmeHost : DocumentSource
     {
         private ReadmeForm readmeForm;
-        private AppSession readme;
-        public AppSession GetReadme()
+        private AppSession session;
+        public AppSession GetSession()
         {
-            return this.readme;
+            return this.session;
         }
-        public void SetReadme(AppSession value)
+        public void SetSession(AppSession value)
         {
-            this.readme = value;
+            this.session = value;
         }
         private ControlHost options;
         public ControlHost GetOptions()
